@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class T_TRG_End : MonoBehaviour
+{
+    public iTweenEvent CameraAction;
+
+    public int RewardID;
+}

@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class DH_Count_YN : MonoBehaviour {
+}

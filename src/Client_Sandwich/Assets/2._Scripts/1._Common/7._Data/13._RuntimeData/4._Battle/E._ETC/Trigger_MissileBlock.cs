@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Trigger_MissileBlock : GTrigger
+{
+    public BoxCollider blockCollider;
+
+    public void Update()
+    {
+        
+    }
+
+    public override void Activate()
+    {
+        
+    }
+    public override void Deactivate()
+    {
+        
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class NH_Global : MonoBehaviour {
+
+    public UILabel lb_Notice;
+
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DH_Icon_YN : MonoBehaviour
+{
+	
+}
