@@ -3,6 +3,13 @@ using System.Text;
 
 public class UIDefines
 {
+	// UIToggle groups of the skill list (UH_Skill)
+	public enum UIButtonID
+	{
+		UI_SkillList_Toggle_Active = 1,
+		UI_SkillList_Toggle_Passive = 2
+	}
+
 	public enum ReuseScrollViewType
 	{
 		Inven = 0,
@@ -246,6 +253,14 @@ public class UIDefines
 		Question_Buy_Cash_SKT = 2114,
 		Question_Buy_Special_SKT = 2115,
 		Question_Buy_Special = 2116,
+		// party and friend invitations (Stub_GS2C)
+		Notice_Ask2Party = 2117,
+		Notice_JoinUser2Party = 2118,
+		Notice_InviteResult = 2119,
+		Notice_PartyInviteBusy = 2120,
+		Notice_PartyInviteMany = 2121,
+		Notice_PartyInviteTimeout = 2122,
+		Friend_Ask2Friend = 2123,
 		
 		Question_BattleRevive = 2800,
 		Question_BattleExit = 2801,

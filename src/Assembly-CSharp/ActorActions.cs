@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using ED;
-using ND;
+using static ND;
 using NetCommon;
 using SecureTypeForUnity;
 using UnityEngine;

@@ -5,6 +5,7 @@ using Nettention.Proud;
 using NetCommon;
 using SecureTypeForUnity;
 using ED;
+using PlayerClass = ED.PlayerClass;
 using Vector3 = UnityEngine.Vector3;
 
 public class Calculator
@@ -306,7 +307,7 @@ public class Calculator
 					
 					if ( tmp_JewelEffectType == (Byte)_type )
 					{
-						tmpInt4 += jewel.m_value;
+						tmpInt4 += (int)jewel.m_value;
 					}
 				}
 			}

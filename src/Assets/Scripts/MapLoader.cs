@@ -5,6 +5,7 @@ using System.IO;
 using UnityEngine;
 using SecureTypeForUnity;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 
 public class MapLoader : MonoBehaviour {
 	public NetUnit_GameController netUnit = new NetUnit_GameController();

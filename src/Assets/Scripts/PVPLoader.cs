@@ -3,7 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using Nettention.Proud;
-using ND;
+using Vector3 = UnityEngine.Vector3;
+using static ND;
 using ED;
 using NetData;
 
@@ -639,7 +640,7 @@ public class PVPLoader : MonoBehaviour
 
 			((Status_Player)clonedPlayer.status).playerClass = (PlayerClass)userInfo.m_jobid;
 			((Status_Player)clonedPlayer.status).mainStat = Calculator.GetMainStatFromClass((PlayerClass)userInfo.m_jobid);
-			((Status_Player)clonedPlayer.status).exp = userInfo.m_exp;
+			((Status_Player)clonedPlayer.status).exp = (ulong)userInfo.m_exp;
 			clonedPlayer.status.immuneType = ImmuneType.None;
 			clonedPlayer.status.actorName = userInfo.m_nickname;
 			clonedPlayer.status.level = userInfo.m_level;

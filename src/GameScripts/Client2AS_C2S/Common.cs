@@ -1,5 +1,4 @@
 using Nettention.Proud;
-using Client2AS;
 
 namespace Client2AS_C2S
 {

@@ -285,12 +285,12 @@ public class ItemMgr
 
 		foreach(KeyValuePair<int, Reward> kvp in pvpRewardContainer)
 		{
-			if(kvp.Value.gradeType == ED.RewardGrade_Type.Ranking)
+			if((ED.RewardGrade_Type)kvp.Value.gradeType == ED.RewardGrade_Type.Ranking)
 			{
 				if(_ranking <= kvp.Value.gradeValue)
 					return kvp.Value;
 			}
-			else if(kvp.Value.gradeType == ED.RewardGrade_Type.Rate)
+			else if((ED.RewardGrade_Type)kvp.Value.gradeType == ED.RewardGrade_Type.Rate)
 			{
 				if(_rate <= kvp.Value.gradeValue)
 					return kvp.Value;

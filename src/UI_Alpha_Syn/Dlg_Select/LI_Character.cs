@@ -58,7 +58,7 @@ public class LI_Character : MonoBehaviour
         }
     }
 
-    public  void            SetNetData(NetCommon.UserCharacterSlotInfo _netData)
+    public  void            SetNetData(NetCommon.UserCharacterSlotInfo _netData = null)
     {
         netData = _netData;
         RefreshUI();

@@ -6,6 +6,7 @@ using System.Xml;
 using System.Collections;
 using System.Collections.Generic;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 
 public class SH_AppEntry : MonoBehaviour {
     public  string              loginAccount    = "1234567";
@@ -1278,7 +1279,7 @@ public class SH_AppEntry : MonoBehaviour {
         //////////////////////////////////
         // Connecting Failed
         //////////////////////////////////
-        if(NetworkMgr.isError)
+        if(i >= 300 || NetworkMgr.isError)
         {
 	        GM.core.dlg_SystemOK.Show(TextMgr.GetText(UIDefines.TextID.Notice_NotMatchClientVersion));
 	        GM.Hide_FullScreenLoadingImg();
@@ -1546,6 +1547,7 @@ public class SH_AppEntry : MonoBehaviour {
         NetworkMgr.stubGTS2C.shardSelectAck = byte.MaxValue;
         GM.selectedShardName                = _shardName;
 		NetworkMgr.proxyC2GTS.JoinServer_Req(HostID.HostID_Server, RmiContext.SecureReliableSend, _shardName );
+        StartCoroutine(wait_Ack_JoinServer());
     }
     
     public void Task_Login(byte _result, NetCommon.ListString _shards)
@@ -1579,6 +1581,7 @@ public class SH_AppEntry : MonoBehaviour {
     
     public void Task_JoinServer(byte _result, ulong _token, string _IP, ushort _port)
     {
+        NetworkMgr.stubGTS2C.shardSelectAck = _result;
         if(_result == 0)
         {
             NetworkMgr.stubGTS2C.tokenFromGTS   = _token;
@@ -1586,8 +1589,6 @@ public class SH_AppEntry : MonoBehaviour {
             NetworkMgr.paramAS.serverPort       = _port;
             
             NetworkMgr.Connect2AgentServer();
-            
-		    StartCoroutine(wait_Connect_AgentServer_Req());
         }
         else
         {
@@ -1615,7 +1616,7 @@ public class SH_AppEntry : MonoBehaviour {
             
             default:
                 GM.core.dlg_SimpleOK.Show( DH_Simple_OK.Type.ApplicationQuit, TextMgr.GetText(UIDefines.TextID.Notice_DisabledAccessNetwork) );
-                break;
+                yield break;
             }
         }
     }

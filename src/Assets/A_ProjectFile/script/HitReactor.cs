@@ -1,6 +1,7 @@
 using UnityEngine;
 
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using ProjectSRPG.Servers;
 
 // Hit effect controller class

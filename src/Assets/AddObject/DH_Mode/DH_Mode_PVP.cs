@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 using System;
 using System.Collections.Generic;
 
@@ -189,7 +190,7 @@ public class DH_Mode_PVP : Dlg_Base
 
 		if( _reward != null )
 		{
-			switch( _reward.rewardType )
+			switch( (ED.Reward_Type)_reward.rewardType )
 			{
 				case ED.Reward_Type.Gold:
 					sp_Weekly_reward_Gold	    .gameObject			.SetActive(true);

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using ED;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using NetCommon;
 public class DH_Item_UB_RET : Dlg_Base
 {

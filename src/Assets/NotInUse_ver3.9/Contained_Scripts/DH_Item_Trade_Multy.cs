@@ -1,4 +1,5 @@
 using UnityEngine;
+using Nettention.Proud;
 using System.Collections.Generic;
 
 public class DH_Item_Trade_Multy : Dlg_Base

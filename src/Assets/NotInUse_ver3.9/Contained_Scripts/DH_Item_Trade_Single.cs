@@ -1,4 +1,6 @@
 using UnityEngine;
+using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using System.Collections.Generic;
 
 public class DH_Item_Trade_Single : Dlg_Base

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 
 public class SH_Tutorial : MonoBehaviour {
 

@@ -77,7 +77,7 @@ public class DH_Simple_YN : Dlg_Base
 		InitLayout();
 		gameObject.SetActive(true);
     }
-    public void Show(Type _type, int _index)
+    public void Show(Type _type, int _index = 0)
     {
         dlgType = _type;
         unityData = null;

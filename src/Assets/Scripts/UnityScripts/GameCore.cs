@@ -171,17 +171,21 @@ public class GameCore : MonoBehaviour
             go_NowLoading.SetActive(true);
         }
 
-        StartCoroutine(start_nettimeoutcheck(_sec, _msg));
+        co_NetTimeOutCheck = start_nettimeoutcheck(_sec, _msg);
+        StartCoroutine(co_NetTimeOutCheck);
 
         return true;
     }
+
+    private IEnumerator co_NetTimeOutCheck;
 
     public void Stop_NetTimeOverCheck()
     {
         isRunning_NetTimeOutCheck = false;
         go_NowLoading.SetActive(false);
 
-        StopCoroutine("start_nettimeoutcheck");
+        if (co_NetTimeOutCheck != null)
+            StopCoroutine(co_NetTimeOutCheck);
     }
 
     IEnumerator start_nettimeoutcheck(ushort _sec, string _msg)

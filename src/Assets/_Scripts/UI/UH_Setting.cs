@@ -90,8 +90,8 @@ public class UH_Setting : Dlg_Base
 			string msgSelAsk1 = null;
 			if( GM.core.isFacebookLogined == true )
 				msgSelAsk1 = "&fb_id=" + GM.core.FaceBookId;
-			if( GM.core.isRalraTiaLogined == true )
-				msgSelAsk1 = "&gl_id=" + GM.core.RalraTialID;
+			if( GM.core.isFenteMexogined == true )
+				msgSelAsk1 = "&gl_id=" + GM.core.FenteMexID;
 			
 			msgSelAsk1  = msgSelAsk1 + "&char_key=" +NetworkMgr.stubGS2C.myCharacterInfo.NickName;					
 			

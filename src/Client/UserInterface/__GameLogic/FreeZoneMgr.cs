@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using ED;
+using PlayerClass = ED.PlayerClass;
 using SecureTypeForUnity;
 
 using NetCommon;
@@ -688,7 +689,7 @@ public class FreeZoneMgr : MonoBehaviour
 
 		if (T2DLoader.CheckState() == LoadingState.Done)
 		{
-			string xml = T2DLoader.GetXml();
+			var xml = T2DLoader.GetXml();
 			if (XmlParser.ParseMapT2D(xml, out MapMgr.mapData.mapDPFileName, out MapMgr.mapData.minimapDPFileName, out MapMgr.mapData.triggerDPFileName, out bgmFileName) == false)
 			{
 				T2DLoader.Clear();

@@ -10,7 +10,7 @@ public class SoundMgr
 	{ 
 	}
 
-    public static void PlayAudioClip(string _name, Vector3 _pos, float _volume)
+    public static void PlayAudioClip(string _name, Vector3 _pos, float _volume = 1f)
     {
         AudioClip clip = MapMgr.mapData.GetSound(_name);
         if (clip != null)

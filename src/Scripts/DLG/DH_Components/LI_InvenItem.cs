@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using NetCommon;
 using ED;
+using PlayerClass = ED.PlayerClass;
 
 public class LI_InvenItem : MonoBehaviour 
 {

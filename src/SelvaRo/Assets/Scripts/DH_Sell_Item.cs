@@ -97,7 +97,7 @@ public class DH_Sell_Item : Dlg_Base
     {
         if (GM.core.Start_NetTimeOutCheck((ushort)NetTimeOutTime.Ping_LoadingView_M))
         {
-            NetworkMgr.proxyC2GS.SellShopItem_Req(NG.HostID_Server, RmiContext.ReliableSend, _itemID, _isInvenItem, _itemCount);
+            NetworkMgr.proxyC2GS.SellShopItem_Req(HostID.HostID_Server, RmiContext.ReliableSend, _itemID, _isInvenItem, _itemCount);
             Hide();
         }
     }

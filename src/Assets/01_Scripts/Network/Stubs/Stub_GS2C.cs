@@ -2175,7 +2175,7 @@ public class Stub_GS2C : Client2GS_S2C.Stub
         {
             if(SH_Lobby.GetInstance() != null)
             {
-                SH_Lobby.GetInstance().Task_DalbenorGift_Ack(Result, GiftCash, GiftGold);   
+                SH_Lobby.GetInstance().Task_GamvilGift_Ack(Result, GiftCash, GiftGold);   
             }
         }
 

@@ -114,7 +114,7 @@ public class AI : MonoBehaviour
 			ChangeState( tmpState, true );
 	}
 
-	public void ChangeState( ED.StateType _type, bool _force )
+	public void ChangeState( ED.StateType _type, bool _force = false )
 	{
 		if( _force == false && currentState != null && currentState.stateType == _type )
 		{

@@ -5,6 +5,7 @@ using System;
 using System.Linq;
 using NetCommon;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 
 public class UH_Inven : Dlg_Base {
 	

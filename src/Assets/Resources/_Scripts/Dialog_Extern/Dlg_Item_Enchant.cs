@@ -166,7 +166,7 @@ public class DH_Item_Enchant : Dlg_Base
         UIDefines.msg.Remove(0, UIDefines.msg.Length);
         UIDefines.msg.AppendFormat(
             (_tmpItem.itemType == ED.ItemType.Weapon || _tmpItem.itemType == ED.ItemType.Ring)
-            ? TextMgr.GetText(UIDefines.TextID.Stat_ATK) : TextMgr.GetText(UIDefines.TextID.Stat_DEF), _mainStat.ToString());
+            ? TextMgr.GetText(UIDefines.TextID.UI_ATK) : TextMgr.GetText(UIDefines.TextID.UI_DEF), _mainStat.ToString());
         lb_Stat_C.text = UIDefines.msg.ToString();
 
         // [ Grade ]
@@ -243,7 +243,7 @@ public class DH_Item_Enchant : Dlg_Base
             UIDefines.msg.Remove(0, UIDefines.msg.Length);
             UIDefines.msg.AppendFormat(
                 (_tmpItem.itemType == ED.ItemType.Weapon || _tmpItem.itemType == ED.ItemType.Ring)
-                ? TextMgr.GetText(UIDefines.TextID.Stat_ATK) : TextMgr.GetText(UIDefines.TextID.Stat_DEF), _mainStat.ToString());
+                ? TextMgr.GetText(UIDefines.TextID.UI_ATK) : TextMgr.GetText(UIDefines.TextID.UI_DEF), _mainStat.ToString());
             lb_Stat_N.text = UIDefines.msg.ToString();
             // [ Grade ]
             sp_Grade_N.color = sp_Grade_C.color;

@@ -199,7 +199,7 @@ public class DH_Item_Socket : Dlg_Base
         UIDefines.msg.Remove(0, UIDefines.msg.Length);
         UIDefines.msg.AppendFormat(
             (_tmpItem.itemType == ED.ItemType.Weapon || _tmpItem.itemType == ED.ItemType.Ring)
-            ? TextMgr.GetText(UIDefines.TextID.Stat_ATK) : TextMgr.GetText(UIDefines.TextID.Stat_DEF), _mainStat.ToString());
+            ? TextMgr.GetText(UIDefines.TextID.UI_ATK) : TextMgr.GetText(UIDefines.TextID.UI_DEF), _mainStat.ToString());
         lb_Stat.text = UIDefines.msg.ToString();
 
         // [ Grade ]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using UnityEngine;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using System.Linq;
 using SecureTypeForUnity;
 using ED;

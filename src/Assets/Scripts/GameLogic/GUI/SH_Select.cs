@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using NetCommon;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using System.Collections.Generic;
 using ED;
 using System.Text;
@@ -149,7 +150,7 @@ public class SH_Select : MonoBehaviour
 	// OnClick : 캐릭터 선택;
 	public void Handler_OnClick_Enter()
 	{
-		if ( currentUIItem != null && currentUIItem.netData != null && GM.core.Start_NetTimeOutCheck() == true )
+		if ( currentUIItem != null && currentUIItem.netData != null && GM.core.Start_NetTimeOutCheck(20) == true )
 		{
 			NetworkMgr.stubGS2C.myCharacterInfo = null;
 									

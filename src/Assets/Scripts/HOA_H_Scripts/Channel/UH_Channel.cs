@@ -1,6 +1,7 @@
 using UnityEngine;
 using NetCommon;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 
 public class UH_Channel : Dlg_Base
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using System.Collections;
 using NetCommon;
 using PathologicalGames;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using NetCommon;
 
 public class Stub_P2P : ClientP2P.Stub

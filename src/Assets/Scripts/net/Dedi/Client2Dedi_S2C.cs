@@ -46,6 +46,28 @@ namespace Client2Dedi_S2C
         /// 남은 시간 알림
         public const Nettention.Proud.RmiID PVPLeftTimer_Noti = (Nettention.Proud.RmiID)37021;
 
+        public const int RmiID_PVEGameStart_Req = (int)PVEGameStart_Req;
+        public const int RmiID_PVPGameStart_Req = (int)PVPGameStart_Req;
+        public const int RmiID_LeaveUser_Notify = (int)LeaveUser_Notify;
+        public const int RmiID_WaveStart_Ack = (int)WaveStart_Ack;
+        public const int RmiID_WaveEnd_Ack = (int)WaveEnd_Ack;
+        public const int RmiID_UserRevive_Ack = (int)UserRevive_Ack;
+        public const int RmiID_BattleLeave_Ack = (int)BattleLeave_Ack;
+        public const int RmiID_GameJoin_Noti = (int)GameJoin_Noti;
+        public const int RmiID_PVEResourceLoadComplate_Noti = (int)PVEResourceLoadComplate_Noti;
+        public const int RmiID_LevelUpUser_Noti = (int)LevelUpUser_Noti;
+        public const int RmiID_PVPGameStartUserPos_Noti = (int)PVPGameStartUserPos_Noti;
+        public const int RmiID_PVPResourceLoadComplate_Noti = (int)PVPResourceLoadComplate_Noti;
+        public const int RmiID_PVPLeaveUser_Notify = (int)PVPLeaveUser_Notify;
+        public const int RmiID_UserRevibe_Noti = (int)UserRevibe_Noti;
+        public const int RmiID_ItemSpon_Noti = (int)ItemSpon_Noti;
+        public const int RmiID_GameEnd_Noti = (int)GameEnd_Noti;
+        public const int RmiID_UserDie_Noti = (int)UserDie_Noti;
+        public const int RmiID_TakePvPItem_Noti = (int)TakePvPItem_Noti;
+        public const int RmiID_PVPBattleEnd_Noti = (int)PVPBattleEnd_Noti;
+        public const int RmiID_PVPGameTimerStart_Noti = (int)PVPGameTimerStart_Noti;
+        public const int RmiID_PVPLeftTimer_Noti = (int)PVPLeftTimer_Noti;
+
         public static Nettention.Proud.RmiID[] RmiIDList = new Nettention.Proud.RmiID[]{
             PVEGameStart_Req,
             PVPGameStart_Req,

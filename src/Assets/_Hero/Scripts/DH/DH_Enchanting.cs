@@ -139,7 +139,7 @@ public class DH_Enchanting : Dlg_Base
             
         this.lb_EnchantingMsg.gameObject.SetActive(false);
         this.lb_Result.text = TextMgr.GetText((_success ?
-            UIDefines.TextID.EnchantSucceed : UIDefines.TextID.EnchantFailed));
+            UIDefines.TextID.Notice_EnchantSuccess : UIDefines.TextID.Notice_EnchantFail));
         this.lb_Result.gameObject.SetActive(true);
 
         this._isInputBlocked = false;

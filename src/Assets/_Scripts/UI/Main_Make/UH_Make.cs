@@ -1,4 +1,6 @@
 using UnityEngine;
+using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -577,7 +579,7 @@ public class UH_Make : Dlg_Base {
 			ItemCalculator.Calc_ItemBaseStat(out _item_stat_min, curretSelectedItem.recipe, (Item_Equip)curretSelectedItem.recipe.targetItem, true);
 			ItemCalculator.Calc_ItemBaseStat(out _item_stat_max, curretSelectedItem.recipe, (Item_Equip)curretSelectedItem.recipe.targetItem, false);
 			UIDefines.msg.Remove(0, UIDefines.msg.Length);
-			UIDefines.msg.AppendFormat(TextMgr.GetText(_isWeapon ? UIDefines.TextID.UI_Weapon_Score : UIDefines.TextID.UI_Armor_Score), _item_stat_min , _item_stat_max);
+			UIDefines.msg.AppendFormat(TextMgr.GetText(_isWeapon ? UIDefines.TextID.UI_Make_Base_ATK : UIDefines.TextID.UI_Make_Base_DEF), _item_stat_min , _item_stat_max);
 			li_DetailInfo[_index].text = UIDefines.msg.ToString();
 			li_DetailInfo[_index++].gameObject.SetActive(true);
 		}

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Xml;
 using ED;
+using PlayerClass = ED.PlayerClass;
 using NetCommon;
 
 public class XmlParser

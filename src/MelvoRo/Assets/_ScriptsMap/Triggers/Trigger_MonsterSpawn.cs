@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using ED;
-using ND;
+using static ND;
 using SecureTypeForUnity;
 
 public class Trigger_MonsterSpawn : GTrigger

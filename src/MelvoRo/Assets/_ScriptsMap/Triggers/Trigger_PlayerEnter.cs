@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using SecureTypeForUnity;
-using ND;
+using static ND;
 using ED;
 
 public class Trigger_PlayerEnter : GTrigger

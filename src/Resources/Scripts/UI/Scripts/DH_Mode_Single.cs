@@ -443,7 +443,7 @@ public class DH_Mode_Single : Dlg_Base
 		{
 		case 0:
 			UIDefines.msg.Remove(0, UIDefines.msg.Length);
-			UIDefines.msg.AppendFormat(UIDefines.format_CA_B, UIDefines.color_Sky, _uiMap.lb_Name.text, TextMgr.GetText((!_isNormal) ? UIDefines.TextID.Mode_Hard : UIDefines.TextID.Mode_Normal));
+			UIDefines.msg.AppendFormat(UIDefines.format_CA_B, UIDefines.color_Sky, _uiMap.lb_Name.text, TextMgr.GetText((!_isNormal) ? UIDefines.TextID.Difficulty_Hard : UIDefines.TextID.Difficulty_Normal));
 			lb_s_Title.text = UIDefines.msg.ToString();
 			lb_s_Contents.text = TextMgr.GetText(currentSelectedMap.explainIndex);
 			bt_s_Start.isEnabled = true;
@@ -453,7 +453,7 @@ public class DH_Mode_Single : Dlg_Base
 			break;
 		case 2:
 			UIDefines.msg.Remove(0, UIDefines.msg.Length);
-			UIDefines.msg.AppendFormat(UIDefines.format_CA_B, UIDefines.color_Sky, _uiMap.lb_Name.text, TextMgr.GetText((!_isNormal) ? UIDefines.TextID.Mode_Hard : UIDefines.TextID.Mode_Normal));
+			UIDefines.msg.AppendFormat(UIDefines.format_CA_B, UIDefines.color_Sky, _uiMap.lb_Name.text, TextMgr.GetText((!_isNormal) ? UIDefines.TextID.Difficulty_Hard : UIDefines.TextID.Difficulty_Normal));
 			lb_c_Title.text = UIDefines.msg.ToString();
 			lb_c_Contents.text = TextMgr.GetText(currentSelectedMap.explainIndex);
 			bt_c_Start.isEnabled = true;

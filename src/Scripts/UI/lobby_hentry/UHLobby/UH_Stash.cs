@@ -316,7 +316,7 @@ public class UH_Stash : Dlg_Base {
 			Gr_Itemlist.AddChild(_tmp_item.transform);
 			_tmp_item.transform.localScale = Vector3.one;
 			_tmp_item.gameObject.SetActive(true);
-			_tmp_item.GetComponent<LI_InvenItem>().ItemInfoInit(ED.InvenType.Stash);
+			_tmp_item.GetComponent<LI_InvenItem>().ItemInfoInit(ED.InvenType.Stash, false);
 			
 		}
 		

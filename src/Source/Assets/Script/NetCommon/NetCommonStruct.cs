@@ -73,6 +73,19 @@ public class ND
     	SKT			= 1,
     	GOOGLE		= 5,
     	APPLE		= 4,
+    	ONESTORE	= 2,
+    	RALRATIA	= 1,		// SKT 자리 : 가격표(+15)와 계정 전환이 SKT 와 같음 (UILabel_Currency, UH_Setting)
+    }
+    #endregion
+
+    #region ◈ 계정 전환 옵션 ◈
+    
+    //<! 게스트 계정을 정식 계정으로 바꿀 때 쓰는 계정 종류 (ConvertAccount 요청에 byte 로 보냄)
+    public enum AccountConvertOption
+    {
+    	CONVERT_OPTION_GOOGLE		= 1,
+    	CONVERT_OPTION_FACEBOOK		= 2,
+    	CONVERT_OPTION_RALRATIA		= 3,
     }
     #endregion
 

@@ -72,8 +72,8 @@ public class LI_UB_Item : MonoBehaviour
             TextMgr.GetText(_tmpItem.nameIndex)
             );
         lb_ItemName.text = UIDefines.msg.ToString();
-        if (_tmpItem.itemType >= (byte)ED.ItemType.Weapon &&
-            _tmpItem.itemType <= (byte)ED.ItemType.School)
+        if (_tmpItem.itemType >= ED.ItemType.Weapon &&
+            _tmpItem.itemType <= ED.ItemType.School)
         {
             lb_ItemCount.text = string.Empty;
         }
@@ -106,8 +106,8 @@ public class LI_UB_Item : MonoBehaviour
             TextMgr.GetText(_tmpItem.nameIndex)
             );
         lb_ItemName.text = UIDefines.msg.ToString();
-        if (_tmpItem.itemType >= (byte)ED.ItemType.Weapon &&
-            _tmpItem.itemType <= (byte)ED.ItemType.School)
+        if (_tmpItem.itemType >= ED.ItemType.Weapon &&
+            _tmpItem.itemType <= ED.ItemType.School)
         {
             lb_ItemCount.text = string.Empty;
         }
@@ -134,8 +134,8 @@ public class LI_UB_Item : MonoBehaviour
             TextMgr.GetText(_tmpItem.nameIndex)
             );
         lb_ItemName.text = UIDefines.msg.ToString();
-        if (_tmpItem.itemType >= (byte)ED.ItemType.Weapon &&
-            _tmpItem.itemType <= (byte)ED.ItemType.School)
+        if (_tmpItem.itemType >= ED.ItemType.Weapon &&
+            _tmpItem.itemType <= ED.ItemType.School)
         {
             lb_ItemCount.text = string.Empty;
         }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 
 public class LH_BT_Dice : Dlg_Base {
 	private bool _break = false;

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using NetCommon;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 
 public class UH_Quest : Dlg_Base {
     

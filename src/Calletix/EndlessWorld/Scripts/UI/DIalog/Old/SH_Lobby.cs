@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 using NetCommon;
 
 using SecureTypeForUnity; // Secure
@@ -96,8 +97,8 @@ public class SH_Lobby : MonoBehaviour
         GM.core.currentActor.gameObject.transform.localScale = Vector3.one;
         GM.core.currentActor.gameObject.SetActive(true);
 
-        SkillMgr.InitCurrentPlayerActiveSkillBase(GM.core.currentActor.status.playerClass);
-        SkillMgr.InitCurrentPlayerPassiveSkillBase(GM.core.currentActor.status.playerClass);
+        SkillMgr.InitCurrentPlayerActiveSkillBase(((Status_Player)GM.core.currentActor.status).playerClass);
+        SkillMgr.InitCurrentPlayerPassiveSkillBase(((Status_Player)GM.core.currentActor.status).playerClass);
 
         TutorialMgr.ClearAllMark();
 
@@ -1572,7 +1573,7 @@ public class SH_Lobby : MonoBehaviour
 
                     if (DH_Item_Socket.GetInstance().gameObject.activeInHierarchy)
                     {
-                        DH_Item_Socket.GetInstance().Refresh_UI();
+                        DH_Item_Socket.GetInstance().Refresh_UI(true, null);
                     }
 
                     UI_Sound_Mgr.GetInstance().Sound_Play(ED.UI_Sound_Type.Unsocket);

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 
 public class UH_Chat : Dlg_Base
 {

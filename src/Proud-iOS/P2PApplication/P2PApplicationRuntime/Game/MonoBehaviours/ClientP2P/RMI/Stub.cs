@@ -9,6 +9,7 @@
 using System;
 
 using Nettention.Proud; // for base class etc
+using Vector3 = UnityEngine.Vector3;
 using NetCommon;
 using UnityEngine;
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Nettention.Proud;
+using Vector3 = UnityEngine.Vector3;
 
 public class UH_Daily : Dlg_Base
 {

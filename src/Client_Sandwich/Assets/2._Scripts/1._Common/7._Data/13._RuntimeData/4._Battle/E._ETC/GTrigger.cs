@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using ED;
+using SecureTypeForUnity;
 
 public class GTrigger : MonoBehaviour
 {

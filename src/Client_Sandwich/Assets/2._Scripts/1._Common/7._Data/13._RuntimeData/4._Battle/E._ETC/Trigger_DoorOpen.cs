@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using ED;
+using SecureTypeForUnity;
 
 public class Trigger_DoorOpen : GTrigger
 {

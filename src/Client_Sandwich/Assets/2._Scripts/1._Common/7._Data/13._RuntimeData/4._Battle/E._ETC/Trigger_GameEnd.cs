@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using ED;
+using SecureTypeForUnity;
 using NetCommon;
 
 public class Trigger_GameEnd : GTrigger

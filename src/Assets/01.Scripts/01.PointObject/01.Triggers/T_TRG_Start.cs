@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class T_TRG_Start : MonoBehaviour
+{
+	public int ID;
+	public bool InitState;
+
+	public iTweenEvent CameraAction;
+}

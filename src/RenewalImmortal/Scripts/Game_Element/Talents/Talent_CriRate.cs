@@ -1,0 +1,10 @@
+using UnityEngine;
+
+// 스킬 특성 - 치명타 확률 증가 : effect_1 증가량 (%)
+public class Talent_CriRate : MergeableTalent
+{
+	protected override MergeableTalent CreateSame()
+	{
+		return new Talent_CriRate();
+	}
+}
