@@ -11,6 +11,8 @@ namespace UnityEngine
 {
 	public static class EngineLoop
 	{
+		static EngineLoop() { HostsSetting.InstallProxy(); }
+
 		// ---------------- hooks and settings for the Player ----------------
 		/// Builds the named scene's objects; false if there is no such scene. Called at the end of the
 		/// frame in which Application.LoadLevel(Async) was called, after the old scene's objects are gone.

@@ -38,5 +38,24 @@ namespace UnityEngine
 			foreach (KeyValuePair<Regex, string> r in Rules) if (r.Key.IsMatch(host)) return r.Value;
 			return host;
 		}
+
+		// System.Net's own requests (the game's WebRequest calls) resolve through the same setting: a host that it
+		// points elsewhere is asked through its target, as a proxy, which serves the request for that host.
+		sealed class Proxy : System.Net.IWebProxy
+		{
+			public System.Net.ICredentials Credentials { get; set; }
+			public Uri GetProxy(Uri destination)
+			{
+				string target = Resolve(destination.Host);
+				return new Uri("http://" + (target.Contains(":") ? target : target + ":" + destination.Port) + "/");
+			}
+			public bool IsBypassed(Uri host) { return Resolve(host.Host) == host.Host; }
+		}
+
+		internal static void InstallProxy()
+		{
+			System.Net.WebRequest.DefaultWebProxy = new Proxy();
+			System.Net.Http.HttpClient.DefaultProxy = System.Net.WebRequest.DefaultWebProxy;
+		}
 	}
 }

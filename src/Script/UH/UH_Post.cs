@@ -279,6 +279,10 @@ public class UH_Post : Dlg_Base
 
     public void Handler_OnClick_Delete()
     {
+        if( currentSelectd_Post != null )
+            GM.core.dlg_SimpleYN.Show(DH_Simple_YN.Type.PostDelete_Question, currentSelectd_Post.netData);
+        else
+            GM.core.dlg_SimpleOK.Show( TextMgr.GetText(UIDefines.TextID.Notice_SelectedPostEmpty), ED.UI_Sound_Type.Warnning );
     }
     public void Handler_OnClick_Close()
     {

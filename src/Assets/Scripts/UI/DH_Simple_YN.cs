@@ -153,6 +153,10 @@ public class DH_Simple_YN : Dlg_Base
 
                     break;
                 }
+            case Type.PostDelete_Question:
+                lb_Title.text = TextMgr.GetText(UIDefines.TextID.UI_Mail);
+                lb_Msg.text = TextMgr.GetText(UIDefines.TextID.Question_AlertPostDeleteIncludeItem);
+                break;
             case Type.Battle_Exit_Question:
 
                 lb_Title.text = TextMgr.GetText(UIDefines.TextID.Dlg_Title_DungeonExit);
@@ -403,6 +407,11 @@ public class DH_Simple_YN : Dlg_Base
 
 					break;
 				}
+			case Type.PostDelete_Question: {
+                    if (GM.core.Start_NetTimeOutCheck(20))
+                        NetworkMgr.proxyC2GS.PostDel_Req(HostID.HostID_Server, RmiContext.ReliableSend, (systemData as NetCommon.MailInfo).m_id);
+                    break;
+                }
 			case Type.SocketReset_Question: {
 
                     if (GM.core.Start_NetTimeOutCheck(20)) 

@@ -2739,6 +2739,12 @@ public class SH_Lobby : MonoBehaviour
 
     public void Task_PostDel(byte _result, int _id)
     {
+        if ((PostError)_result == PostError.None)
+        {
+            NetworkMgr.stubGS2C.RemoveMail(_id);
+            if (UH_Post.GetInstance() != null && UH_Post.GetInstance().gameObject.activeInHierarchy)
+                UH_Post.GetInstance().Refresh_UI(_id);
+        }
         GM.core.Stop_NetTimeOverCheck();
     }
 

@@ -1,0 +1,286 @@
+// The start: does Unity's part for this game and no more. This file is the scene list: what each scene
+// holds (the first scene with the persistent GameCore object and SH_AppEntry, "Select", "Lobby", a map's
+// scene by its resource name), and the tables that stand for the editor's wiring, read from the scripts:
+// which GameObject fields start hidden (the script shows them itself), which fields are prefabs and the
+// script each prefab carries (what the code looks up with GetComponent after Instantiate), which other
+// components the code looks up on a field's object, and lists the code indexes by fixed slots.
+using System.Collections.Generic;
+using UnityEngine;
+
+static class SceneList
+{
+	/// GameObject fields that start hidden: the script activates them itself (grep `field.SetActive(true)`).
+	static readonly string[] HiddenByScript =
+	{
+		"CT_Control: go_Alert go_CamDist lb_com",
+		"CT_Drop: go_This",
+		"DH_DetailInfo: go_rootItemPopup",
+		"DH_Item_Enchant: go_NextItem_Eff",
+		"DH_Item_Trade_Multy: go_Gold_Info_root go_K_Point_Info_root",
+		"DH_Item_Trade_Single: go_Bundle_Trade go_Single_Trade",
+		"DH_MAKE_RET: go_SocketEmpty go_root_Socket",
+		"DH_MatchResult: go_Effect go_Versus",
+		"DH_Mode_Epic: go_Free",
+		"DH_Mode_PVP: go_MatchingCancel go_Waiting go_WeeklyReward",
+		"DH_Mode_Single: go_Bag go_ChangeMode go_MultiMode go_Potion_EX go_Potion_HP go_Potion_MP go_SingleMode",
+		"DH_PartyList: go_Empty",
+		"DH_PartyWait: go_ChangeMap",
+		"DH_Skill_Learn: go_Cannot",
+		"DH_Use_KTP: go_Lock",
+		"IH_Skill_Info: go_OpenNextSlot go_ResetTalent",
+		"LH_BT_Dice: go_Box01 go_Box02 go_Box03 go_Box04 go_Box05 go_Box06 go_RollLock",
+		"LH_PVP_Result: go_Draw go_Lose go_Win",
+		"LIH_BC_Member: go_Master",
+		"LIH_DG_Party: go_Selected",
+		"LIH_DR_Detail: go_Cannot",
+		"LIH_DR_Simple: go_Cannot",
+		"LIH_MP_Chapter: go_Lock go_NonSelect",
+		"LIH_PT_Member: go_Master",
+		"LIH_PVP_Result: go_Me",
+		"LIH_PW_Member: go_Exit go_Master go_Ready go_UserIn go_Wait",
+		"LIH_SK_Active: go_Learnable",
+		"LIH_SK_Passive: go_Learnable",
+		"LI_Buf: go_This",
+		"LIH_Bundle_Sell: go_division_Pupup",
+		"NeedItemNode: go_root_Need_GOLD go_root_Need_K_Point",
+		"SH_Tutorial_Battle: dlg_Bubble",
+		"LI_Character: go_DeleteWait go_Empty go_Locked go_Occupy",
+		"LI_Daily_Reward: go_Today_Eff go_root_GettedItem",
+		"LI_GameEvent: thisGO",
+		"LI_Make_Item: go_LimitLv",
+		"LI_ShopItem: go_root_Gold_Price go_root_K_Point_Price go_root_Sale",
+		"SH_AppEntry: go_GooglePlay go_Login go_Login_Android_Google go_Login_Android_SKT go_Logo go_Melmevex go_Patch go_PrivacyPolicy go_Ralratia go_ServerSelect go_Title go_TouchLogin",
+		"SH_Select: go_CreateBtn go_CreatePanel go_CurrentInfo go_DeleteBtn go_EnterBtn go_ReviveBtn go_SelectPanel",
+		"TalentNode: go_RefreshBtn",
+		"UH_Chat: Dlg_ChatType Dlg_UserFunction Dlg_WhisperList",
+		"UH_Dungeon: go_Bag_Need go_EX_Need go_HP_Need go_MP_Need",
+		"UH_Inven: go_Item_Detail_root go_Stars go_itemExpand go_root_Socket_Btn",
+		"UH_Post: go_root_PostInfo",
+		"UH_Setting: go_Ask go_ConvertToGoogle go_ConvertToSKT go_GoogleAchievement go_GuestAccountConvert go_Logout_Facebook go_Logout_Google go_Logout_RalratiaLive go_Private",
+		"UH_Shop: go_root_Avatar_DetailInfo go_root_Other_DetailInfo",
+		"UH_Skill: go_Active go_Passive",
+		"UH_Stash: go_Item_Detail_root go_Stars go_itemExpand",
+		"UH_Status: go_InvenPlus go_PotionEXPlus go_PotionHPPlus go_PotionMPPlus go_SPPlus go_StashPlus go_TPPlus",
+		// component fields whose script shows its own object (besides every Dlg_Base)
+		"GameCore: msg_Notice dlg_SystemOK",
+		"SH_AppEntry: dlg_ServerNotice",
+	};
+
+	/// "Class.field" keys of the above.
+	public static readonly HashSet<string> Hidden = new HashSet<string>();
+
+	/// Prefab fields (the scripts Instantiate them) -> the scripts the prefab carries (space separated).
+	public static readonly Dictionary<string, string> Prefabs = new Dictionary<string, string>
+	{
+		{ "GameCore.Tutorial", "SH_Tutorial" },
+		{ "GameCore.go_BattleUI", "UH_Battle" },
+		{ "GameCore.go_FullScreenLoading", "LH_Loading_FullScreen" },
+		{ "GameCore.go_GlobalNotice", "NH_Global UIPanel" },
+		{ "GameCore.go_SoundManager", "UI_Sound_Mgr" },
+		{ "GameCore.status_Monster", "Status_Monster" },
+		// the class bases GameCore.init_PlayerBases inits and hands to ActorMgr (prefab assets: no Update before Init)
+		{ "GameCore.model_Templar", "Actor NavMeshAgent Animation Rigidbody" },
+		{ "GameCore.model_NatureForce", "Actor NavMeshAgent Animation Rigidbody" },
+		{ "GameCore.model_ForceHunter", "Actor NavMeshAgent Animation Rigidbody" },
+		{ "GameCore.model_Shadow", "Actor NavMeshAgent Animation Rigidbody" },
+		{ "GameCore.status_Templar", "Status_Player" },
+		{ "GameCore.status_NatureForce", "Status_Player" },
+		{ "GameCore.status_ForceHunter", "Status_Player" },
+		{ "GameCore.status_Shadow", "Status_Player" },
+		{ "GameCore.ai_Templar", "AI" },
+		{ "GameCore.ai_NatureForce", "AI" },
+		{ "GameCore.ai_ForceHunter", "AI" },
+		{ "GameCore.ai_Shadow", "AI" },
+		{ "SH_AppEntry.go_Server", "LI_Shard" },
+		{ "SH_Select.dlg_Character_Del", "DH_Character_Del" },
+		{ "SH_Lobby.dlg_Adventure", "UH_ModeSelect" },
+		{ "SH_Lobby.dlg_AutoQuestion", "DH_AutoQuestion" },
+		{ "SH_Lobby.dlg_BuyCash", "UH_KCharge" },
+		{ "SH_Lobby.dlg_BuyCashDC", "UH_KChargeDC" },
+		{ "SH_Lobby.dlg_Channel", "UH_Channel" },
+		{ "SH_Lobby.dlg_Chat", "UH_Chat" },
+		{ "SH_Lobby.dlg_Coupon", "DH_Coupon" },
+		{ "SH_Lobby.dlg_DCChance", "DH_DCChance" },
+		{ "SH_Lobby.dlg_Daily", "UH_Daily" },
+		{ "SH_Lobby.dlg_Go_Shop_Msg", "DH_Go_Shop_Msg" },
+		{ "SH_Lobby.dlg_GuestAlert", "DH_GuestAlert" },
+		{ "SH_Lobby.dlg_Inventory", "UH_Inven" },
+		{ "SH_Lobby.dlg_Item_Enchant", "DH_Item_Enchant" },
+		{ "SH_Lobby.dlg_Item_Socket", "DH_Item_Socket" },
+		{ "SH_Lobby.dlg_Item_UB_Ret", "DH_Item_UB_RET" },
+		{ "SH_Lobby.dlg_Item_UseOrBreak", "DH_Item_UseOrBreak" },
+		{ "SH_Lobby.dlg_Make", "UH_Make" },
+		{ "SH_Lobby.dlg_Make_Ret", "DH_MAKE_RET" },
+		{ "SH_Lobby.dlg_Mode_Defense", "DH_Mode_Defense" },
+		{ "SH_Lobby.dlg_Mode_Epic", "DH_Mode_Epic" },
+		{ "SH_Lobby.dlg_Mode_PVP", "DH_Mode_PVP" },
+		{ "SH_Lobby.dlg_Mode_Raid", "DH_Mode_Raid" },
+		{ "SH_Lobby.dlg_Mode_Single", "DH_Mode_Single" },
+		{ "SH_Lobby.dlg_MyInfo", "UH_Status" },
+		{ "SH_Lobby.dlg_PartyList", "DH_PartyList" },
+		{ "SH_Lobby.dlg_PartyWait", "DH_PartyWait" },
+		{ "SH_Lobby.dlg_Post", "UH_Post" },
+		{ "SH_Lobby.dlg_Quest", "UH_Quest" },
+		{ "SH_Lobby.dlg_Setting", "UH_Setting" },
+		{ "SH_Lobby.dlg_Shop", "UH_Shop" },
+		{ "SH_Lobby.dlg_ShortMsg", "DH_Simple_Ret" },
+		{ "SH_Lobby.dlg_Skill", "UH_Skill" },
+		{ "SH_Lobby.dlg_Skill_Learn", "DH_Skill_Learn" },
+		{ "SH_Lobby.dlg_Skill_Quick", "DH_Skill_Quick" },
+		{ "SH_Lobby.dlg_Stash", "UH_Stash" },
+		{ "SH_Lobby.dlg_Trade_Item_Multy", "DH_Item_Trade_Multy" },
+		{ "SH_Lobby.dlg_Trade_Item_Single", "DH_Item_Trade_Single" },
+		{ "SH_Lobby.dlg_UserDetailInfo", "DH_DetailInfo" },
+		{ "SH_Lobby.go_EnchantEff", "" },
+		{ "CT_Control.arrow_Direction", "" },
+		{ "DH_Item_Trade_Single.go_Item_Container", "LI_UB_Item" },
+		{ "DH_Item_UB_RET.go_ItemContainer", "LI_UB_Item" },
+		{ "LH_BT_Dice.go_GoldDice", "" },
+		{ "LH_BT_Dice.go_Shadow", "" },
+		{ "LH_BT_Dice.go_SilverDice", "" },
+		{ "NeedItemNode.go_Make_Item", "LI_Make_Item UIDragScrollView" },
+		{ "PresentData.go_Mail", "LIH_PS_Mail" },
+		{ "RewordItemNode.go_QuestContainer_Main", "LIH_QT_Normal" },
+		{ "UH_Battle.eff_Die", "" },
+		{ "UH_Battle.eff_LevelUp", "" },
+		{ "UH_Battle.eff_Revive", "" },
+		{ "UH_Chat.go_li_chat", "LIH_CHAT_List" },
+		{ "UH_Chat.go_li_system_chat", "LIH_CHAT_List" },
+		{ "UH_Daily.go_Daily_Item", "LI_Daily_Reward" },
+		{ "UH_Inven.itemContainer", "LI_InvenItem" },
+		{ "UH_Shop.go_ItemContainer", "LI_ShopItem UIDragScrollView" },
+		{ "UH_Stash.itemContainer", "LI_InvenItem" },
+	};
+
+	/// Other components the code looks up on a field's object (GetComponent<X>() on the field).
+	public static readonly Dictionary<string, string> With = new Dictionary<string, string>
+	{
+		{ "GameCore.mainCamera", "OffsetCamera" },
+		{ "SH_AppEntry.go_Grid", "UIGrid" },
+		{ "SH_Lobby.uiRoot", "UIRoot UIPanel" },
+		{ "CT_Control.lb_com", "UILabel TweenAlpha TweenScale" },
+		{ "LIH_CHAT_List.go_rootID", "UIButton" },
+		{ "UH_Chat.Btn_Chanel", "UISprite" },
+		{ "UH_Chat.Btn_Chat", "UISprite" },
+		{ "UH_Chat.Btn_Party", "UISprite" },
+		{ "UH_Chat.Btn_Whisper", "UISprite" },
+	};
+
+	/// Lists the code indexes by fixed slots -> how many.
+	public static readonly Dictionary<string, int> Counts = new Dictionary<string, int>
+	{
+		{ "SH_Select.characterList", NetCommon.GlobalDefine.MAX_SLOT_COUNT },  // LI_Character per slot (slotIndex set below)
+		{ "SH_Select.jobDifficultyList", 5 },                                   // Task_SelectJob sets 5 stars
+		{ "LH_Loading_FullScreen.loadingImgList", 6 },                          // Random.Range(0, 6)
+	};
+
+	/// Bundle prefabs by name (regex) -> components the code looks up on their clone.
+	public static readonly Dictionary<string, string> BundlePrefabs = new Dictionary<string, string>
+	{
+		{ @"-(title|battle\d*)$|(?i)bgm", "AudioSource" },   // BGM bundles: GetComponent<AudioSource>().Play()
+	};
+
+	static SceneList()
+	{
+		foreach (string line in HiddenByScript)
+		{
+			string[] parts = line.Split(':');
+			foreach (string f in parts[1].Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries))
+				Hidden.Add(parts[0].Trim() + "." + f);
+		}
+	}
+
+	// ---------------- the scenes ----------------
+
+	/// Builds the named scene (EngineLoop.SceneLoader): true if the name is known.
+	public static bool Load(string name)
+	{
+		Debug.Log("> scene " + name);
+		switch (name)
+		{
+			case "Select": BuildSelect(); return true;
+			case "Lobby": BuildLobby(); return true;
+		}
+		if (name == MapMgr.mapData.sceneName) { BuildMap(name); return true; }
+		Debug.Log("> scene " + name + ": not in the scene list, empty scene");
+		return true;
+	}
+
+	/// A new root, inactive while it is built: its scripts wake (Awake, OnEnable) once all is wired, as at a scene load.
+	static GameObject Root(string name)
+	{
+		GameObject go = new GameObject(name);
+		go.SetActive(false);
+		return go;
+	}
+	static T Add<T>(GameObject parent, string name) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		return go.AddComponent<T>();
+	}
+	static GameObject UIRoot()
+	{
+		GameObject root = Root("UI Root");
+		root.AddComponent<UIRoot>();
+		root.AddComponent<UIPanel>();
+		return root;
+	}
+
+	/// The first scene: the persistent GameCore object with what the scripts find beside it, and SH_AppEntry's UI.
+	public static void BuildFirst()
+	{
+		Debug.Log("> scene (first): GameCore, SH_AppEntry");
+		GameObject coreGo = Root("GameCore");
+		Object.DontDestroyOnLoad(coreGo);
+		GameCore core = coreGo.AddComponent<GameCore>();
+		core.mapLoader = coreGo.AddComponent<MapLoader>();
+		core.pvpLoader = coreGo.AddComponent<PVPLoader>();
+		AndroidToUnity androidToUnity = Add<AndroidToUnity>(coreGo, "AndroidToUnity");
+		Add<AndroidInitializer>(coreGo, "AndroidInitializer").m_GVListener = androidToUnity;
+		Add<ProhibitWordChecker>(coreGo, "ProhibitWordChecker");
+		Add<UI_Sound_Mgr>(coreGo, "UI_Sound_Mgr");
+		Add<LD_NowLoading>(coreGo, "NowLoading");   // its Start hands itself to GameCore and hides
+		foreach (Component c in coreGo.GetComponentsInChildren<Component>(true)) Placeholders.Fill(c);
+
+		GameObject ui = UIRoot();
+		SH_AppEntry entry = Add<SH_AppEntry>(ui, "AppEntry");
+		Placeholders.Fill(entry);
+
+		coreGo.SetActive(true);
+		ui.SetActive(true);
+	}
+
+	static void BuildSelect()
+	{
+		GameObject ui = UIRoot();
+		SH_Select select = Add<SH_Select>(ui, "Select");
+		Placeholders.Fill(select);
+		for (int i = 0; i < select.characterList.Count; i++) select.characterList[i].slotIndex = i;
+		ui.SetActive(true);
+	}
+
+	static void BuildLobby()
+	{
+		GameObject ui = UIRoot();
+		SH_Lobby lobby = Add<SH_Lobby>(ui, "Lobby");
+		lobby.uiRoot = ui;      // the dialogs' GetInstance put their clones under it
+		Placeholders.Fill(lobby);
+		// UH_Dungeon stands in the lobby scene, hidden; it has woken (its instance is set in Awake)
+		UH_Dungeon dungeon = Add<UH_Dungeon>(ui, "UH_Dungeon");
+		Placeholders.Fill(dungeon);
+		ui.SetActive(true);
+		dungeon.gameObject.SetActive(false);
+	}
+
+	/// A map's scene: its root named as the scene (GM.RefreshShader finds it), the map objects the render
+	/// quality strips (__mapfog, __mapeff, __maplight), and the minimap anchor ("mini_map").
+	static void BuildMap(string name)
+	{
+		GameObject root = Root(name);
+		foreach (string child in new[] { "__mapfog", "__mapeff", "__maplight" })
+			new GameObject(child).transform.parent = root.transform;
+		root.SetActive(true);
+		new GameObject("mini_map");
+	}
+}

@@ -1,0 +1,410 @@
+// Stand-in for the game's servers (not rebuilt): the dedicated battle server (Dedi) and its P2P relay.
+// The game server makes a Battle (CreateBattle) and hands each player a token; each player connects here
+// and sends Connection_Req(token). When every player is in, the battle's P2P group is made (the ProudNet
+// NetServer relays the group's messages) and PVEGameStart_Req / PVPGameStart_Req names the players by
+// their host ids here and the owner (the first player, who hosts monsters and triggers). Then: resource
+// load complete, wave rewards, revive, game end (the game server's dice and GameEnd_Ack), leaving.
+using System;
+using System.Collections.Generic;
+using Nettention.Proud;
+using NetCommon;
+
+namespace Servers
+{
+	public partial class Battle
+	{
+		public int battleID;
+		public ushort mapIndex;
+		public byte battleType;					// ED.DungeonType
+		public bool autoSkill;
+		public readonly List<Session> players = new List<Session>();
+		public readonly Dictionary<uint, Session> tokens = new Dictionary<uint, Session>();
+		public readonly HashSet<HostID> loaded = new HashSet<HostID>();
+		public HostID group = HostID.HostID_None;
+		public HostID owner = HostID.HostID_None;
+		public bool started;
+		public bool ended;
+
+		// Rewards gathered so far, per player (wave rewards; GameEnd_Ack hands the total).
+		public readonly Dictionary<Session, Reward> rewards = new Dictionary<Session, Reward>();
+
+		public uint TokenOf(Session s)
+		{
+			foreach (KeyValuePair<uint, Session> t in tokens)
+				if (t.Value == s)
+					return t.Key;
+			return 0;
+		}
+	}
+
+	public partial class Reward
+	{
+		public int exp;
+		public int gold;
+		public int tp;
+		public int cube;						// dice value handed by InitItemCube_Req (0 before)
+		public bool taken;						// TakeCubeItem_Req answered
+	}
+
+	public class DediServer
+	{
+		public readonly NetServer server = new NetServer();
+		readonly Client2Dedi_C2S.Stub m_stub = new Client2Dedi_C2S.Stub();
+		readonly Client2Dedi_S2C.Proxy m_proxy = new Client2Dedi_S2C.Proxy();
+		readonly ServerState m_state;
+		readonly List<Battle> m_battles = new List<Battle>();
+		readonly Dictionary<HostID, Session> m_byDediHost = new Dictionary<HostID, Session>();
+		int m_nextBattleID = 1;
+
+		public GameServer game;					// set by Program (the GS replies at a battle's end)
+		public string address;					// handed to the clients in GameStart_Ack
+		public ushort port;
+
+		public DediServer(ServerState state, string address)
+		{
+			m_state = state;
+			this.address = address;
+			server.AttachStub(m_stub);
+			server.AttachProxy(m_proxy);
+			server.ClientLeaveHandler = OnLeave;
+			m_stub.Connection_Req = OnConnection;
+			m_stub.ResourceLoadComplate_Req = OnResourceLoadComplete;
+			m_stub.WaveStart_Req = OnWaveStart;
+			m_stub.WaveEnd_Req = OnWaveEnd;
+			m_stub.GameEnd_Req = OnGameEnd;
+			m_stub.UserRevive_Req = OnUserRevive;
+			m_stub.BattleLeave_Req = OnBattleLeave;
+			m_stub.UseItem_Req = OnUseItem;
+			m_stub.MemoryVerify = (remote, ctx, effectType, level, value) => true;	// anti-cheat report: nothing to check here
+		}
+
+		public bool Start(int listenPort)
+		{
+			if (!server.Start(listenPort))
+				return false;
+			port = (ushort)server.Port;
+			return true;
+		}
+
+		public void FrameMove()
+		{
+			server.FrameMove();
+		}
+
+		// A battle for these players on that map; each player gets a token for Connection_Req.
+		public Battle CreateBattle(List<Session> players, ushort mapIndex, byte battleType, bool autoSkill)
+		{
+			if (players == null || players.Count == 0)
+				return null;
+			Battle b = new Battle();
+			b.battleID = m_nextBattleID++;
+			b.mapIndex = mapIndex;
+			b.battleType = battleType;
+			b.autoSkill = autoSkill;
+			foreach (Session s in players)
+			{
+				if (s.battle != null)
+					Leave(s, false);
+				uint token;
+				do
+					token = (uint)m_state.random.Next(1, int.MaxValue);
+				while (b.tokens.ContainsKey(token));
+				b.tokens[token] = s;
+				b.players.Add(s);
+				b.rewards[s] = new Reward();
+				s.battle = b;
+				s.dediHost = HostID.HostID_None;
+			}
+			m_battles.Add(b);
+			Log("battle " + b.battleID + " on map " + mapIndex + " (type " + battleType + ") for " + players.Count + " player(s)");
+			return b;
+		}
+
+		public Session SessionOf(HostID dediHost)
+		{
+			Session s;
+			return m_byDediHost.TryGetValue(dediHost, out s) ? s : null;
+		}
+
+		bool OnConnection(HostID remote, RmiContext ctx, uint token)
+		{
+			Battle b = null;
+			Session s = null;
+			foreach (Battle x in m_battles)
+				if (x.tokens.TryGetValue(token, out s))
+				{
+					b = x;
+					break;
+				}
+			if (b == null || b.started)
+			{
+				Log("Connection_Req with an unknown token: ignored");
+				return true;
+			}
+			s.dediHost = remote;
+			m_byDediHost[remote] = s;
+			Log("Connection_Req '" + Name(s) + "' as host " + (int)remote + " in battle " + b.battleID);
+			foreach (Session p in b.players)
+				if (p.dediHost == HostID.HostID_None)
+					return true;	// wait for the others
+			StartBattle(b);
+			return true;
+		}
+
+		void StartBattle(Battle b)
+		{
+			List<HostID> members = new List<HostID>();
+			foreach (Session p in b.players)
+				members.Add(p.dediHost);
+			b.group = server.CreateP2PGroup(members.ToArray());
+			b.owner = members[0];
+			b.started = true;
+
+			List_BattleUserSimpleInfo users = new List_BattleUserSimpleInfo();
+			Dictionary<int, ClientStateData> status = new Dictionary<int, ClientStateData>();
+			for (int i = 0; i < b.players.Count; ++i)
+			{
+				Session p = b.players[i];
+				BattleUserSimpleInfo u = BattleUser(p);
+				u.m_teamindex = (byte)(b.battleType == (byte)ED.DungeonType.PVP ? i % 2 : 0);
+				users.Add(u);
+				ClientStateData sd = new ClientStateData();
+				sd.Status_level = u.m_level;
+				status[(int)p.dediHost] = sd;
+			}
+			HostID[] to = members.ToArray();
+			if (b.battleType == (byte)ED.DungeonType.PVP)
+			{
+				Dictionary<int, int> pos = new Dictionary<int, int>();
+				for (int i = 0; i < members.Count; ++i)
+					pos[(int)members[i]] = i;
+				m_proxy.PVPGameStart_Req(to, RmiContext.ReliableSend, b.mapIndex, (uint)b.owner, users, status);
+				m_proxy.PVPGameStartUserPos_Noti(to, RmiContext.ReliableSend, pos);
+			}
+			else
+			{
+				m_proxy.PVEGameStart_Req(to, RmiContext.ReliableSend, b.mapIndex, (uint)b.owner, users, status, b.autoSkill);
+			}
+			Log("battle " + b.battleID + " started: P2P group " + (int)b.group + ", owner " + (int)b.owner);
+		}
+
+		// What the battle's players know of one player (equipped items, skills, buffs).
+		BattleUserSimpleInfo BattleUser(Session p)
+		{
+			Character c = p.character;
+			BattleUserSimpleInfo u = new BattleUserSimpleInfo();
+			u.m_id = (uint)p.dediHost;
+			u.m_nickname = c != null ? c.nickName : string.Empty;
+			u.m_jobid = c != null ? c.job : (byte)0;
+			u.m_exp = c != null ? c.exp : 0;
+			u.m_level = (short)Tables.Level(u.m_exp);
+			u.m_cash = c != null ? c.account.kpoint : 0;
+			u.m_items = new List_InvenItem();
+			u.m_skills = new List_SkillSlotInfo();
+			if (c != null)
+			{
+				foreach (InvenItem i in c.Equipped())
+					u.m_items.Add(i);
+				u.m_skills.AddRange(c.skills);
+				foreach (KeyValuePair<int, long> buf in c.buffs)
+					u.m_buffs[buf.Key] = buf.Value;
+			}
+			return u;
+		}
+
+		bool OnResourceLoadComplete(HostID remote, RmiContext ctx)
+		{
+			Session s = SessionOf(remote);
+			Battle b = s != null ? s.battle : null;
+			if (b == null)
+				return true;
+			b.loaded.Add(remote);
+			Log("ResourceLoadComplate_Req '" + Name(s) + "' (" + b.loaded.Count + "/" + b.players.Count + ")");
+			if (b.loaded.Count < b.players.Count)
+				return true;
+			HostID[] to = Hosts(b);
+			if (b.battleType == (byte)ED.DungeonType.PVP)
+			{
+				m_proxy.PVPResourceLoadComplate_Noti(to, RmiContext.ReliableSend, (uint)b.owner);
+				float playTime = Tables.PVPPlayTime(b.mapIndex);
+				short seconds = (short)(playTime > 0 ? playTime : 180);
+				m_proxy.PVPGameTimerStart_Noti(to, RmiContext.ReliableSend, seconds);
+			}
+			else
+			{
+				m_proxy.PVEResourceLoadComplate_Noti(to, RmiContext.ReliableSend, (uint)b.owner);
+			}
+			return true;
+		}
+
+		bool OnWaveStart(HostID remote, RmiContext ctx, byte waveID)
+		{
+			m_proxy.WaveStart_Ack(remote, RmiContext.ReliableSend);
+			return true;
+		}
+
+		// A wave (monster group) cleared: every player of the battle gets the wave's reward, scaled by the
+		// map's level (exp 10 and gold 5 per level, 1 TP).
+		bool OnWaveEnd(HostID remote, RmiContext ctx, int waveID)
+		{
+			Session s = SessionOf(remote);
+			Battle b = s != null ? s.battle : null;
+			if (b == null || b.ended)
+				return true;
+			Map map = Tables.Map(b.mapIndex);
+			int level = map != null ? Math.Max(1, map.levelMin) : 1;
+			int exp = 10 * level, gold = 5 * level, tp = 1;
+			Dictionary<int, int> levelUps = new Dictionary<int, int>();
+			foreach (Session p in b.players)
+			{
+				Reward r = b.rewards[p];
+				r.exp += exp;
+				r.gold += gold;
+				r.tp += tp;
+				if (p.character != null)
+				{
+					int before = Tables.Level(p.character.exp);
+					p.character.exp += exp;
+					p.character.gold += gold;
+					p.character.tp += tp;
+					int after = Tables.Level(p.character.exp);
+					if (after > before)
+						levelUps[(int)p.dediHost] = after;
+				}
+				m_proxy.WaveEnd_Ack(p.dediHost, RmiContext.ReliableSend, exp, gold, tp, new List_Noti_GenItemInfo(), new Dictionary<int, ClientStateData>());
+			}
+			if (levelUps.Count > 0)
+				m_proxy.LevelUpUser_Noti(Hosts(b), RmiContext.ReliableSend, levelUps);
+			Log("WaveEnd_Req " + waveID + " in battle " + b.battleID + ": +" + exp + " exp, +" + gold + " gold each");
+			return true;
+		}
+
+		// The map's end trigger: the game server starts each player's dice (InitItemCube_Req); the reward
+		// follows TakeCubeItem_Req (GameServer.Battle.cs).
+		bool OnGameEnd(HostID remote, RmiContext ctx, int waveID)
+		{
+			Session s = SessionOf(remote);
+			Battle b = s != null ? s.battle : null;
+			if (b == null || b.ended)
+				return true;
+			b.ended = true;
+			Log("GameEnd_Req in battle " + b.battleID);
+			foreach (Session p in b.players)
+			{
+				Reward r = b.rewards[p];
+				r.cube = m_state.random.Next(1, 7);
+				if (p.character != null && !p.character.playMaps.Contains((ushort)(b.mapIndex + 1)))
+					p.character.playMaps.Add((ushort)(b.mapIndex + 1));	// the next map opens
+				if (game != null)
+					game.proxy.InitItemCube_Req(p.host, RmiContext.ReliableSend, r.cube);
+			}
+			return true;
+		}
+
+		// Revive in place costs K-points (1 per level, at least 1).
+		bool OnUserRevive(HostID remote, RmiContext ctx)
+		{
+			Session s = SessionOf(remote);
+			if (s == null || s.character == null)
+			{
+				m_proxy.UserRevive_Ack(remote, RmiContext.ReliableSend, 1, 0);
+				return true;
+			}
+			Account a = s.account;
+			int cost = Math.Max(1, Tables.Level(s.character.exp));
+			if (a.kpoint < cost)
+			{
+				Log("UserRevive_Req '" + Name(s) + "': not enough K-points");
+				m_proxy.UserRevive_Ack(remote, RmiContext.ReliableSend, 1, a.kpoint);
+				return true;
+			}
+			a.kpoint -= cost;
+			m_proxy.UserRevive_Ack(remote, RmiContext.ReliableSend, 0, a.kpoint);
+			return true;
+		}
+
+		bool OnUseItem(HostID remote, RmiContext ctx, int itemID, byte count)
+		{
+			Session s = SessionOf(remote);
+			if (s == null || s.character == null)
+				return true;
+			InvenItem i = s.character.FindItem(itemID);
+			if (i == null)
+				return true;
+			if (i.m_count > count)
+				i.m_count -= count;
+			else
+				s.character.inventory.Remove(i);
+			return true;
+		}
+
+		bool OnBattleLeave(HostID remote, RmiContext ctx)
+		{
+			Session s = SessionOf(remote);
+			if (s == null)
+				return true;
+			m_proxy.BattleLeave_Ack(remote, RmiContext.ReliableSend);
+			Leave(s, true);
+			return true;
+		}
+
+		void OnLeave(HostID remote)
+		{
+			Session s = SessionOf(remote);
+			if (s != null)
+				Leave(s, true);
+			m_byDediHost.Remove(remote);
+		}
+
+		// Takes the player out of its battle; the others are told (and get a new owner if needed).
+		public void Leave(Session s, bool tellOthers)
+		{
+			Battle b = s.battle;
+			if (b == null)
+				return;
+			HostID left = s.dediHost;
+			b.players.Remove(s);
+			b.loaded.Remove(left);
+			s.battle = null;
+			if (left != HostID.HostID_None)
+				m_byDediHost.Remove(left);
+			s.dediHost = HostID.HostID_None;
+			if (b.players.Count == 0)
+			{
+				if (b.group != HostID.HostID_None)
+					server.DestroyP2PGroup(b.group);
+				m_battles.Remove(b);
+				Log("battle " + b.battleID + " over");
+				return;
+			}
+			if (b.owner == left)
+				b.owner = b.players[0].dediHost;
+			if (tellOthers && b.started && left != HostID.HostID_None)
+			{
+				if (b.battleType == (byte)ED.DungeonType.PVP)
+					m_proxy.PVPLeaveUser_Notify(Hosts(b), RmiContext.ReliableSend, (uint)left, (uint)b.owner);
+				else
+					m_proxy.LeaveUser_Notify(Hosts(b), RmiContext.ReliableSend, (uint)left, (uint)b.owner);
+			}
+		}
+
+		static HostID[] Hosts(Battle b)
+		{
+			List<HostID> list = new List<HostID>();
+			foreach (Session p in b.players)
+				if (p.dediHost != HostID.HostID_None)
+					list.Add(p.dediHost);
+			return list.ToArray();
+		}
+
+		static string Name(Session s)
+		{
+			return s.character != null ? s.character.nickName : s.account.loginID;
+		}
+
+		static void Log(string text)
+		{
+			Console.WriteLine("[Dedi] " + text);
+		}
+	}
+}
