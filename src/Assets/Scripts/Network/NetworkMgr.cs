@@ -207,13 +207,12 @@ public class NetworkMgr
 		}
 	}
 
-	// 같은 전투의 P2P 그룹 : 그룹 ID 는 Stub_DS2C, 나를 뺀 멤버는 Stub_P2P 가 가진다
+	// 같은 전투의 P2P 그룹 : 그룹 ID 는 Stub_DS2C, 나를 포함한 멤버는 Stub_P2P 가 가진다 (Host_* 는 자신을 건너뛴다)
 	static void OnP2PMemberJoin(HostID _memberHostID, HostID _groupHostID)
 	{
 		Debug.Log("[net] : P2PMemberJoin - " + _memberHostID + " : Group " + _groupHostID);
 		stubDS2C.p2pGroupID = _groupHostID;
 
-		if (_memberHostID == session2Dedi.LocalHostID) return;
 		if (stubP2P.p2pMemberList.Contains(_memberHostID)) return;
 
 		stubP2P.p2pMemberList.Add(_memberHostID);

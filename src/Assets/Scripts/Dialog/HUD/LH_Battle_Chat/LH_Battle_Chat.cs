@@ -118,7 +118,6 @@ public class LH_Battle_Chat : Dlg_Base {
 
 		string nickName = NetworkMgr.stubGS2C.myCharacterInfo.NickName;
 		me.netUnit.Host_RoomChat(ChatType.Party, nickName, _str);
-		ReceiveChatString(ChatType.Party, nickName, _str);
 	}
 
 	public void Handler_OnClick_Close() {
