@@ -1,7 +1,8 @@
 // Stand-in for the game's servers (not rebuilt): the start. Runs the verify server, the gateway, the
 // agent+game server, the dedicated battle server (with its P2P relay) and the CDN on this machine, and
 // drives them from one loop (every handler runs on this thread) until the process is stopped.
-//   VS 10010 (the port the client's SH_AppEntry names), GTS 10011, AS+GS 10012, Dedi 10013, CDN HTTP 10080.
+//   VS 10010 (the port the client's SH_AppEntry names), GTS 10011, AS+GS 10012, Dedi 10013, CDN HTTP 10080
+// (the packs CdnPacks builds from data/ into a temporary folder, and the server-divide page).
 // The data folder is found by walking up to Client.slnx (its data/ folder).
 using System;
 using System.Collections.Generic;
@@ -20,6 +21,9 @@ namespace Servers
 
 		// The address handed to the client for the gateway, agent and dedicated servers.
 		public const string Address = "127.0.0.1";
+
+		// The CDN host handed out by the server-divide page (stubs/hosts points it at CdnPort).
+		public const string CdnHost = "cdn2.game.example";
 
 		// Shard names the gateway lists: text ids the client shows with TextMgr.GetText.
 		public static readonly string[] Shards = { "90001" };
@@ -52,7 +56,12 @@ namespace Servers
 			dedi.game = game;
 			GatewayServer gateway = new GatewayServer(state, Address, GamePort);
 			VerifyServer verify = new VerifyServer(keyFile, Address, GatewayPort);
-			Cdn cdn = new Cdn(Path.Combine(data, "CDN"));
+			// The CDN serves the packs built from data/ (CdnPacks.cs) in a fresh temporary folder.
+			string cdnDir = Path.Combine(Path.GetTempPath(), "GameServers-CDN-" + Environment.ProcessId);
+			if (Directory.Exists(cdnDir))
+				Directory.Delete(cdnDir, true);
+			CdnPacks.Build(data, cdnDir);
+			Cdn cdn = new Cdn(cdnDir, Address, CdnHost);
 
 			if (!verify.Start(VerifyPort) || !gateway.Start(GatewayPort) || !game.Start(GamePort) || !dedi.Start(DediPort))
 			{
@@ -65,7 +74,7 @@ namespace Servers
 				return 1;
 			}
 			Console.WriteLine("Servers ready: VS " + VerifyPort + ", GTS " + GatewayPort + ", AS+GS " + GamePort
-				+ ", Dedi " + DediPort + ", CDN http://127.0.0.1:" + CdnPort + "/ (" + Path.Combine(data, "CDN") + ")");
+				+ ", Dedi " + DediPort + ", CDN http://127.0.0.1:" + CdnPort + "/ (" + cdnDir + ")");
 
 			Action[] frameMoves = { verify.FrameMove, gateway.FrameMove, game.FrameMove, dedi.FrameMove };
 			while (true)
