@@ -172,6 +172,7 @@ static class SceneList
 		{ "SH_Select.characterList", NetCommon.GlobalDefine.MAX_SLOT_COUNT },  // LI_Character per slot (slotIndex set below)
 		{ "SH_Select.jobDifficultyList", 5 },                                   // Task_SelectJob sets 5 stars
 		{ "LH_Loading_FullScreen.loadingImgList", 6 },                          // Random.Range(0, 6)
+		{ "DH_Point_Block.block_List", 3 },                                      // BlockType: Focus, Screen_Detector, Whole_Block
 	};
 
 	/// Bundle prefabs by name (regex) -> components the code looks up on their clone.
@@ -239,6 +240,7 @@ static class SceneList
 		AndroidToUnity androidToUnity = Add<AndroidToUnity>(coreGo, "AndroidToUnity");
 		Add<AndroidInitializer>(coreGo, "AndroidInitializer").m_GVListener = androidToUnity;
 		Add<ProhibitWordChecker>(coreGo, "ProhibitWordChecker");
+		Add<FuckCheck>(coreGo, "ProhibitedStringChecker");   // UH_Chat's Awake finds it by this name
 		Add<UI_Sound_Mgr>(coreGo, "UI_Sound_Mgr");
 		Add<LD_NowLoading>(coreGo, "NowLoading");   // its Start hands itself to GameCore and hides
 		foreach (Component c in coreGo.GetComponentsInChildren<Component>(true)) Placeholders.Fill(c);
@@ -257,6 +259,17 @@ static class SceneList
 		SH_Select select = Add<SH_Select>(ui, "Select");
 		Placeholders.Fill(select);
 		for (int i = 0; i < select.characterList.Count; i++) select.characterList[i].slotIndex = i;
+		// the job list of the create panel: one row a class, as the scene lays them out
+		ED.PlayerClass[] jobs = { ED.PlayerClass.Templar, ED.PlayerClass.NatureForce, ED.PlayerClass.ForceHunter, ED.PlayerClass.DarkWarrior, ED.PlayerClass.DarkForce };
+		foreach (ED.PlayerClass job in jobs)
+		{
+			LI_Job row = Add<LI_Job>(select.scv_JobList.gameObject, "job_" + job);
+			row.playerClass = job;
+			row.difficulty = 3;
+			row.tg_This = row.gameObject.AddComponent<UIToggle>();
+			row.tg_This.group = 3;
+			if (job == ED.PlayerClass.Templar) select.tg_DefaultJob = row.tg_This;
+		}
 		ui.SetActive(true);
 	}
 
