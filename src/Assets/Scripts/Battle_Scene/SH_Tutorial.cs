@@ -249,6 +249,7 @@ public class SH_Tutorial : MonoBehaviour {
         TutorialMgr.Init_Tutorial_Queue_Card();
         StopAllCoroutines();
         SceneNum -= _rollbackvalue;
+        isCurrentSceneEnd = true;   // the stopped card's Process never ended it: let Tutorial_Process start the card again
        
         TutorialMgr.dic_Tutorial_Q_Card[ SceneNum ]._start_Trigger = true;
         this.isTutorialStarter = true;

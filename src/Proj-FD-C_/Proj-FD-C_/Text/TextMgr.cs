@@ -204,17 +204,17 @@ public class TextMgr
 		switch (_class)
 		{
             case PlayerClass.Templar:
-				return GetText(21);
+				return GetText(1);
             case PlayerClass.NatureForce:
-				return GetText(23);
+				return GetText(2);
             case PlayerClass.ForceHunter:
-				return GetText(25);
+				return GetText(3);
             case PlayerClass.DarkWarrior:
-                return GetText(142);
+                return GetText(4);
             case PlayerClass.DarkForce:
-                return GetText(143);
+                return GetText(5);
             case PlayerClass.DarkHunter:
-                return GetText(144);
+                return GetText(6);
             default:
 				return ("- TextNotFound -");
 		}
