@@ -34,6 +34,7 @@ static class Placeholders
 			{
 				if (!Serialized(f)) continue;
 				string key = t.Name + "." + f.Name;
+				if (SceneList.LeftBlank.Contains(key)) continue;
 				Type ft = f.FieldType;
 				int count;
 				if (SceneList.Counts.TryGetValue(key, out count)) { FillSlots(target, f, owner, count, depth); continue; }
@@ -96,7 +97,12 @@ static class Placeholders
 	static GameObject MakeGameObject(GameObject owner, string key, string name, int depth)
 	{
 		string scripts;
-		if (SceneList.Prefabs.TryGetValue(key, out scripts)) return MakePrefab(name, scripts, depth);
+		if (SceneList.Prefabs.TryGetValue(key, out scripts))
+		{
+			GameObject prefab = MakePrefab(name, scripts, depth);
+			if (SceneList.Hidden.Contains(key)) prefab.SetActive(false);   // saved inactive: the script shows each clone
+			return prefab;
+		}
 		GameObject go = NewChild(owner, name, !SceneList.Hidden.Contains(key));
 		Dress(go, null, key, depth);
 		return go;
@@ -149,6 +155,12 @@ static class Placeholders
 				Fill(c, depth + 1);
 				item = c;
 			}
+			else if (IsPlainSerializable(et) && et.GetConstructor(Type.EmptyTypes) != null)
+			{
+				// a [Serializable] class per slot, its own fields filled under a child named after the slot
+				item = Activator.CreateInstance(et);
+				if (depth < MaxDepth) FillObject(item, et, NewChild(group, f.Name + i, true), depth + 1);
+			}
 			if (ft.IsArray) items[i] = item; else items.Add(item);
 		}
 		f.SetValue(target, items);
@@ -180,7 +192,7 @@ static class Prefabs
 
 	public static GameObject Make(string name, Action<GameObject> build)
 	{
-		s_next = () => { GameObject go = new GameObject(name); build(go); return go; };
+		s_next = () => { GameObject go = new GameObject(name); build(go); BattlePrefabs.Dress(go); return go; };
 		return (GameObject)Resources.Load(Key + name, typeof(GameObject));
 	}
 
@@ -195,6 +207,8 @@ static class Prefabs
 			return make();
 		}
 		string name = System.IO.Path.GetFileNameWithoutExtension(path);
+		GameObject battle = BattlePrefabs.Make(name);   // trigger, monster, AI and projectile bundles
+		if (battle != null) return battle;
 		foreach (KeyValuePair<string, string> kv in SceneList.BundlePrefabs)
 			if (System.Text.RegularExpressions.Regex.IsMatch(name, kv.Key))
 			{

@@ -13,6 +13,7 @@ static class SceneList
 	static readonly string[] HiddenByScript =
 	{
 		"CT_Control: go_Alert go_CamDist lb_com",
+		"PartyInfo: go_This", "PVPPartyInfo: go_This", "PotionInfo: go_This", "SkillInfo: go_This",   // CT_Control's slots
 		"CT_Drop: go_This",
 		"DH_DetailInfo: go_rootItemPopup",
 		"DH_Item_Enchant: go_NextItem_Eff",
@@ -50,9 +51,15 @@ static class SceneList
 		"LI_Make_Item: go_LimitLv",
 		"LI_ShopItem: go_root_Gold_Price go_root_K_Point_Price go_root_Sale",
 		"SH_AppEntry: go_GooglePlay go_Login go_Login_Android_Google go_Login_Android_SKT go_Logo go_Melmevex go_Patch go_PrivacyPolicy go_Ralratia go_ServerSelect go_Title go_TouchLogin",
+		// the lobby's dialog prefabs are saved inactive: GetInstance makes a hidden clone, Show/Toggle shows it
+		"SH_Lobby: dlg_Adventure dlg_AutoQuestion dlg_BuyCash dlg_BuyCashDC dlg_Channel dlg_Chat dlg_Coupon dlg_DCChance dlg_Daily dlg_Go_Shop_Msg dlg_GuestAlert dlg_Inventory dlg_Item_Enchant dlg_Item_Socket dlg_Item_UB_Ret dlg_Item_UseOrBreak dlg_Make dlg_Make_Ret dlg_Mode_Defense dlg_Mode_Epic dlg_Mode_PVP dlg_Mode_Raid dlg_Mode_Single dlg_MyInfo dlg_PartyList dlg_PartyWait dlg_Post dlg_Quest dlg_Setting dlg_Shop dlg_ShortMsg dlg_Skill dlg_Skill_Learn dlg_Skill_Quick dlg_Stash dlg_Trade_Item_Multy dlg_Trade_Item_Single dlg_UserDetailInfo",
 		"SH_Select: go_CreateBtn go_CreatePanel go_CurrentInfo go_DeleteBtn go_EnterBtn go_ReviveBtn go_SelectPanel",
 		"TalentNode: go_RefreshBtn",
 		"UH_Chat: Dlg_ChatType Dlg_UserFunction Dlg_WhisperList",
+		// list item prefabs saved inactive: the script shows each clone once its data is set
+		"UH_Daily: go_Daily_Item", "UH_Inven: itemContainer", "UH_Stash: itemContainer", "UH_Shop: go_ItemContainer",
+		"UH_Chat: go_li_chat go_li_system_chat", "PresentData: go_Mail", "NeedItemNode: go_Make_Item",
+		"DH_Item_Trade_Single: go_Item_Container", "DH_Item_UB_RET: go_ItemContainer",
 		"UH_Dungeon: go_Bag_Need go_EX_Need go_HP_Need go_MP_Need",
 		"UH_Inven: go_Item_Detail_root go_Stars go_itemExpand go_root_Socket_Btn",
 		"UH_Post: go_root_PostInfo",
@@ -69,7 +76,16 @@ static class SceneList
 	/// "Class.field" keys of the above.
 	public static readonly HashSet<string> Hidden = new HashSet<string>();
 
+	/// Public fields the editor leaves unassigned: the script sets them at run time (a current selection).
+	public static readonly HashSet<string> LeftBlank = new HashSet<string>
+	{
+		"UH_Inven.li_inven_CurrentSelectItem", "UH_Stash.li_inven_CurrentSelectItem", "DH_Item_Socket.currentSelectedJewel",
+		"UH_Make.curretSelectedItem",
+	};
+
 	/// Prefab fields (the scripts Instantiate them) -> the scripts the prefab carries (space separated).
+	/// (A lobby dialog whose list or table sits in a scroll view carries UIScrollView and UIPanel on its root:
+	/// the list's parent, which the code asks for its scroll view.)
 	public static readonly Dictionary<string, string> Prefabs = new Dictionary<string, string>
 	{
 		{ "GameCore.Tutorial", "SH_Tutorial" },
@@ -104,10 +120,10 @@ static class SceneList
 		{ "SH_Lobby.dlg_Daily", "UH_Daily" },
 		{ "SH_Lobby.dlg_Go_Shop_Msg", "DH_Go_Shop_Msg" },
 		{ "SH_Lobby.dlg_GuestAlert", "DH_GuestAlert" },
-		{ "SH_Lobby.dlg_Inventory", "UH_Inven" },
+		{ "SH_Lobby.dlg_Inventory", "UH_Inven UIScrollView UIPanel" },
 		{ "SH_Lobby.dlg_Item_Enchant", "DH_Item_Enchant" },
-		{ "SH_Lobby.dlg_Item_Socket", "DH_Item_Socket" },
-		{ "SH_Lobby.dlg_Item_UB_Ret", "DH_Item_UB_RET" },
+		{ "SH_Lobby.dlg_Item_Socket", "DH_Item_Socket UIScrollView UIPanel" },
+		{ "SH_Lobby.dlg_Item_UB_Ret", "DH_Item_UB_RET UIScrollView UIPanel" },
 		{ "SH_Lobby.dlg_Item_UseOrBreak", "DH_Item_UseOrBreak" },
 		{ "SH_Lobby.dlg_Make", "UH_Make" },
 		{ "SH_Lobby.dlg_Make_Ret", "DH_MAKE_RET" },
@@ -115,22 +131,22 @@ static class SceneList
 		{ "SH_Lobby.dlg_Mode_Epic", "DH_Mode_Epic" },
 		{ "SH_Lobby.dlg_Mode_PVP", "DH_Mode_PVP" },
 		{ "SH_Lobby.dlg_Mode_Raid", "DH_Mode_Raid" },
-		{ "SH_Lobby.dlg_Mode_Single", "DH_Mode_Single" },
+		{ "SH_Lobby.dlg_Mode_Single", "DH_Mode_Single UIScrollView UIPanel" },
 		{ "SH_Lobby.dlg_MyInfo", "UH_Status" },
 		{ "SH_Lobby.dlg_PartyList", "DH_PartyList" },
 		{ "SH_Lobby.dlg_PartyWait", "DH_PartyWait" },
-		{ "SH_Lobby.dlg_Post", "UH_Post" },
-		{ "SH_Lobby.dlg_Quest", "UH_Quest" },
+		{ "SH_Lobby.dlg_Post", "UH_Post UIScrollView UIPanel" },
+		{ "SH_Lobby.dlg_Quest", "UH_Quest UIScrollView UIPanel" },
 		{ "SH_Lobby.dlg_Setting", "UH_Setting" },
-		{ "SH_Lobby.dlg_Shop", "UH_Shop" },
+		{ "SH_Lobby.dlg_Shop", "UH_Shop UIScrollView UIPanel" },
 		{ "SH_Lobby.dlg_ShortMsg", "DH_Simple_Ret" },
 		{ "SH_Lobby.dlg_Skill", "UH_Skill" },
 		{ "SH_Lobby.dlg_Skill_Learn", "DH_Skill_Learn" },
 		{ "SH_Lobby.dlg_Skill_Quick", "DH_Skill_Quick" },
-		{ "SH_Lobby.dlg_Stash", "UH_Stash" },
+		{ "SH_Lobby.dlg_Stash", "UH_Stash UIScrollView UIPanel" },
 		{ "SH_Lobby.dlg_Trade_Item_Multy", "DH_Item_Trade_Multy" },
-		{ "SH_Lobby.dlg_Trade_Item_Single", "DH_Item_Trade_Single" },
-		{ "SH_Lobby.dlg_UserDetailInfo", "DH_DetailInfo" },
+		{ "SH_Lobby.dlg_Trade_Item_Single", "DH_Item_Trade_Single UIScrollView UIPanel" },
+		{ "SH_Lobby.dlg_UserDetailInfo", "DH_DetailInfo UIScrollView UIPanel" },
 		{ "SH_Lobby.go_EnchantEff", "" },
 		{ "CT_Control.arrow_Direction", "" },
 		{ "DH_Item_Trade_Single.go_Item_Container", "LI_UB_Item" },
@@ -147,9 +163,9 @@ static class SceneList
 		{ "UH_Chat.go_li_chat", "LIH_CHAT_List" },
 		{ "UH_Chat.go_li_system_chat", "LIH_CHAT_List" },
 		{ "UH_Daily.go_Daily_Item", "LI_Daily_Reward" },
-		{ "UH_Inven.itemContainer", "LI_InvenItem" },
+		{ "UH_Inven.itemContainer", "LI_InvenItem UIWidget" },
 		{ "UH_Shop.go_ItemContainer", "LI_ShopItem UIDragScrollView" },
-		{ "UH_Stash.itemContainer", "LI_InvenItem" },
+		{ "UH_Stash.itemContainer", "LI_InvenItem UIWidget" },
 	};
 
 	/// Other components the code looks up on a field's object (GetComponent<X>() on the field).
@@ -164,6 +180,7 @@ static class SceneList
 		{ "UH_Chat.Btn_Chat", "UISprite" },
 		{ "UH_Chat.Btn_Party", "UISprite" },
 		{ "UH_Chat.Btn_Whisper", "UISprite" },
+		{ "LI_InvenItem.spriteitem_Up_Down", "TweenPosition" },
 	};
 
 	/// Lists the code indexes by fixed slots -> how many.
@@ -172,7 +189,16 @@ static class SceneList
 		{ "SH_Select.characterList", NetCommon.GlobalDefine.MAX_SLOT_COUNT },  // LI_Character per slot (slotIndex set below)
 		{ "SH_Select.jobDifficultyList", 5 },                                   // Task_SelectJob sets 5 stars
 		{ "LH_Loading_FullScreen.loadingImgList", 6 },                          // Random.Range(0, 6)
+		{ "UH_Inven.li_Grade_Star", 6 }, { "UH_Stash.li_Grade_Star", 6 },          // a star for each grade up to the item's (ED.ItemGrade 0..5)
+		{ "UH_Inven.Li_OptionInfo", 10 }, { "UH_Stash.Li_OptionInfo", 10 },        // the detail's lines: main stat, 5 sub options, enchant, period...
+		{ "UH_Inven.Li_SocketInfo", 3 }, { "UH_Stash.Li_SocketInfo", 3 }, { "DH_Item_Socket.socketList", 3 },   // an item's sockets
+		{ "UH_Inven.Li_BTN_Function", 7 },                                       // the detail's buttons by fixed index 0..6
 		{ "DH_Point_Block.block_List", 3 },                                      // BlockType: Focus, Screen_Detector, Whole_Block
+		{ "CT_MiniMap.minimapPlayerIconList", 3 },                               // an icon for each of up to 3 party members
+		{ "CT_Control.partyInfoList", 2 },                                      // the other party members (up to 3 players)
+		{ "CT_Control.pvpPartyInfoList", 3 },                                   // PVP: the other players of the match
+		{ "CT_Control.potionInfoList", 3 },                                     // Potion_EX, Potion_HP, Potion_MP
+		{ "CT_Control.skillInfoList", 6 },                                      // by the skill's quick slot (m_equipSlot)
 	};
 
 	/// Bundle prefabs by name (regex) -> components the code looks up on their clone.
@@ -244,6 +270,7 @@ static class SceneList
 		Add<UI_Sound_Mgr>(coreGo, "UI_Sound_Mgr");
 		Add<LD_NowLoading>(coreGo, "NowLoading");   // its Start hands itself to GameCore and hides
 		foreach (Component c in coreGo.GetComponentsInChildren<Component>(true)) Placeholders.Fill(c);
+		BattlePrefabs.DressPlayerBases(core);   // the class bases' colliders and AI states
 
 		GameObject ui = UIRoot();
 		SH_AppEntry entry = Add<SH_AppEntry>(ui, "AppEntry");
@@ -259,6 +286,8 @@ static class SceneList
 		SH_Select select = Add<SH_Select>(ui, "Select");
 		Placeholders.Fill(select);
 		for (int i = 0; i < select.characterList.Count; i++) select.characterList[i].slotIndex = i;
+		// the countdown label sits in the slot's delete-wait panel (shown and hidden with it)
+		foreach (LI_Character slot in select.characterList) slot.lb_DueDate.transform.parent = slot.go_DeleteWait.transform;
 		// the job list of the create panel: one row a class, as the scene lays them out
 		ED.PlayerClass[] jobs = { ED.PlayerClass.Templar, ED.PlayerClass.NatureForce, ED.PlayerClass.ForceHunter, ED.PlayerClass.DarkWarrior, ED.PlayerClass.DarkForce };
 		foreach (ED.PlayerClass job in jobs)
@@ -282,8 +311,60 @@ static class SceneList
 		// UH_Dungeon stands in the lobby scene, hidden; it has woken (its instance is set in Awake)
 		UH_Dungeon dungeon = Add<UH_Dungeon>(ui, "UH_Dungeon");
 		Placeholders.Fill(dungeon);
+		AddBundleSellBar(lobby.dlg_Inventory, ED.InvenType.InvenTory);
+		AddBundleSellBar(lobby.dlg_Stash, ED.InvenType.Stash);
+		foreach (System.Reflection.FieldInfo f in typeof(SH_Lobby).GetFields())
+			if (f.GetValue(lobby) is GameObject prefab) SetDialogLayers(prefab);
+		SetDialogLayers(ui);
+		SetDialogLayers(GM.core.gameObject);
 		ui.SetActive(true);
 		dungeon.gameObject.SetActive(false);
+	}
+
+	/// The dialogs' layers as their prefabs hold them (Dlg_Base.dlgLayer): a dialog hides the one open on its
+	/// own layer (DlgEnter) and the back key closes the top one first. The lobby's windows on 1, what they open
+	/// on 2 and 3, results on 4, GameCore's system dialogs on 5.
+	static readonly Dictionary<string, int> DialogLayers = new Dictionary<string, int>
+	{
+		{ "UH_Inven", 1 }, { "UH_Stash", 1 }, { "UH_Shop", 1 }, { "UH_Make", 1 }, { "UH_Post", 1 }, { "UH_Quest", 1 },
+		{ "UH_Skill", 1 }, { "UH_Status", 1 }, { "UH_Setting", 1 }, { "UH_ModeSelect", 1 }, { "UH_Chat", 1 },
+		{ "UH_KCharge", 1 }, { "UH_KChargeDC", 1 }, { "UH_Daily", 1 }, { "DH_Coupon", 1 },
+		{ "UH_Channel", 2 }, { "DH_Mode_Single", 2 }, { "DH_Mode_Epic", 2 }, { "DH_Mode_PVP", 2 }, { "DH_Mode_Defense", 2 },
+		{ "DH_Mode_Raid", 2 }, { "DH_Item_Enchant", 2 }, { "DH_Item_Socket", 2 }, { "DH_Item_UseOrBreak", 2 },
+		{ "DH_Item_Trade_Multy", 2 }, { "DH_Item_Trade_Single", 2 }, { "DH_Skill_Learn", 2 }, { "DH_Skill_Quick", 2 },
+		{ "DH_DetailInfo", 2 }, { "DH_DCChance", 2 }, { "DH_ConvertAccount", 2 }, { "DH_GuestAlert", 2 },
+		{ "UH_Dungeon", 3 }, { "DH_PartyList", 3 }, { "DH_PartyWait", 3 }, { "DH_AutoQuestion", 3 }, { "DH_PVP_Week_Reward", 3 },
+		{ "DH_Item_UB_RET", 4 }, { "DH_MAKE_RET", 4 }, { "DH_Simple_Ret", 4 }, { "DH_Use_Item", 4 }, { "DH_Enchanting", 4 },
+		{ "DH_Go_Shop_Msg", 4 },
+		{ "DH_Simple_OK", 5 }, { "DH_Simple_YN", 5 }, { "DH_Use_KTP", 5 },
+	};
+
+	/// The bundle-sell bar of the inventory and the stash (LIH_Bundle_Sell, found by no field): a division button
+	/// (BT_Division) for each ED.Bundle_Sell_Type, in the enum's order as li_division is indexed by it.
+	static void AddBundleSellBar(GameObject dialog, ED.InvenType inven)
+	{
+		GameObject bar = global::Prefabs.Make("Bundle_Sell", go =>
+		{
+			LIH_Bundle_Sell sell = go.AddComponent<LIH_Bundle_Sell>();
+			foreach (ED.Bundle_Sell_Type t in System.Enum.GetValues(typeof(ED.Bundle_Sell_Type)))
+			{
+				BT_Division d = Add<BT_Division>(go, "division_" + t);
+				d.sell_Type = t;
+				d.inventype = inven;
+				d.bundle_sell = sell;
+				sell.li_division.Add(d);
+				Placeholders.Fill(d);
+			}
+			Placeholders.Fill(sell);
+		});
+		bar.transform.parent = dialog.transform;
+	}
+
+	static void SetDialogLayers(GameObject go)
+	{
+		int layer;
+		foreach (Dlg_Base d in go.GetComponentsInChildren<Dlg_Base>(true))
+			if (DialogLayers.TryGetValue(d.GetType().Name, out layer)) d.dlgLayer = layer;
 	}
 
 	/// A map's scene: its root named as the scene (GM.RefreshShader finds it), the map objects the render

@@ -288,13 +288,22 @@ public class Issue13Tests : IDisposable
 		return t;
 	}
 
-	static TutorialMgr.QueueCard Card(int scene, TutorialType_New type, Tutorial_TriggerType start, Tutorial_TriggerType end, int text = 0,
-		BlindType blind = BlindType.None, FocusType focus = FocusType.None, Tutorial_TargetType target = Tutorial_TargetType.Null)
+	// The cards as GameCore.init_Tables reads them: the Tutorial table through CsvParser.ParserTutorialTable.
+	static void LoadTutorialTable(string csv)
 	{
-		TutorialMgr.QueueCard card = new TutorialMgr.QueueCard { scene_Index = scene, tutorial_type = type, texttype = (byte)(text != 0 ? 1 : 0), textindex = text,
-			blindtype = blind, focusType = focus, targettype = target, start_triggertype = start, end_triggertype = end };
-		TutorialMgr.Add_Tutorial_Queue_Card(scene, card);
-		return card;
+		TutorialMgr.Fini();
+		Stream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(csv));
+		Assert.True(CsvParser.ParserTutorialTable(ref stream));
+	}
+
+	const string TutorialColumns = "kind,index,scene_index,tutorial_type,texttype,textindex,blindtype,focustype,targettype,start_triggertype,end_triggertype,note\n";
+
+	static string FindUp(string relative)
+	{
+		for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
+			if (File.Exists(Path.Combine(d.FullName, relative)))
+				return Path.Combine(d.FullName, relative);
+		return null;
 	}
 
 	// The tutorial runs its cards in turn: a text card ending on a screen touch, a card started by the battle's dice
@@ -311,12 +320,15 @@ public class Issue13Tests : IDisposable
 			NetworkMgr.stubGS2C.clearTutorialList = new NetCommon.List_Int();
 
 			TextMgr.AddText(9001, "Touch the screen");
-			TutorialMgr.Fini();
-			Card(1, TutorialType_New.MainLobby, Tutorial_TriggerType.Null, Tutorial_TriggerType.Screen_Touch, 9001,
-				BlindType.Top_Blind_Active | BlindType.Touch_Block_Whole_Touch_Detect);
-			Card(2, TutorialType_New.MainLobby, Tutorial_TriggerType.Dice_Roll, Tutorial_TriggerType.None, 0,
-				BlindType.Touch_Block_Focus, FocusType.Frame, Tutorial_TargetType.Simpl_Popup_Yes);
-			Card(3, TutorialType_New.Adventure, Tutorial_TriggerType.Null, Tutorial_TriggerType.Null);
+			LoadTutorialTable(TutorialColumns +
+				"index,0,,,,,,,,,,\n" +
+				"card,,1,MainLobby,1,9001,Top_Blind_Active|Touch_Block_Whole_Touch_Detect,None,Null,Null,Screen_Touch,a text card\n" +
+				"card,,2,MainLobby,0,0,Touch_Block_Focus,Frame,Simpl_Popup_Yes,Dice_Roll,None,\"focus, started by the dice\"\n" +
+				"card,,3,1,0,0,,,,,,the next tutorial type by number\n");
+			Assert.Equal(3, TutorialMgr.dic_Tutorial_Q_Card.Count);
+			Assert.Equal(BlindType.Top_Blind_Active | BlindType.Touch_Block_Whole_Touch_Detect, TutorialMgr.dic_Tutorial_Q_Card[1].blindtype);
+			Assert.Equal(TutorialType_New.Adventure, TutorialMgr.dic_Tutorial_Q_Card[3].tutorial_type);
+			Assert.Equal(Tutorial_TriggerType.Null, TutorialMgr.dic_Tutorial_Q_Card[3].end_triggertype);
 			UIButton yes = Child<UIButton>(core.gameObject, "btn_Yes");
 			UIWidget yesWidget = yes.gameObject.AddComponent<UIWidget>();
 			bool pressed = false;
@@ -355,9 +367,9 @@ public class Issue13Tests : IDisposable
 	{
 		TextMgr.AddText(9001, "Open the map");
 		TextMgr.AddText((int)UIDefines.TextID.Notice_Tutorial_GameStart_Erorr, "Could not start");
-		TutorialMgr.Fini();
-		Card(1, TutorialType_New.Adventure, Tutorial_TriggerType.Null, Tutorial_TriggerType.Screen_Touch, 9001, BlindType.Touch_Block_Whole_Touch_Detect);
-		Card(2, TutorialType_New.Adventure, Tutorial_TriggerType.Null, Tutorial_TriggerType.Screen_Touch, 0, BlindType.Touch_Block_Whole_Touch_Detect);
+		LoadTutorialTable(TutorialColumns +
+			"card,,1,Adventure,1,9001,Touch_Block_Whole_Touch_Detect,None,Null,Null,Screen_Touch,\n" +
+			"card,,2,Adventure,0,0,Touch_Block_Whole_Touch_Detect,None,Null,Null,Screen_Touch,\n");
 		SH_Tutorial tutorial = NewTutorial();
 		core.isTutorialMode = true;
 		tutorial.Force_Scene_Change(1);
@@ -374,6 +386,37 @@ public class Issue13Tests : IDisposable
 		core.dlg_SimpleOK.Handler_OnClick_OK();
 		Assert.Equal(1, tutorial.SceneNum);
 		Frames(() => tutorial.lbl_MainText.text == "Open the map" && tutorial.lbl_MainText.alpha >= 1f);
+	}
+
+	// The shipped Tutorial table: cards 1..N without a gap, each tutorial part starting at the card SH_Tutorial.init
+	// resumes it from (6, 40, 54, 63, 75; the battle's cards before 40), and every card's text there for each job.
+	[Fact]
+	public void ShippedTutorialTableHoldsTheWholeSequenceWithItsTexts()
+	{
+		string path = FindUp(Path.Combine("data", "Tables", "Tutorial.csv"));
+		Assert.NotNull(path);
+		LoadTutorialTable(File.ReadAllText(path));
+		Dictionary<int, TutorialMgr.QueueCard> cards = TutorialMgr.dic_Tutorial_Q_Card;
+		for (int i = 1; i <= cards.Count; i++)
+			Assert.True(cards.ContainsKey(i), "card " + i);
+		Assert.True(cards.Count >= 75);
+		Assert.Equal(TutorialType_New.MainLobby, cards[1].tutorial_type);
+		Assert.Equal(Tutorial_TriggerType.Lobby_Scene_Load, cards[1].start_triggertype);
+		foreach (int resume in new[] { 6, 40, 54, 63, 75 })
+			Assert.NotEqual(cards[resume - 1].tutorial_type, cards[resume].tutorial_type);
+		Assert.Equal(TutorialType_New.Adventure, cards[6].tutorial_type);
+		Assert.Equal(TutorialType_New.InGame, cards[39].tutorial_type);
+		Assert.Equal(Tutorial_TriggerType.Lobby_Scene_Load, cards[40].start_triggertype);	// back in the lobby after the battle
+		Assert.Equal(TutorialType_New.BaseFrame, cards[cards.Count].tutorial_type);
+
+		TextMgr.Init();
+		string text = FindUp(Path.Combine("data", "Tables", "Text_en.csv"));
+		Stream stream = new MemoryStream(File.ReadAllBytes(text));
+		Assert.True(CsvParser.ParserTextTable(ref stream, LanguageCode.EN));
+		foreach (TutorialMgr.QueueCard card in cards.Values)
+			if (card.texttype != 0)
+				foreach (int job in new[] { 0, 100, 200, 300 })
+					Assert.NotEqual("- TextNotFound -", TextMgr.GetText(card.textindex + job));
 	}
 
 	static Actor Fighter(string name, int hp)

@@ -160,7 +160,7 @@ public class NetUnit_Actor : NetUnit
             if (NetworkMgr.session2Dedi.LocalHostID == _rid)
                 continue;
 
-            NetworkMgr.proxyP2P.Actor_AS(_rid, RmiContext.ReliableSend,
+            NetworkMgr.proxyP2P.Actor_MS(_rid, RmiContext.ReliableSend,
                 (byte)netType, netID, (short)_mvs);
         }
     }
@@ -193,7 +193,7 @@ public class NetUnit_Actor : NetUnit
     }
     public void Remote_Actor_IB(Actor _owner, NetInstantBuf _ib)
     {
-        InstantBuf _newIB = BufMgr.GetInstantBuf(_ib.tableIndex);
+        InstantBuf _newIB = BufMgr.CloneInstantBuf(BufMgr.GetInstantBuf(_ib.tableIndex));
         if (_newIB == null) return;
 
         _newIB.duration = _ib.duration;
@@ -358,7 +358,7 @@ public class NetUnit_Actor : NetUnit
                 }
                 break;
         }
-        _defender.HitSlip((byte)_skill.slipType);
+        if (_skill != null) _defender.HitSlip((byte)_skill.slipType);
     }
 
     /** Actor SetCondition / RemoveCondition Notification to Clients

@@ -113,7 +113,7 @@ public class UH_Battle : MonoBehaviour {
 		if ( GM.currentDungeonType == ED.DungeonType.PVP ) {
 			ct_PVPMsg.gameObject.SetActive( false );
 			ct_PVPScore.gameObject.SetActive( true );
-			ct_PVPScore.Init( _winScore, 180f );
+			ct_PVPScore.Init( _winScore, _pvpTime );
 		} else {
 			ct_PVPMsg.gameObject.SetActive( false );
 			ct_PVPScore.gameObject.SetActive( false );

@@ -7,7 +7,8 @@
 //     Map.pak         data/Maps/*.t2d (the maps' T2D XML, as is)
 //     Trigger.pak, AI.pak, Projectile.pak    data/DP/Trigger, data/DP/AI, data/DP/Projectile (as is)
 //     MiniMap.pak     a 1x1 PNG for each map's minimap file named in its T2D
-//     <name>.dp       data/DP/*.dp (placeholder models and map scenes, as is)
+//     <name>.dp       data/DP/*.dp (placeholder models and map scenes, as is), and an empty placeholder (a blank
+//                     prefab) for each item model Item.csv's resource column names that data/DP lacks
 //     FileInfo.txt    "name,version" of every pack and .dp file (version = hash of its bytes)
 //     locale/         the files LRSCInfo.txt names (a 1x1 PNG for a listed .dp image not in data/), and
 //                     LRSCInfo.txt rewritten with the hash versions
@@ -53,9 +54,30 @@ public static class CdnPacks
 			File.WriteAllBytes(Path.Combine(device, dp.Key), dp.Value);
 			files.Add(dp.Key);
 		}
+		foreach (string model in ItemModels(Path.Combine(dataDir, "Tables", "Item.csv")))
+			if (!files.Contains(model))
+			{
+				File.WriteAllBytes(Path.Combine(device, model), new byte[0]);
+				files.Add(model);
+			}
 
 		WriteInfo(device, "FileInfo.txt", files);
 		BuildLocale(Path.Combine(device, "locale"));
+	}
+
+	// The item models (<resource>.dp) the character preview and the lobby load with File.ReadAllBytes.
+	static SortedSet<string> ItemModels(string itemCsv)
+	{
+		SortedSet<string> models = new SortedSet<string>(StringComparer.Ordinal);
+		string[] lines = File.ReadAllLines(itemCsv);
+		int column = Array.IndexOf(lines[0].Split(','), "resource");
+		for (int i = 1; i < lines.Length && column >= 0; i++)
+		{
+			string[] cells = lines[i].Split(',');
+			if (cells.Length > column && cells[column].Trim().Length > 0)
+				models.Add(cells[column].Trim() + ".dp");
+		}
+		return models;
 	}
 
 	// data/Tables/key.txt : key, then IV (16 ASCII characters each)

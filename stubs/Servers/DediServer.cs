@@ -42,7 +42,7 @@ namespace Servers
 		public int exp;
 		public int gold;
 		public int tp;
-		public int cube;						// dice value handed by InitItemCube_Req (0 before)
+		public int cube;						// the dice's points: InitItemCube_Req's first throw plus the rerolls (0 before)
 		public bool taken;						// TakeCubeItem_Req answered
 	}
 
@@ -292,7 +292,7 @@ namespace Servers
 			foreach (Session p in b.players)
 			{
 				Reward r = b.rewards[p];
-				r.cube = m_state.random.Next(1, 7);
+				r.cube = GameServer.FirstThrow[m_state.random.Next(GameServer.FirstThrow.Length)];
 				if (p.character != null && !p.character.playMaps.Contains((ushort)(b.mapIndex + 1)))
 					p.character.playMaps.Add((ushort)(b.mapIndex + 1));	// the next map opens
 				if (game != null)

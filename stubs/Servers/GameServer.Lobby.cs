@@ -46,6 +46,38 @@ namespace Servers
 			RegisterLobbyItems();
 			RegisterLobbySkills();
 			RegisterLobbySocial();
+			AddReturningPlayers();
+		}
+
+		// Players the server already holds when it starts, as a live server's database does: accounts
+		// "veteran1".."veteran9" (password pw1234), each with one character "Veteran1".. (the classes in
+		// turn) at level 10, past the tutorial, with gold and K-points: the lobby as a returning player sees it.
+		public const int ReturningPlayers = 9;
+
+		void AddReturningPlayers()
+		{
+			ED.PlayerClass[] jobs = { ED.PlayerClass.Templar, ED.PlayerClass.NatureForce, ED.PlayerClass.ForceHunter };
+			long exp = 0;
+			foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
+				if (l.level == 10)
+					exp = l.totalExp;
+			for (int n = 1; n <= ReturningPlayers; n++)
+			{
+				Account a = new Account();
+				a.loginID = "veteran" + n;
+				a.password = "pw1234";
+				a.kind = AccountKind.IDPassword;
+				a.kpoint = 3000;
+				state.accounts[a.loginID] = a;
+				Character c = NewCharacter(a, 0, "Veteran" + n, (byte)jobs[(n - 1) % jobs.Length]);
+				a.slots[0] = c;
+				c.exp = exp;
+				c.gold = 200000;
+				c.sp = 5;
+				c.tp = 5;
+				foreach (ED.TutorialType_New t in Enum.GetValues(typeof(ED.TutorialType_New)))
+					c.clearTutorials.Add((int)t);
+			}
 		}
 
 		// The tables the lobby needs beside those Tables.Load reads (shop, recipes, quests, costs, ...).

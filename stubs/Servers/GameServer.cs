@@ -35,10 +35,14 @@ namespace Servers
 			RegisterOutgame();
 			RegisterBattle();
 			RegisterLobby();
+			RegisterTutorial();
 		}
 
 		// Lobby handlers (helper S2's GameServer.Lobby*.cs): assign the stub's delegates there.
 		partial void RegisterLobby();
+
+		// Tutorial handlers (GameServer.Tutorial.cs).
+		partial void RegisterTutorial();
 
 		// Called when a session ends (connection lost, or ReleaseUser back to select): lobby code drops
 		// the player from parties, channels, etc.

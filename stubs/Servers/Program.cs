@@ -36,66 +36,22 @@ namespace Servers
 				Console.Error.WriteLine("Servers: no Client.slnx above " + Directory.GetCurrentDirectory());
 				return 1;
 			}
-			string data = Path.Combine(root, "data");
-			string keyFile = Path.Combine(data, "Tables", "key.txt");
-
-			List<byte> key, iv;
-			if (VerifyServer.ReadKey(keyFile, out key, out iv))
-				Tables.Load(data, key, iv);
-			else
+			string error;
+			Host host = Host.Start(root, out error);
+			if (host == null)
 			{
-				Console.WriteLine("[Tables] no key in " + keyFile + ": reading plain tables only");
-				Tables.Load(data, null, null);
-			}
-
-			ServerState state = new ServerState();
-			state.shards.AddRange(Shards);
-
-			DediServer dedi = new DediServer(state, Address);
-			GameServer game = new GameServer(state, dedi);
-			dedi.game = game;
-			GatewayServer gateway = new GatewayServer(state, Address, GamePort);
-			VerifyServer verify = new VerifyServer(keyFile, Address, GatewayPort);
-			// The CDN serves the packs built from data/ (CdnPacks.cs) in a fresh temporary folder.
-			string cdnDir = Path.Combine(Path.GetTempPath(), "GameServers-CDN-" + Environment.ProcessId);
-			if (Directory.Exists(cdnDir))
-				Directory.Delete(cdnDir, true);
-			CdnPacks.Build(data, cdnDir);
-			Cdn cdn = new Cdn(cdnDir, Address, CdnHost);
-
-			if (!verify.Start(VerifyPort) || !gateway.Start(GatewayPort) || !game.Start(GamePort) || !dedi.Start(DediPort))
-			{
-				Console.Error.WriteLine("Servers: a port of " + VerifyPort + "-" + DediPort + " is taken");
+				Console.Error.WriteLine("Servers: " + error);
 				return 1;
 			}
-			if (!cdn.Start(CdnPort))
-			{
-				Console.Error.WriteLine("Servers: CDN port " + CdnPort + " is taken");
-				return 1;
-			}
-			Console.WriteLine("Servers ready: VS " + VerifyPort + ", GTS " + GatewayPort + ", AS+GS " + GamePort
-				+ ", Dedi " + DediPort + ", CDN http://127.0.0.1:" + CdnPort + "/ (" + cdnDir + ")");
-
-			Action[] frameMoves = { verify.FrameMove, gateway.FrameMove, game.FrameMove, dedi.FrameMove };
 			while (true)
 			{
-				foreach (Action frameMove in frameMoves)
-				{
-					try
-					{
-						frameMove();
-					}
-					catch (Exception e)
-					{
-						// One request's handler failed: log it and go on with the others.
-						Console.WriteLine("[Servers] " + e);
-					}
-				}
+				host.FrameMove();
 				Thread.Sleep(5);
 			}
 		}
 
-		static string FindRoot()
+		/// The checkout's root: the folder holding Client.slnx, above the current or the program's folder.
+		public static string FindRoot()
 		{
 			foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
 			{
@@ -108,6 +64,91 @@ namespace Servers
 				}
 			}
 			return null;
+		}
+	}
+
+	/// The servers on their ports, driven by FrameMove from one thread (the program's loop, or a test's frames).
+	public sealed class Host
+	{
+		public ServerState state;
+		public VerifyServer verify;
+		public GatewayServer gateway;
+		public GameServer game;
+		public DediServer dedi;
+		public Cdn cdn;
+		Action[] m_frameMoves;
+
+		public static Host Start(string root, out string error)
+		{
+			error = null;
+			string data = Path.Combine(root, "data");
+			string keyFile = Path.Combine(data, "Tables", "key.txt");
+
+			List<byte> key, iv;
+			if (VerifyServer.ReadKey(keyFile, out key, out iv))
+				Tables.Load(data, key, iv);
+			else
+			{
+				Console.WriteLine("[Tables] no key in " + keyFile + ": reading plain tables only");
+				Tables.Load(data, null, null);
+			}
+
+			Host h = new Host();
+			h.state = new ServerState();
+			h.state.shards.AddRange(Program.Shards);
+
+			h.dedi = new DediServer(h.state, Program.Address);
+			h.game = new GameServer(h.state, h.dedi);
+			h.dedi.game = h.game;
+			h.gateway = new GatewayServer(h.state, Program.Address, Program.GamePort);
+			h.verify = new VerifyServer(keyFile, Program.Address, Program.GatewayPort);
+			// The CDN serves the packs built from data/ (CdnPacks.cs) in a fresh temporary folder.
+			string cdnDir = Path.Combine(Path.GetTempPath(), "GameServers-CDN-" + Environment.ProcessId);
+			if (Directory.Exists(cdnDir))
+				Directory.Delete(cdnDir, true);
+			CdnPacks.Build(data, cdnDir);
+			h.cdn = new Cdn(cdnDir, Program.Address, Program.CdnHost);
+
+			if (!h.verify.Start(Program.VerifyPort) || !h.gateway.Start(Program.GatewayPort) || !h.game.Start(Program.GamePort) || !h.dedi.Start(Program.DediPort))
+				error = "a port of " + Program.VerifyPort + "-" + Program.DediPort + " is taken";
+			else if (!h.cdn.Start(Program.CdnPort))
+				error = "CDN port " + Program.CdnPort + " is taken";
+			if (error != null)
+			{
+				h.Stop();
+				return null;
+			}
+			Console.WriteLine("Servers ready: VS " + Program.VerifyPort + ", GTS " + Program.GatewayPort + ", AS+GS " + Program.GamePort
+				+ ", Dedi " + Program.DediPort + ", CDN http://127.0.0.1:" + Program.CdnPort + "/ (" + cdnDir + ")");
+			h.m_frameMoves = new Action[] { h.verify.FrameMove, h.gateway.FrameMove, h.game.FrameMove, h.dedi.FrameMove };
+			return h;
+		}
+
+		/// One turn of every server: their received requests handled, their replies sent.
+		public void FrameMove()
+		{
+			foreach (Action frameMove in m_frameMoves)
+			{
+				try
+				{
+					frameMove();
+				}
+				catch (Exception e)
+				{
+					// One request's handler failed: log it and go on with the others.
+					Console.WriteLine("[Servers] " + e);
+				}
+			}
+		}
+
+		/// Closes the ports.
+		public void Stop()
+		{
+			verify.server.Stop();
+			gateway.server.Stop();
+			game.server.Stop();
+			dedi.server.Stop();
+			cdn.Stop();
 		}
 	}
 }

@@ -66,7 +66,8 @@ namespace UnityEngine
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-			if (go != null) go.transform.root.gameObject.m_dontDestroy = true;
+			// the object itself (Unity 4): a child so marked survives the load once it is a root (SH_Select unparents its actor)
+			if (go != null) go.m_dontDestroy = true;
 		}
 
 		// ---- Find ----

@@ -37,6 +37,7 @@ public class ItemMgr
 		itemSortPriority_Cpy.Clear ();
 		Init_ItemSortPriority();
 
+		dic_delegate.Clear ();
 		Set_Search_Delegate ();
 
 	}

@@ -110,10 +110,11 @@ InputMgr
 		keyList.Add(ED.BattleInputKeyType.Potion_MP,	new CircleKey() );
 
 		currentInterpreter	= null;
-		interpreters.Add( new InputInterpreter(interpreter_Templar) );
-		interpreters.Add( new InputInterpreter(interpreter_NatureForce) );
-		interpreters.Add( new InputInterpreter(interpreter_ForceHunter) );
-		interpreters.Add( new InputInterpreter(interpreter_Shadow) );
+		bool keyboard = Application.platform != RuntimePlatform.Android && Application.platform != RuntimePlatform.IPhonePlayer;	// 터치 없는 PC : 키보드 (Editor 해석기)
+		interpreters.Add( new InputInterpreter(keyboard ? (InputInterpreter)interpreter_Editor_Templar : interpreter_Templar) );
+		interpreters.Add( new InputInterpreter(keyboard ? (InputInterpreter)interpreter_Editor_NatureForce : interpreter_NatureForce) );
+		interpreters.Add( new InputInterpreter(keyboard ? (InputInterpreter)interpreter_Editor_ForceHunter : interpreter_ForceHunter) );
+		interpreters.Add( new InputInterpreter(keyboard ? (InputInterpreter)interpreter_Editor_Shadow : interpreter_Shadow) );
 	}
 	
 	//------------------------------------------------------------------------------------------------//

@@ -13,15 +13,17 @@ using ED;
 //   - 값에 쉼표, 따옴표, 줄바꿈이 들어가면 "..." 로 감싸고, 따옴표는 "" 로 씀.
 //   - 컬럼 이름은 대소문자를 가리지 않고, 행을 읽는 쪽이 쓰는 필드 이름 그대로 (XmlParser 의 노드 이름과 같음).
 //   - 빈 칸은 "값 없음" (그 필드는 기본값으로 남음).
-//   - 여러 종류의 행이 섞인 테이블 (Buf, Item, Skill, shop, kpoint) 은 "kind" 컬럼에 행의 종류를 적음
+//   - 여러 종류의 행이 섞인 테이블 (Buf, Item, Skill, shop, kpoint, Tutorial) 은 "kind" 컬럼에 행의 종류를 적음
 //     (XmlParser 의 노드 이름 : buf / instantbuf, weapon / armor / ... / potion / element / jewel / cash,
 //      te_xxx_s / nf_xxx_s / ..., cash / avatar / potion / cube / buf / pet / other,
-//      contents / item_kup / level_down / kpointexchangerate / luck_item).
-//   - 숫자 enum 값은 ED / NetCommon 의 값 그대로.
+//      contents / item_kup / level_down / kpointexchangerate / luck_item, Tutorial 은 index / card).
+//   - 숫자 enum 값은 ED / NetCommon 의 값 그대로 (여기서 직접 읽는 컬럼은 이름도 됨, 플래그는 이름을 | 로 이음).
+//   - 읽는 쪽이 모르는 컬럼 (예 : note) 은 무시됨.
 //
 // XmlParser 가 같은 모양의 행 리더를 가진 테이블은 CSV 의 각 행을 <kind> 노드 (자식 노드 = 컬럼) 로 옮겨
 // XmlParser 에 넘김. 나머지 (Map, shop, MonsterResource, MonsterResistance, PVPWeeklyReward, DailyEvent,
-// PVPItem, BuildUpMaterialItem, CDN 버전 / 공지) 는 여기서 직접 읽어 같은 레지스트리 Add* 호출을 함.
+// PVPItem, BuildUpMaterialItem, CDN 버전 / 공지, Tutorial 의 card 행) 는 여기서 직접 읽어 같은 레지스트리
+// Add* 호출을 함.
 public class CsvParser
 {
 	// 지금 읽고 있는 테이블 (AllCleanUP 에서 비움)
@@ -231,9 +233,17 @@ public class CsvParser
 	}
 
 	// index, model, class, level, ai, name_index, species, enemy, friend, elemtype, immune, sight, max_hp, max_mp, fat, fdf, eva, acc, mvs
+	// (model : the MonsterResource row MapLoader loads; the MonsterResistance row is the monster's own index)
 	public static bool ParserMonsterTable(ref Stream _stream)
 	{
-		return HandOn(_stream, XmlParser.ParseMonsterTable);
+		if (!HandOn(_stream, XmlParser.ParseMonsterTable))
+			return false;
+		foreach (Monster monster in MonsterMgr.container.Values)
+		{
+			int.TryParse(monster.modelFileName, out monster.resource);
+			monster.resistance = monster.tableIndex;
+		}
+		return true;
 	}
 
 	// index, model, ai
@@ -361,10 +371,49 @@ public class CsvParser
 		});
 	}
 
-	// index
+	// kind (index / card)
+	//   index : index (TutorialType) -> XmlParser.ParseTutorialTable (TutorialMgr.AddTutorialIndex)
+	//   card  : scene_index (SH_Tutorial.SceneNum, 1 부터 빈틈 없이), tutorial_type, texttype (0 없음 / 1 본문 / 2 말풍선),
+	//           textindex (직업별 +0 / +100 / +200 / +300), blindtype, focustype, indicator_dir_type, targettype,
+	//           start_triggertype, end_triggertype, start_excute_type, end_excute_type, rollback_value
+	//           -> TutorialMgr.Add_Tutorial_Queue_Card (card 행에는 index 가 없어 XmlParser 는 건너뜀)
 	public static bool ParserTutorialTable(ref Stream _stream)
 	{
-		return HandOn(_stream, XmlParser.ParseTutorialTable);
+		return HandOn(_stream, delegate(XmlDocument _doc) { return XmlParser.ParseTutorialTable(_doc) && ReadTutorialCards(); });
+	}
+
+	public const string KIND_TUTORIAL_CARD = "card";
+
+	// 지금 읽은 테이블 (m_rows) 의 card 행 -> 튜토리얼 큐 카드
+	private static bool ReadTutorialCards()
+	{
+		foreach (Dictionary<string, string> row in m_rows)
+		{
+			if (!GetString(row, KIND).Equals(KIND_TUTORIAL_CARD, StringComparison.OrdinalIgnoreCase))
+				continue;
+
+			TutorialMgr.QueueCard card = new TutorialMgr.QueueCard();
+			card.scene_Index		= GetInt(row, "scene_index", -1);
+			card.tutorial_type		= GetEnum<TutorialType_New>(row, "tutorial_type", TutorialType_New.MainLobby);
+			card.texttype			= (byte)GetInt(row, "texttype", 0);
+			card.textindex			= GetInt(row, "textindex", 0);
+			card.blindtype			= GetEnum<BlindType>(row, "blindtype", BlindType.None);
+			card.focusType			= GetEnum<FocusType>(row, "focustype", FocusType.None);
+			card.indicator_dir_type	= GetEnum<Indicator_Dir_Type>(row, "indicator_dir_type", Indicator_Dir_Type.Top);
+			card.targettype			= GetEnum<Tutorial_TargetType>(row, "targettype", Tutorial_TargetType.Null);
+			card.start_triggertype	= GetEnum<Tutorial_TriggerType>(row, "start_triggertype", Tutorial_TriggerType.Null);
+			card.end_triggertype	= GetEnum<Tutorial_TriggerType>(row, "end_triggertype", Tutorial_TriggerType.Null);
+			card.start_excute_type	= GetEnum<Excute_Type>(row, "start_excute_type", Excute_Type.Onload);
+			card.end_excute_type	= GetEnum<Excute_Type>(row, "end_excute_type", Excute_Type.Onload);
+			card.rollback_value		= GetInt(row, "rollback_value", 0);
+
+			if (card.scene_Index == -1)
+				continue;
+
+			TutorialMgr.Add_Tutorial_Queue_Card(card.scene_Index, card);
+		}
+
+		return true;
 	}
 
 	public static void AllCleanUP()
@@ -607,6 +656,7 @@ public class CsvParser
 		if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out number))
 			return (T)Enum.ToObject(typeof(T), number);
 
-		return (T)Enum.Parse(typeof(T), value, true);
+		// 플래그 : A|B
+		return (T)Enum.Parse(typeof(T), value.Replace('|', ','), true);
 	}
 }

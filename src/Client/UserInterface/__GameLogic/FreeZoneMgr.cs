@@ -199,7 +199,7 @@ public class FreeZoneMgr : MonoBehaviour
 	{
 		NetGameObjectMgr.AddObject(ND.NetGameObjectType.Net_GameController, netUnit.netID, gameObject);
 
-		map = null;
+		map = MapMgr.GetMapByMapIndex(NetworkMgr.stubDS2C.mapIndex);
 		progress = 0.0f;
 		bgmFileName = string.Empty;
 		startCollider = null;

@@ -129,7 +129,7 @@ namespace NetCommon
     //<! 출석 보상 종류
     public enum DailyEventBenefitType
     {
-        GameMoney = 0,
+        GameMoney = 1,
         Cash,
         TP,
         BoxItem,
