@@ -58,8 +58,8 @@ static class SceneList
 		"UH_Chat: Dlg_ChatType Dlg_UserFunction Dlg_WhisperList",
 		// list item prefabs saved inactive: the script shows each clone once its data is set
 		"UH_Daily: go_Daily_Item", "UH_Inven: itemContainer", "UH_Stash: itemContainer", "UH_Shop: go_ItemContainer",
-		"UH_Chat: go_li_chat go_li_system_chat", "PresentData: go_Mail", "NeedItemNode: go_Make_Item",
-		"DH_Item_Trade_Single: go_Item_Container", "DH_Item_UB_RET: go_ItemContainer",
+		"UH_Chat: go_li_chat go_li_system_chat", "UH_Post: go_Mail", "UH_Make: go_Make_Item", "UH_Channel: go_Channel", "UH_Chat: WhisperListItemObj",
+		"DH_Item_Trade_Single: go_Item_Container", "DH_Item_UB_RET: go_ItemContainer", "DH_Item_Socket: go_ItemContainer",
 		"UH_Dungeon: go_Bag_Need go_EX_Need go_HP_Need go_MP_Need",
 		"UH_Inven: go_Item_Detail_root go_Stars go_itemExpand go_root_Socket_Btn",
 		"UH_Post: go_root_PostInfo",
@@ -154,9 +154,12 @@ static class SceneList
 		{ "LH_BT_Dice.go_GoldDice", "" },
 		{ "LH_BT_Dice.go_Shadow", "" },
 		{ "LH_BT_Dice.go_SilverDice", "" },
-		{ "NeedItemNode.go_Make_Item", "LI_Make_Item UIDragScrollView" },
-		{ "PresentData.go_Mail", "LIH_PS_Mail" },
-		{ "RewordItemNode.go_QuestContainer_Main", "LIH_QT_Normal" },
+		{ "UH_Make.go_Make_Item", "LI_Make_Item UIDragScrollView" },
+				{ "UH_Post.go_Mail", "LIH_PS_Mail" },
+		{ "UH_Quest.go_QuestContainer_Main", "LIH_QT_Normal" },
+		{ "UH_Channel.go_Channel", "LI_Channel" },
+		{ "UH_Chat.WhisperListItemObj", "LI_Whisper" },
+		{ "DH_Item_Socket.go_ItemContainer", "LI_Socket_Item" },
 		{ "UH_Battle.eff_Die", "" },
 		{ "UH_Battle.eff_LevelUp", "" },
 		{ "UH_Battle.eff_Revive", "" },
@@ -192,13 +195,19 @@ static class SceneList
 		{ "UH_Inven.li_Grade_Star", 6 }, { "UH_Stash.li_Grade_Star", 6 },          // a star for each grade up to the item's (ED.ItemGrade 0..5)
 		{ "UH_Inven.Li_OptionInfo", 10 }, { "UH_Stash.Li_OptionInfo", 10 },        // the detail's lines: main stat, 5 sub options, enchant, period...
 		{ "UH_Inven.Li_SocketInfo", 3 }, { "UH_Stash.Li_SocketInfo", 3 }, { "DH_Item_Socket.socketList", 3 },   // an item's sockets
-		{ "UH_Inven.Li_BTN_Function", 7 },                                       // the detail's buttons by fixed index 0..6
+		{ "UH_Inven.Li_BTN_Function", 7 },
+		{ "UH_Post.li_PresentData", 3 },
+		{ "UH_Shop.li_grList", 5 },                                              // a list per Merchandise.Type 1..5
+		{ "UH_Make.li_grList", 10 },                                             // a list per UH_Make.MakeKind (Weapon..Etc)
+		{ "UH_Make.li_NeedItem", 3 }, { "UH_Make.li_DetailInfo", 10 },           // a recipe's 3 materials; its detail lines                                         // a mail's gold, K-points and item                                       // the detail's buttons by fixed index 0..6
 		{ "DH_Point_Block.block_List", 3 },                                      // BlockType: Focus, Screen_Detector, Whole_Block
 		{ "CT_MiniMap.minimapPlayerIconList", 3 },                               // an icon for each of up to 3 party members
 		{ "CT_Control.partyInfoList", 2 },                                      // the other party members (up to 3 players)
 		{ "CT_Control.pvpPartyInfoList", 3 },                                   // PVP: the other players of the match
 		{ "CT_Control.potionInfoList", 3 },                                     // Potion_EX, Potion_HP, Potion_MP
 		{ "CT_Control.skillInfoList", 6 },                                      // by the skill's quick slot (m_equipSlot)
+		{ "DH_MatchResult.teamLeft", 2 },                                       // PVP: up to 2 a team (2v2)
+		{ "DH_MatchResult.teamRight", 2 },
 	};
 
 	/// Bundle prefabs by name (regex) -> components the code looks up on their clone.
@@ -311,6 +320,7 @@ static class SceneList
 		// UH_Dungeon stands in the lobby scene, hidden; it has woken (its instance is set in Awake)
 		UH_Dungeon dungeon = Add<UH_Dungeon>(ui, "UH_Dungeon");
 		Placeholders.Fill(dungeon);
+		WireLobbyLists(lobby);
 		AddBundleSellBar(lobby.dlg_Inventory, ED.InvenType.InvenTory);
 		AddBundleSellBar(lobby.dlg_Stash, ED.InvenType.Stash);
 		foreach (System.Reflection.FieldInfo f in typeof(SH_Lobby).GetFields())
@@ -338,6 +348,62 @@ static class SceneList
 		{ "DH_Go_Shop_Msg", 4 },
 		{ "DH_Simple_OK", 5 }, { "DH_Simple_YN", 5 }, { "DH_Use_KTP", 5 },
 	};
+
+	/// The lobby's lists as their prefabs lay them out: each list's grid in a scroll view (its parent, which the
+	/// code asks for its UIScrollView) on a page (the parent's parent, shown per tab), and the tab toggles
+	/// (TG_InvenSort, each calling its dialog's sort or category handler) of the shop, the workshop, the
+	/// inventory and the stash.
+	static void WireLobbyLists(SH_Lobby lobby)
+	{
+		UH_Shop shop = lobby.dlg_Shop.GetComponent<UH_Shop>();
+		foreach (UIGrid g in shop.li_grList) WrapInScrollView(g);
+		AddSortTabs(lobby.dlg_Shop, shop.li_TG_Sort, ED.InvenType.Shop, ED.ItemSortType.Cube, ED.ItemSortType.Avatar,
+			ED.ItemSortType.Buf, ED.ItemSortType.Potion, ED.ItemSortType.Public, ED.ItemSortType.Pet);   // by UH_Shop.CatKind
+		UH_Make make = lobby.dlg_Make.GetComponent<UH_Make>();
+		foreach (UIGrid g in make.li_grList) WrapInScrollView(g);
+		AddSortTabs(lobby.dlg_Make, make.li_TG_Cat, ED.InvenType.Make, ED.ItemSortType.Weapon, ED.ItemSortType.Helmet,
+			ED.ItemSortType.Armor, ED.ItemSortType.Glove, ED.ItemSortType.Boots, ED.ItemSortType.Ring, ED.ItemSortType.Amulet,
+			ED.ItemSortType.Jewel, ED.ItemSortType.Potion, ED.ItemSortType.Etc);                          // by UH_Make.MakeKind
+		ED.ItemSortType[] invenTabs = { ED.ItemSortType.Weapon, ED.ItemSortType.Defender, ED.ItemSortType.Accesory,
+			ED.ItemSortType.Etc, ED.ItemSortType.Potion, ED.ItemSortType.Avatar };
+		AddSortTabs(lobby.dlg_Inventory, null, ED.InvenType.InvenTory, invenTabs);
+		AddSortTabs(lobby.dlg_Stash, null, ED.InvenType.Stash, invenTabs);
+	}
+
+	static void WrapInScrollView(UIGrid grid)
+	{
+		Transform owner = grid.transform.parent;
+		GameObject page = global::Prefabs.Make(grid.name + "_page", go =>
+		{
+			GameObject scroll = new GameObject(grid.name + "_scroll");
+			scroll.transform.parent = go.transform;
+			scroll.AddComponent<UIPanel>();
+			scroll.AddComponent<UIScrollView>();
+		});
+		page.SetActive(false);   // a page is shown by its tab (the items made meanwhile wake when it is)
+		page.transform.parent = owner;
+		grid.transform.parent = page.transform.GetChild(0);
+	}
+
+	static int s_tabGroups = 100;   // each bar's toggles are one group
+
+	static void AddSortTabs(GameObject dialog, List<UIToggle> list, ED.InvenType inven, params ED.ItemSortType[] kinds)
+	{
+		int group = ++s_tabGroups;
+		GameObject bar = global::Prefabs.Make("Tabs", go =>
+		{
+			foreach (ED.ItemSortType kind in kinds)
+			{
+				TG_InvenSort tab = Add<TG_InvenSort>(go, "tab_" + kind);
+				tab.toggleTarget = tab.gameObject.AddComponent<UIToggle>();
+				tab.toggleTarget.group = group;
+				tab.invenType = inven;
+				tab.selfItemType = kind;
+				if (list != null) list.Add(tab.toggleTarget);
+			}
+		});
+		bar.transform.parent = dialog.transform;
+	}
 
 	/// The bundle-sell bar of the inventory and the stash (LIH_Bundle_Sell, found by no field): a division button
 	/// (BT_Division) for each ED.Bundle_Sell_Type, in the enum's order as li_division is indexed by it.

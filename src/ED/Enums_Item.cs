@@ -141,13 +141,13 @@ namespace ED
 	{
 		None				= 0,
 		Buy,
-		Buy_Cost_Gold,
+		Buy_Cost_Gold		= Buy,		// UH_Shop asks a gold buy as Buy, the trade dialogs read it as Buy_Cost_Gold
 		Buy_Cost_K,
 		Sell,
 		Bundle_Sell,
 		ItemUse,
 		ItemBreak,
-		Charge,
+		Charge				= Buy_Cost_K,	// and a K-point buy as Charge, read as Buy_Cost_K
 	}
 
 	//	일괄 판매 종류 (ItemMgr.Get_Search_Type 이 Seach_Type 조합으로 바꿈)

@@ -4,6 +4,9 @@
 // NetServer relays the group's messages) and PVEGameStart_Req / PVPGameStart_Req names the players by
 // their host ids here and the owner (the first player, who hosts monsters and triggers). Then: resource
 // load complete, wave rewards, revive, game end (the game server's dice and GameEnd_Ack), leaving.
+// PVP: the start positions (team spawn index), the match timer, kills counted per team (UserDie_Noti) up to
+// the map's win score, the PVP items at their spawner, and the end (PVPBattleEnd_Noti) when a team reaches
+// the score or the time is up, with the rank score, gold and TP of each side.
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
@@ -24,6 +27,22 @@ namespace Servers
 		public HostID owner = HostID.HostID_None;
 		public bool started;
 		public bool ended;
+
+		// PVP: team scores, kills and deaths by dedi host id, when the match ends, the items lying at spawners.
+		public readonly short[] teamScore = new short[2];
+		public readonly Dictionary<int, short> kills = new Dictionary<int, short>();
+		public readonly Dictionary<int, short> deaths = new Dictionary<int, short>();
+		public DateTime pvpEnd = DateTime.MaxValue;
+		public int winScore;
+		public readonly Dictionary<int, int> items = new Dictionary<int, int>();
+
+		public int TeamOf(HostID host)
+		{
+			for (int i = 0; i < players.Count; ++i)
+				if (players[i].dediHost == host)
+					return i % 2;
+			return -1;
+		}
 
 		// Rewards gathered so far, per player (wave rewards; GameEnd_Ack hands the total).
 		public readonly Dictionary<Session, Reward> rewards = new Dictionary<Session, Reward>();
@@ -76,6 +95,8 @@ namespace Servers
 			m_stub.BattleLeave_Req = OnBattleLeave;
 			m_stub.UseItem_Req = OnUseItem;
 			m_stub.MemoryVerify = (remote, ctx, effectType, level, value) => true;	// anti-cheat report: nothing to check here
+			m_stub.KillUser_Req = OnKillUser;
+			m_stub.TakePvPItem_Req = OnTakePvPItem;
 		}
 
 		public bool Start(int listenPort)
@@ -89,6 +110,9 @@ namespace Servers
 		public void FrameMove()
 		{
 			server.FrameMove();
+			foreach (Battle b in m_battles.ToArray())
+				if (b.started && !b.ended && DateTime.Now >= b.pvpEnd)
+					EndPVP(b);
 		}
 
 		// A battle for these players on that map; each player gets a token for Connection_Req.
@@ -175,11 +199,7 @@ namespace Servers
 			HostID[] to = members.ToArray();
 			if (b.battleType == (byte)ED.DungeonType.PVP)
 			{
-				Dictionary<int, int> pos = new Dictionary<int, int>();
-				for (int i = 0; i < members.Count; ++i)
-					pos[(int)members[i]] = i;
 				m_proxy.PVPGameStart_Req(to, RmiContext.ReliableSend, b.mapIndex, (uint)b.owner, users, status);
-				m_proxy.PVPGameStartUserPos_Noti(to, RmiContext.ReliableSend, pos);
 			}
 			else
 			{
@@ -226,15 +246,105 @@ namespace Servers
 			if (b.battleType == (byte)ED.DungeonType.PVP)
 			{
 				m_proxy.PVPResourceLoadComplate_Noti(to, RmiContext.ReliableSend, (uint)b.owner);
+				// the start positions (team spawn index: team A 0, team B 1), once every PVPLoader has cleared its list
+				Dictionary<int, int> pos = new Dictionary<int, int>();
+				for (int i = 0; i < b.players.Count; ++i)
+					pos[(int)b.players[i].dediHost] = i % 2;
+				m_proxy.PVPGameStartUserPos_Noti(to, RmiContext.ReliableSend, pos);
 				float playTime = Tables.PVPPlayTime(b.mapIndex);
 				short seconds = (short)(playTime > 0 ? playTime : 180);
+				PVPMap pm = MapMgr.GetPVPMap(b.mapIndex);
+				b.winScore = pm != null && pm.winScore > 0 ? pm.winScore : 10;
+				b.pvpEnd = DateTime.Now.AddSeconds(seconds);
 				m_proxy.PVPGameTimerStart_Noti(to, RmiContext.ReliableSend, seconds);
+				// the map's item spawner (its trigger ID) gets one of its items (PVPItem table 1..3)
+				int itemID = 1 + m_state.random.Next(3);
+				b.items[PVPItemSpawner] = itemID;
+				m_proxy.ItemSpon_Noti(to, RmiContext.ReliableSend, PVPItemSpawner, itemID);
 			}
 			else
 			{
 				m_proxy.PVEResourceLoadComplate_Noti(to, RmiContext.ReliableSend, (uint)b.owner);
 			}
 			return true;
+		}
+
+		// The PVP map's item spawner (T_TRG_PVPItemSpawn's ID in its trigger bundle).
+		public const int PVPItemSpawner = 10;
+
+		// A player killed another: the killer's team scores; the match ends at the map's win score.
+		bool OnKillUser(HostID remote, RmiContext ctx, HostID dieUser)
+		{
+			Session s = SessionOf(remote);
+			Battle b = s != null ? s.battle : null;
+			if (b == null || !b.started || b.ended || b.battleType != (byte)ED.DungeonType.PVP)
+				return true;
+			int team = b.TeamOf(remote);
+			if (team < 0 || b.TeamOf(dieUser) < 0 || b.TeamOf(dieUser) == team)
+				return true;
+			b.teamScore[team]++;
+			b.kills[(int)remote] = (short)(Count(b.kills, (int)remote) + 1);
+			b.deaths[(int)dieUser] = (short)(Count(b.deaths, (int)dieUser) + 1);
+			Log("KillUser_Req " + (int)remote + " killed " + (int)dieUser + ": " + b.teamScore[0] + ":" + b.teamScore[1]);
+			m_proxy.UserDie_Noti(Hosts(b), RmiContext.ReliableSend, (int)remote, (int)dieUser, b.teamScore[0], b.teamScore[1]);
+			if (b.teamScore[team] >= b.winScore)
+				EndPVP(b);
+			return true;
+		}
+
+		static short Count(Dictionary<int, short> d, int key)
+		{
+			short n;
+			return d.TryGetValue(key, out n) ? n : (short)0;
+		}
+
+		// A PVP item picked up at its spawner: everyone sees who took it.
+		bool OnTakePvPItem(HostID remote, RmiContext ctx, int itemPos)
+		{
+			Session s = SessionOf(remote);
+			Battle b = s != null ? s.battle : null;
+			int itemID;
+			if (b == null || b.ended || !b.items.TryGetValue(itemPos, out itemID))
+				return true;
+			b.items.Remove(itemPos);
+			Log("TakePvPItem_Req " + (int)remote + " took item " + itemID + " at " + itemPos);
+			m_proxy.TakePvPItem_Noti(Hosts(b), RmiContext.ReliableSend, (int)remote, itemPos, itemID);
+			return true;
+		}
+
+		// The match's end: the team with more kills wins (equal: a draw); each player hears its own reward.
+		void EndPVP(Battle b)
+		{
+			b.ended = true;
+			bool draw = b.teamScore[0] == b.teamScore[1];
+			int winTeam = b.teamScore[0] >= b.teamScore[1] ? 0 : 1;
+			Dictionary<int, short> winKills = new Dictionary<int, short>(), loseKills = new Dictionary<int, short>();
+			Dictionary<int, short> winDeaths = new Dictionary<int, short>(), loseDeaths = new Dictionary<int, short>();
+			foreach (Session p in b.players)
+			{
+				bool win = b.TeamOf(p.dediHost) == winTeam;
+				(win ? winKills : loseKills)[(int)p.dediHost] = Count(b.kills, (int)p.dediHost);
+				(win ? winDeaths : loseDeaths)[(int)p.dediHost] = Count(b.deaths, (int)p.dediHost);
+			}
+			Log("PVP battle " + b.battleID + " over: " + b.teamScore[0] + ":" + b.teamScore[1] + (draw ? " draw" : " team " + winTeam + " wins"));
+			foreach (Session p in b.players)
+			{
+				bool win = !draw && b.TeamOf(p.dediHost) == winTeam;
+				short rank = (short)(draw ? 0 : win ? 20 : -10);
+				short gold = (short)(draw ? 50 : win ? 100 : 30);
+				short tp = (short)(win ? 2 : 1);
+				short before = 1000;
+				if (p.character != null)
+				{
+					before = (short)p.character.pvpScore;
+					p.character.pvpScore = Math.Max(0, p.character.pvpScore + rank);
+					if (win)
+						p.character.pvpWins++;
+					p.character.gold += gold;
+					p.character.tp += tp;
+				}
+				m_proxy.PVPBattleEnd_Noti(p.dediHost, RmiContext.ReliableSend, draw, winKills, loseKills, winDeaths, loseDeaths, before, rank, gold, tp);
+			}
 		}
 
 		bool OnWaveStart(HostID remote, RmiContext ctx, byte waveID)

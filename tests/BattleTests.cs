@@ -1,0 +1,239 @@
+using System.Collections.Generic;
+using Nettention.Proud;
+using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
+using Xunit;
+
+// Battles from the start, through the servers stand-in's dedicated server: the lobby's GameStart reply, the
+// dedicated server's connection and start, the map loaded by MapLoader, and what typed input does there.
+[Collection(GameCollection.Name)]
+public class BattleTests
+{
+	readonly ServersFixture servers;
+	public BattleTests(ServersFixture servers) { this.servers = servers; }
+
+	/// Launch to the lobby with a new Templar who has done the tutorial (the server's record): the name.
+	static string ToLobbyVeteran(GameSession g)
+	{
+		g.ToSelect("bt");
+		string name = "K" + GameSession.Unique();
+		g.Create(name);
+		g.UntilLog("[NetChar] : " + name);
+		Servers.Character c = g.servers.host.state.FindCharacterByName(name);
+		for (int t = (int)ED.TutorialType_New.MainLobby; t <= (int)ED.TutorialType_New.BaseFrame; t++)
+			c.clearTutorials.Add(t);
+		g.EnterGame(0);
+		return name;
+	}
+
+	/// From the lobby into the first dungeon: the request the single-play start button sends (GameStart_Req;
+	/// the lobby's dialogs up to that button are the lobby's own jobs), then the map loaded.
+	static void EnterDungeon(GameSession g)
+	{
+		NetworkMgr.proxyC2GS.GameStart_Req(HostID.HostID_Server, RmiContext.ReliableSend, 1, false);
+		g.UntilLog("Connection_Req");
+		g.Until(() => GM.core.mapLoader.state == ED.LoadingState.Done, "map loaded", 6000);
+	}
+
+	[Fact]
+	public void DungeonLoadsWithThePlayersActor()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			string name = ToLobbyVeteran(g);
+			EnterDungeon(g);
+			Actor me = ActorMgr.GetMyActor();
+			Assert.NotNull(me);
+			Assert.Equal(name, me.status.actorName);
+			Assert.NotNull(UH_Battle.GetInstance());
+			Assert.Contains("ResourceLoadComplate_Req", g.Log);
+		}
+	}
+
+	/// Holds the stick toward the point until the actor is within reach (typed `axis` input).
+	static void WalkTo(GameSession g, Vector3 target, float reach = 1.5f, int maxFrames = 900)
+	{
+		Actor me = ActorMgr.GetMyActor();
+		for (int i = 0; i < maxFrames; i++)
+		{
+			Vector3 d = target - me.transform.position;
+			d.y = 0f;
+			if (d.magnitude <= reach) break;
+			d = d.normalized;
+			g.Run("axis Horizontal " + d.x.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture),
+				"axis Vertical " + d.z.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture));
+			Commands.Frames(1);
+		}
+		g.Run("axis Horizontal 0", "axis Vertical 0");
+		Commands.Frames(2);
+	}
+
+	/// Faces the nearest monster and attacks (Space; a skill with 1 when it is ready) until none is left alive.
+	static int FightUntilClear(GameSession g, int maxRounds = 400)
+	{
+		int hits = 0;
+		for (int i = 0; i < maxRounds; i++)
+		{
+			Actor me = ActorMgr.GetMyActor();
+			Actor enemy = ActorMgr.FindNearestEnemy(me);
+			if (enemy == null) return hits;
+			WalkTo(g, enemy.transform.position, 1.8f, 60);
+			Vector3 d = enemy.transform.position - me.transform.position;
+			me.transform.LookAt(me.transform.position + new Vector3(d.x, 0f, d.z));
+			Skill skill = me.GetSkill(SkillSet.ActiveType.Active, ED.SkillSlot.Slot1);
+			int hp = enemy.status.curHP;
+			g.Run(skill != null && skill.isReady && i % 2 == 1 ? "key Alpha1" : "key Space");
+			Commands.Frames(25);
+			if (enemy != null && enemy.status != null && enemy.status.curHP < hp) hits++;
+		}
+		Assert.Fail("monsters left after " + maxRounds + " rounds");
+		return hits;
+	}
+
+	/// Rolls once, takes the item, and leaves from the result: back in the lobby scene.
+	static void DiceResultLobby(GameSession g)
+	{
+		g.UntilLog("InitItemCube_Req", 1500);
+		g.UntilLive("LH_BT_Dice");
+		g.Until(() => !g.Live<LH_BT_Dice>().buttonBlock, "dice ready", 600);
+		g.Run("click LH_BT_Dice.Handler_OnClick_Roll");
+		g.UntilLive("DH_Simple_YN");
+		g.Run("click DH_Simple_YN.Handler_OnClick_Yes");
+		g.UntilLog("RollCube_Ack");
+		if (g.IsLive("DH_Simple_OK"))
+			g.Run("click DH_Simple_OK.Handler_OnClick_OK");	// refused: a new character has no K-points
+		g.Until(() => !g.Live<LH_BT_Dice>().buttonBlock, "dice rolled", 600);
+		g.Run("click LH_BT_Dice.Handler_OnClick_Next");
+		if (g.IsLive("DH_Simple_YN"))
+			g.Run("click DH_Simple_YN.Handler_OnClick_Yes");	// (a first battle, in the tutorial, takes it at once)
+		g.UntilLog("GameEnd_Ack");
+		g.UntilLive("LH_BT_Result");
+		g.Run("click LH_BT_Result.Handler_OnClick_OK");
+		g.UntilScene("Lobby", 1500);
+	}
+
+	// Leaving early: the back key opens the exit question; yes leaves the battle and the lobby comes back.
+	[Fact]
+	public void LeavingEarlyReturnsToTheLobby()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			string name = ToLobbyVeteran(g);
+			EnterDungeon(g);
+			for (int i = 0; i < 5 && !g.IsLive("LH_BT_Exit"); i++)
+				g.Run("key Escape", "wait 5");	// the back key closes an open dialog first (the tutorial's)
+			g.UntilLive("LH_BT_Exit");
+			g.Run("click LH_BT_Exit.Handler_OnClick_Yes");
+			g.UntilLog("BattleLeave_Ack");
+			g.UntilScene("Lobby", 1500);
+			Assert.Null(servers.host.state.FindSessionByName(name).battle);
+		}
+	}
+
+	// The dungeon from the lobby: typed stick input walks into the first trigger, the spawned monsters are
+	// killed with attacks and a skill (a second use while it cools down is refused on screen), the wave reward
+	// comes, the door opens, the second wave, the game end, the dice (a reroll refused for want of K-points),
+	// the result and back to the lobby, with the server's character richer by the battle's reward.
+	[Fact]
+	public void DungeonFromLobbyToResultAndBack()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			string name = ToLobbyVeteran(g);
+			Servers.Character c = servers.host.state.FindCharacterByName(name);
+			long expBefore = c.exp;
+			EnterDungeon(g);
+			Actor me = ActorMgr.GetMyActor();
+			Assert.Equal(name, me.status.actorName);
+			Vector3 start = me.transform.position;
+
+			WalkTo(g, new Vector3(0f, 0f, 8f), 0.5f);
+			Assert.True(me.transform.position.z > start.z + 6f, "walked forward");
+			g.UntilLog("Monster Spanw", 600);
+
+			// a skill, then the same skill again at once: refused while it cools down
+			Skill holy = me.GetSkill(SkillSet.ActiveType.Active, ED.SkillSlot.Slot1);
+			Assert.NotNull(holy);
+			int mp = me.status.curMP;
+			g.Run("key Alpha1");
+			Assert.Equal(ED.StateType.Skill01, me.ai.currentState.stateType);
+			Assert.True(me.status.curMP < mp, "the skill costs MP");
+			g.Until(() => me.ai.currentState.stateType == ED.StateType.Idle01, "skill ended", 120);
+			g.Run("key Alpha1");
+			Assert.Contains("스킬 쿨타임", g.Log);
+
+			Assert.True(FightUntilClear(g) > 0, "the attacks hurt the monsters");
+			g.UntilLog("WaveEnd_Req 0", 600);
+			WalkTo(g, new Vector3(0f, 0f, 24f), 0.5f);
+			g.UntilLog("Activated - Spawn2", 600);
+			WalkTo(g, new Vector3(0f, 0f, 30f), 1f);
+			FightUntilClear(g);
+			g.UntilLog("GameEnd_Req", 900);
+			DiceResultLobby(g);
+			Assert.Contains("RollCube_Req '" + name + "' -> NotCash", g.Log);
+			Assert.Contains("TakeCubeItem_Req '" + name + "'", g.Log);
+			Assert.True(c.exp > expBefore, "wave rewards and the game end's exp");
+			Assert.Equal("Lobby", Application.loadedLevelName);
+		}
+	}
+
+	// A PVP match: the game server's start reply, the dedicated server's start positions and timer, the PVP map
+	// loaded by PVPLoader with both players on their team spawns, kills counted per team (here the other
+	// player, a bare connection to the dedicated server, kills this one up to the map's win score), and the
+	// result screen, then back to the lobby.
+	[Fact]
+	public void PvpMatchEndsWithAResult()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			string name = ToLobbyVeteran(g);
+			Servers.Session me = servers.host.state.FindSessionByName(name);
+			Servers.Account account = new Servers.Account { loginID = "rival" + GameSession.Unique() };
+			Servers.Session rival = new Servers.Session { account = account, character = new Servers.Character { account = account, nickName = "R" + GameSession.Unique(), job = 1 } };
+			Servers.Battle b = servers.host.dedi.CreateBattle(new List<Servers.Session> { me, rival }, 2001, (byte)ED.DungeonType.PVP, false);
+			NetCommon.List_MatchingSimpleUserInfo users = new NetCommon.List_MatchingSimpleUserInfo
+			{
+				new NetCommon.MatchingSimpleUserInfo { m_teamIndex = 0, m_jobid = 1, m_nickName = name, m_level = 1, m_score = 1000 },
+				new NetCommon.MatchingSimpleUserInfo { m_teamIndex = 1, m_jobid = 1, m_nickName = rival.character.nickName, m_level = 1, m_score = 1000 },
+			};
+			servers.host.game.proxy.PVPGameStart_Ack(me.host, RmiContext.ReliableSend, 0, (byte)ED.DungeonType.PVP, 2001, b.TokenOf(me),
+				servers.host.dedi.address, servers.host.dedi.port, new NetCommon.List_Int(), users);
+
+			NetClient other = new NetClient();
+			Client2Dedi_C2S.Proxy otherProxy = new Client2Dedi_C2S.Proxy();
+			other.AttachProxy(otherProxy);
+			Commands.AfterFrame = () => { System.Threading.Thread.Sleep(1); servers.host.FrameMove(); other.FrameMove(); };
+			try
+			{
+				Assert.True(other.Connect(new NetConnectionParam { serverIP = "127.0.0.1", serverPort = servers.host.dedi.port }));
+				g.Until(() => other.LocalHostID != HostID.HostID_None, "the rival connected", 300);
+				otherProxy.Connection_Req(HostID.HostID_Server, RmiContext.ReliableSend, b.TokenOf(rival));
+				g.UntilLog("PVPGameStart", 600);
+				otherProxy.ResourceLoadComplate_Req(HostID.HostID_Server, RmiContext.ReliableSend);
+				g.Until(() => ActorMgr.GetMyActor() != null && ActorMgr.GetMyActor().isBattleStarted, "PVP map loaded", 9000);
+				Actor mine = ActorMgr.GetMyActor();
+				Assert.Equal(-20f, mine.transform.position.x, 1);	// team A's spawn
+				Assert.Equal(2, MapMgr.mapData.players.Count);
+
+				HostID meOnDedi = me.dediHost;
+				for (int i = 0; i < b.winScore; i++)
+				{
+					otherProxy.KillUser_Req(HostID.HostID_Server, RmiContext.ReliableSend, meOnDedi);
+					g.Run("wait 3");
+				}
+				g.UntilLog("PVPBattleEnd_Noti", 600);
+				Assert.Equal(0, b.teamScore[0]);
+				Assert.Equal(b.winScore, b.teamScore[1]);
+				g.UntilLive("LH_PVP_Result", 600);
+				Assert.True(g.Live<LH_PVP_Result>().go_Lose.activeSelf, "this player's team lost");
+				g.Run("click LH_PVP_Result.Handler_OnClick_OK");
+				g.UntilScene("Lobby", 1500);
+			}
+			finally
+			{
+				Commands.AfterFrame = () => { System.Threading.Thread.Sleep(1); servers.host.FrameMove(); };
+				other.Disconnect();
+			}
+		}
+	}
+}
