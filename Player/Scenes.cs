@@ -65,7 +65,7 @@ static class SceneList
 		"UH_Post: go_root_PostInfo",
 		"UH_Setting: go_Ask go_ConvertToGoogle go_ConvertToSKT go_GoogleAchievement go_GuestAccountConvert go_Logout_Facebook go_Logout_Google go_Logout_RalratiaLive go_Private",
 		"UH_Shop: go_root_Avatar_DetailInfo go_root_Other_DetailInfo",
-		"UH_Skill: go_Active go_Passive",
+		"UH_Skill: go_Passive",   // the active tab is the one shown at first (OnEnable fills its rows' learned skills)
 		"UH_Stash: go_Item_Detail_root go_Stars go_itemExpand",
 		"UH_Status: go_InvenPlus go_PotionEXPlus go_PotionHPPlus go_PotionMPPlus go_SPPlus go_StashPlus go_TPPlus",
 		// component fields whose script shows its own object (besides every Dlg_Base)
@@ -80,7 +80,7 @@ static class SceneList
 	public static readonly HashSet<string> LeftBlank = new HashSet<string>
 	{
 		"UH_Inven.li_inven_CurrentSelectItem", "UH_Stash.li_inven_CurrentSelectItem", "DH_Item_Socket.currentSelectedJewel",
-		"UH_Make.curretSelectedItem",
+		"UH_Make.curretSelectedItem", "UH_Quest.li_Main", "UH_Quest.li_Daily",
 	};
 
 	/// Prefab fields (the scripts Instantiate them) -> the scripts the prefab carries (space separated).
@@ -154,9 +154,9 @@ static class SceneList
 		{ "LH_BT_Dice.go_GoldDice", "" },
 		{ "LH_BT_Dice.go_Shadow", "" },
 		{ "LH_BT_Dice.go_SilverDice", "" },
-		{ "UH_Make.go_Make_Item", "LI_Make_Item UIDragScrollView" },
+		{ "UH_Make.go_Make_Item", "LI_Make_Item UIDragScrollView LoCenterOn" },
 				{ "UH_Post.go_Mail", "LIH_PS_Mail" },
-		{ "UH_Quest.go_QuestContainer_Main", "LIH_QT_Normal" },
+		{ "UH_Quest.go_QuestContainer_Main", "LIH_QT_Normal UIToggle" },
 		{ "UH_Channel.go_Channel", "LI_Channel" },
 		{ "UH_Chat.WhisperListItemObj", "LI_Whisper" },
 		{ "DH_Item_Socket.go_ItemContainer", "LI_Socket_Item" },
@@ -174,7 +174,7 @@ static class SceneList
 	/// Other components the code looks up on a field's object (GetComponent<X>() on the field).
 	public static readonly Dictionary<string, string> With = new Dictionary<string, string>
 	{
-		{ "GameCore.mainCamera", "OffsetCamera" },
+		{ "GameCore.mainCamera", "OffsetCamera AudioSource" },   // FreeZoneMgr stops the camera's sound (GM.mainCamera.audio)
 		{ "SH_AppEntry.go_Grid", "UIGrid" },
 		{ "SH_Lobby.uiRoot", "UIRoot UIPanel" },
 		{ "CT_Control.lb_com", "UILabel TweenAlpha TweenScale" },
@@ -184,6 +184,7 @@ static class SceneList
 		{ "UH_Chat.Btn_Party", "UISprite" },
 		{ "UH_Chat.Btn_Whisper", "UISprite" },
 		{ "LI_InvenItem.spriteitem_Up_Down", "TweenPosition" },
+		{ "LIH_QT_Normal.tw_Gage_Effect", "UISprite" },
 	};
 
 	/// Lists the code indexes by fixed slots -> how many.
@@ -197,6 +198,11 @@ static class SceneList
 		{ "UH_Inven.Li_SocketInfo", 3 }, { "UH_Stash.Li_SocketInfo", 3 }, { "DH_Item_Socket.socketList", 3 },   // an item's sockets
 		{ "UH_Inven.Li_BTN_Function", 7 },
 		{ "UH_Post.li_PresentData", 3 },
+		{ "IH_Skill_Info.OptionList", 12 }, { "IH_Skill_Info.talentList", 5 },   // a skill's info lines; its talent slots
+		{ "UH_Quest.li_Reword_Item", 6 },
+		{ "DH_Mode_Single.chapterList", 1 },                                     // a row per chapter of chapterinfo.csv (one)
+		{ "DH_Skill_Learn.currentOptionList", 8 }, { "DH_Skill_Learn.nextOptionList", 8 },   // a skill's lines now and at the next level                                        // a quest's rewards: gold, K, TP, exp, items
+		{ "UH_Skill._activeSkillList", 4 }, { "UH_Skill._passiveSkillList", 2 },   // a class's active skill slots (1-4), passive (6-7)
 		{ "UH_Shop.li_grList", 5 },                                              // a list per Merchandise.Type 1..5
 		{ "UH_Make.li_grList", 10 },                                             // a list per UH_Make.MakeKind (Weapon..Etc)
 		{ "UH_Make.li_NeedItem", 3 }, { "UH_Make.li_DetailInfo", 10 },           // a recipe's 3 materials; its detail lines                                         // a mail's gold, K-points and item                                       // the detail's buttons by fixed index 0..6
@@ -208,6 +214,7 @@ static class SceneList
 		{ "CT_Control.skillInfoList", 6 },                                      // by the skill's quick slot (m_equipSlot)
 		{ "DH_MatchResult.teamLeft", 2 },                                       // PVP: up to 2 a team (2v2)
 		{ "DH_MatchResult.teamRight", 2 },
+		{ "GameCore.enEffList_TE", 15 }, { "GameCore.enEffList_NF", 15 }, { "GameCore.enEffList_FH", 15 }, { "GameCore.enEffList_SH", 15 },   // an enchant effect per level 1..15 (GetEnchantEffect)
 	};
 
 	/// Bundle prefabs by name (regex) -> components the code looks up on their clone.
@@ -280,6 +287,10 @@ static class SceneList
 		Add<LD_NowLoading>(coreGo, "NowLoading");   // its Start hands itself to GameCore and hides
 		foreach (Component c in coreGo.GetComponentsInChildren<Component>(true)) Placeholders.Fill(c);
 		BattlePrefabs.DressPlayerBases(core);   // the class bases' colliders and AI states
+		// each class base's status carries its class (SH_Lobby picks the class's skills by it)
+		core.status_Templar.GetComponent<Status_Player>().playerClass = ED.PlayerClass.Templar;
+		core.status_NatureForce.GetComponent<Status_Player>().playerClass = ED.PlayerClass.NatureForce;
+		core.status_ForceHunter.GetComponent<Status_Player>().playerClass = ED.PlayerClass.ForceHunter;
 
 		GameObject ui = UIRoot();
 		SH_AppEntry entry = Add<SH_AppEntry>(ui, "AppEntry");
@@ -321,6 +332,7 @@ static class SceneList
 		UH_Dungeon dungeon = Add<UH_Dungeon>(ui, "UH_Dungeon");
 		Placeholders.Fill(dungeon);
 		WireLobbyLists(lobby);
+		TutorialWidgets.Wire(lobby);   // the tutorial's focus-widget lists and their buttons
 		AddBundleSellBar(lobby.dlg_Inventory, ED.InvenType.InvenTory);
 		AddBundleSellBar(lobby.dlg_Stash, ED.InvenType.Stash);
 		foreach (System.Reflection.FieldInfo f in typeof(SH_Lobby).GetFields())
@@ -368,6 +380,15 @@ static class SceneList
 			ED.ItemSortType.Etc, ED.ItemSortType.Potion, ED.ItemSortType.Avatar };
 		AddSortTabs(lobby.dlg_Inventory, null, ED.InvenType.InvenTory, invenTabs);
 		AddSortTabs(lobby.dlg_Stash, null, ED.InvenType.Stash, invenTabs);
+		// a quest row is its own toggle
+		LIH_QT_Normal questRow = lobby.dlg_Quest.GetComponent<UH_Quest>().go_QuestContainer_Main.GetComponent<LIH_QT_Normal>();
+		questRow.thisToggle = questRow.GetComponent<UIToggle>();
+		// the skill rows are toggles of their list's group (LIH_SK_*.Awake takes its UIToggle, UH_Skill finds the one on)
+		UH_Skill skill = lobby.dlg_Skill.GetComponent<UH_Skill>();
+		foreach (LIH_SK_Active a in skill._activeSkillList)
+			a.gameObject.AddComponent<UIToggle>().group = (int)UIDefines.UIButtonID.UI_SkillList_Toggle_Active;
+		foreach (LIH_SK_Passive p in skill._passiveSkillList)
+			p.gameObject.AddComponent<UIToggle>().group = (int)UIDefines.UIButtonID.UI_SkillList_Toggle_Passive;
 	}
 
 	static void WrapInScrollView(UIGrid grid)

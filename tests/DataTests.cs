@@ -16,7 +16,7 @@ public class DataTests
 		{
 			g.ToTitle();
 			Assert.True(GM.core.isInitialized);
-			Assert.Contains("[Unpack] : Table.pak", g.Log);
+			Assert.True(System.IO.File.Exists(ResourceMgr.UnpackedTablePath + "/Buf.t2d"));             // from Table.pak
 
 			Assert.NotNull(BufMgr.GetBuf(1));                                                         // Buf
 			Assert.IsType<Item_Cash>(ItemMgr.GetItem(244001));                                         // Item

@@ -9,6 +9,7 @@
 //     MiniMap.pak     a 1x1 PNG for each map's minimap file named in its T2D
 //     <name>.dp       data/DP/*.dp (placeholder models and map scenes, as is), and an empty placeholder (a blank
 //                     prefab) for each item model Item.csv's resource column names that data/DP lacks
+//     Map/<name>.dp   data/DP/Map/*.dp (the free zone's map scene, which FreeZoneMgr reads from DP/Map/)
 //     FileInfo.txt    "name,version" of every pack and .dp file (version = hash of its bytes)
 //     locale/         the files LRSCInfo.txt names (a 1x1 PNG for a listed .dp image not in data/), and
 //                     LRSCInfo.txt rewritten with the hash versions
@@ -53,6 +54,13 @@ public static class CdnPacks
 		{
 			File.WriteAllBytes(Path.Combine(device, dp.Key), dp.Value);
 			files.Add(dp.Key);
+		}
+		// the free zone's map scene: FreeZoneMgr loads it from DP/Map/ (the dungeons' from the DP root)
+		Directory.CreateDirectory(Path.Combine(device, "Map"));
+		foreach (KeyValuePair<string, byte[]> dp in ReadFolder(Path.Combine(dataDir, "DP", "Map"), "*.dp"))
+		{
+			File.WriteAllBytes(Path.Combine(device, "Map", dp.Key), dp.Value);
+			files.Add("Map/" + dp.Key);
 		}
 		foreach (string model in ItemModels(Path.Combine(dataDir, "Tables", "Item.csv")))
 			if (!files.Contains(model))

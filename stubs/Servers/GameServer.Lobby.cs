@@ -51,7 +51,8 @@ namespace Servers
 
 		// Players the server already holds when it starts, as a live server's database does: accounts
 		// "veteran1".."veteran9" (password pw1234), each with one character "Veteran1".. (the classes in
-		// turn) at level 10, past the tutorial, with gold and K-points: the lobby as a returning player sees it.
+		// turn) at level 10, past the tutorial, with gold, K-points, a 60-slot bag, the starting set and ten of
+		// each material its class's recipes need: the lobby as a returning player sees it.
 		public const int ReturningPlayers = 9;
 
 		void AddReturningPlayers()
@@ -75,8 +76,15 @@ namespace Servers
 				c.gold = 200000;
 				c.sp = 5;
 				c.tp = 5;
+				c.inventoryCount = 60;				// bag expansions bought
 				foreach (ED.TutorialType_New t in Enum.GetValues(typeof(ED.TutorialType_New)))
 					c.clearTutorials.Add((int)t);
+				GiveStarter(c);
+				HashSet<int> materials = new HashSet<int>();	// materials enough for a recipe of its class
+				foreach (Recipe r in MakeMgr.GetRecipeListFromCharacterClass((ED.PlayerClass)c.job) ?? new List<Recipe>())
+					foreach (KeyValuePair<int, short> need in r.needItems)
+						if (materials.Add(need.Key) && ItemMgr.GetItem(need.Key) != null)
+							GiveItem(c, need.Key, 10);
 			}
 		}
 
@@ -313,8 +321,10 @@ namespace Servers
 
 		bool OnCanTakeStarGift(HostID remote, RmiContext ctx)
 		{
+			// the flag says whether the gift was already dealt with: SH_Lobby.Task_CanTakeStarGift asks the
+			// review question when it is false
 			Character c = LobbyCharacter(remote);
-			proxy.CanTakeStarGift_Ack(remote, Reliable, c != null && !c.starGiftTaken);
+			proxy.CanTakeStarGift_Ack(remote, Reliable, c == null || c.starGiftTaken);
 			return true;
 		}
 

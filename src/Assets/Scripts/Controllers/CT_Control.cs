@@ -916,10 +916,12 @@ public class CT_Control : MonoBehaviour
 
 	public void Handler_OnClick_ChatButton()
 	{
+		UH_Battle.GetInstance().ly_BT_Chat.Show();
 	}
 
 	public void Handler_OnClick_ChatCloseButton()
 	{
+		UH_Battle.GetInstance().ly_BT_Chat.Hide();
 	}
 
 	public void Handler_OnToggle_AutoTarget()

@@ -83,6 +83,8 @@ public class FreeZoneMgr : MonoBehaviour
 	}
 	public void NetAck_Chat(byte _chatType, string _sender, string _msg)
 	{
+		if (LH_Battle_Chat.GetInstance() != null)
+			LH_Battle_Chat.GetInstance().ReceiveChatString((ChatType)_chatType, _sender, _msg);
 	}
 
 	//Hostile Actor//////////////////////////////////////////////////////////////////////////////
@@ -1098,7 +1100,18 @@ public class FreeZoneMgr : MonoBehaviour
 	{
 		isUILoadingDone = false;
 
+		// 전투 UI (채팅, 조작, 미니맵) : 유저 정보 바는 그 플레이어 HUD
+		MapMgr.mapData.battleUI = (Instantiate(GM.core.go_BattleUI, Vector3.zero, Quaternion.identity) as GameObject).GetComponent<UH_Battle>();
+		GM.uiCamera = MapMgr.mapData.battleUI.uiCamera;
+		UIMgr.playerInfoBar = MapMgr.mapData.battleUI.ct_PlayerHUD.gameObject;
+
 		yield return null;
+
+		while (ActorMgr.GetMyActor() == null)
+		{
+			yield return null;
+		}
+		MapMgr.mapData.battleUI.Init(ActorMgr.GetMyActor(), MapMgr.mapData.players, (minimap_Anchor != null) ? minimap_Anchor.transform : MapMgr.mapData.battleUI.transform, MapMgr.mapData.minimapTex, Vector3.zero, 0, 0f);
 
 		yield return null;
 

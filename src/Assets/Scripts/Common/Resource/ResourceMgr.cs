@@ -79,6 +79,7 @@ public class ResourceMgr
         {
             ResourcePackPath, TmpDnFileInfoPath, UnpackedDPPath, UnpackedTablePath, UnpackedAIPath,
             UnpackedProjectilePath, UnpackedLocalePath, UnpackedTriggerPath, UnpackedMiniMapPath, UnpackedMapPath,
+            LocalRoot + PathTool.DP_MAP.TrimEnd('/'),   // 프리존 맵 (FreeZoneMgr 가 /DP/Map/ 에서 읽음)
         };
 
         foreach (string folder in folders)

@@ -84,6 +84,10 @@ public class Stub_P2P : ClientP2P.Stub
             {
                 _tmpActor1.netUnit.Remote_RoomChat(_tmpActor1, chatType, sender, message);
             }
+            else if (FreeZoneMgr.GetInstance() != null && _tmpGO1 == FreeZoneMgr.GetInstance().gameObject)
+            {
+                FreeZoneMgr.GetInstance().NetAck_Chat(chatType, sender, message);
+            }
         }
 		//@@ End user code(P2P function : RoomChat) @@//
 		return true;
