@@ -106,7 +106,7 @@ namespace UnityEngine
 			bool wasActive = gameObject.activeInHierarchy;
 			if (m_parent != null) m_parent.m_children.Remove(this);
 			m_parent = p;
-			if (p != null) { p.m_children.Add(this); gameObject.m_dontDestroy = false; }
+			if (p != null) p.m_children.Add(this);
 			if (worldPositionStays)
 			{
 				position = pos; rotation = rot;
