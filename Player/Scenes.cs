@@ -65,7 +65,6 @@ static class SceneList
 		"UH_Post: go_root_PostInfo",
 		"UH_Setting: go_Ask go_ConvertToGoogle go_ConvertToSKT go_GoogleAchievement go_GuestAccountConvert go_Logout_Facebook go_Logout_Google go_Logout_RalratiaLive go_Private",
 		"UH_Shop: go_root_Avatar_DetailInfo go_root_Other_DetailInfo",
-		"UH_Skill: go_Passive",   // the active tab is the one shown at first (OnEnable fills its rows' learned skills)
 		"UH_Stash: go_Item_Detail_root go_Stars go_itemExpand",
 		"UH_Status: go_InvenPlus go_PotionEXPlus go_PotionHPPlus go_PotionMPPlus go_SPPlus go_StashPlus go_TPPlus",
 		// component fields whose script shows its own object (besides every Dlg_Base)
@@ -185,6 +184,7 @@ static class SceneList
 		{ "UH_Chat.Btn_Whisper", "UISprite" },
 		{ "LI_InvenItem.spriteitem_Up_Down", "TweenPosition" },
 		{ "LIH_QT_Normal.tw_Gage_Effect", "UISprite" },
+		{ "DH_Mode_PVP.scv_RankList", "UIPanel" },   // the rank list's scroll view is a panel (SetReady hides it till the page comes)
 	};
 
 	/// Lists the code indexes by fixed slots -> how many.
@@ -212,6 +212,13 @@ static class SceneList
 		{ "CT_Control.pvpPartyInfoList", 3 },                                   // PVP: the other players of the match
 		{ "CT_Control.potionInfoList", 3 },                                     // Potion_EX, Potion_HP, Potion_MP
 		{ "CT_Control.skillInfoList", 6 },                                      // by the skill's quick slot (m_equipSlot)
+		{ "DH_Mode_PVP.rankingList", 10 },                                      // a page of the ranking (RefreshRankList: 10 a page)
+		{ "DH_PartyList.partyList", 5 },                                        // a page of parties (the server's 5 a page)
+		{ "LIH_DG_Party.memberList", 3 },                                       // a listed party's members (SetNetData fills 3)
+		{ "UH_Setting.qualityList", 5 },                                        // a toggle per ED.RenderQuality, VeryLow..VeryHigh
+		{ "DH_DetailInfo.li_UserItemList", 8 },                                 // a slot per For_List_Itemtype, Weapon..Avatar
+		{ "DH_DetailInfo.li_Grade_Star", 6 }, { "DH_DetailInfo.li_ItemOption", 10 }, { "DH_DetailInfo.li_Item_Socket", 3 },   // as UH_Inven's detail
+		{ "DH_PartyWait.memberList", 3 }, { "DH_PartyWait.changeMasterBtnList", 3 },   // up to 3 members, the owner's first
 		{ "DH_MatchResult.teamLeft", 2 },                                       // PVP: up to 2 a team (2v2)
 		{ "DH_MatchResult.teamRight", 2 },
 		{ "GameCore.enEffList_TE", 15 }, { "GameCore.enEffList_NF", 15 }, { "GameCore.enEffList_FH", 15 }, { "GameCore.enEffList_SH", 15 },   // an enchant effect per level 1..15 (GetEnchantEffect)
@@ -389,6 +396,13 @@ static class SceneList
 			a.gameObject.AddComponent<UIToggle>().group = (int)UIDefines.UIButtonID.UI_SkillList_Toggle_Active;
 		foreach (LIH_SK_Passive p in skill._passiveSkillList)
 			p.gameObject.AddComponent<UIToggle>().group = (int)UIDefines.UIButtonID.UI_SkillList_Toggle_Passive;
+		// a chapter row of the map choice is a widget and a toggle the list centres on (DH_Mode_Single's sort_InitInfo/sort_Again)
+		foreach (LIH_MP_Chapter ch in lobby.dlg_Mode_Single.GetComponent<DH_Mode_Single>().chapterList)
+		{
+			ch.gameObject.AddComponent<UIWidget>();
+			ch.gameObject.AddComponent<UIToggle>();
+			ch.gameObject.AddComponent<LoCenterOn>();
+		}
 	}
 
 	static void WrapInScrollView(UIGrid grid)

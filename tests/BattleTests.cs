@@ -236,4 +236,48 @@ public class BattleTests
 			}
 		}
 	}
+
+	// The free zone: the game server's start for its map (Map table type 6, Public) and the dedicated server's
+	// room; FreeZoneMgr.Zone_Enter loads the map from DP/Map/ and the battle UI, the player's actor walks by typed
+	// input, a room chat line (FreeZoneMgr.NetReq_Chat, through the P2P relay) and a line typed in the battle chat
+	// show in the battle chat, and the exit leads back to the lobby.
+	[Fact]
+	public void FreeZoneEnterMoveAndChat()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			string name = ToLobbyVeteran(g);
+			int logFrom = g.Log.Length;
+			NetworkMgr.proxyC2GS.GameStart_Req(HostID.HostID_Server, RmiContext.ReliableSend, 3001, false);
+			g.UntilLog("Connection_Req");
+			g.UntilLog("Public Room : Dlg_RoomInfo Created", 3000);
+			g.Until(() => ActorMgr.GetMyActor() != null && UH_Battle.GetInstance() != null && !InputMgr.blockInput, "in the free zone", 3000);
+			Actor me = ActorMgr.GetMyActor();
+			Assert.Equal(name, me.status.actorName);
+			Assert.Equal(ED.DungeonType.Public, GM.currentDungeonType);
+			Vector3 start = me.transform.position;
+			WalkTo(g, start + new Vector3(0f, 0f, 5f), 0.5f, 300);
+			Assert.True(me.transform.position.z > start.z + 4f, "walked forward");
+
+			// the room's chat (the game controller's RoomChat) and the battle chat typed in its window
+			LH_Battle_Chat chat = UH_Battle.GetInstance().ly_BT_Chat;
+			FreeZoneMgr.GetInstance().NetReq_Chat((byte)ED.ChatType.Public, "hello zone");
+			g.Until(() => chat.lb_ChatList.text.Contains("hello zone"), "room chat line", 300);
+			g.Run("click CT_Control.Handler_OnClick_ChatButton", "type LH_Battle_Chat.tf_Chat hi all", "click LH_Battle_Chat.Handler_OnSubmit_Chat");
+			g.Until(() => chat.lb_ChatList.text.Contains("hi all"), "battle chat line", 300);
+			Assert.Contains(name, chat.lb_ChatList.text);
+			Assert.Contains("hi all", UH_Battle.GetInstance().ct_Control.lb_ShortChat.text);
+
+			Assert.DoesNotContain("[exception]", g.Log.Substring(logFrom));
+
+			// out of the zone as out of a battle: the exit question, the leave, the lobby
+			g.Run("click CT_Control.Handler_OnClick_ChatCloseButton");
+			for (int i = 0; i < 5 && !g.IsLive("LH_BT_Exit"); i++)
+				g.Run("key Escape", "wait 5");
+			g.Run("click LH_BT_Exit.Handler_OnClick_Yes");
+			g.UntilScene("Lobby", 1500);
+			Assert.Empty(FreeZoneMgr.GetInstance().roomActorList);
+			Assert.Null(servers.host.state.FindSessionByName(name).battle);
+		}
+	}
 }

@@ -28,6 +28,7 @@ public class Issue13Tests : IDisposable
 		core.dlg_SimpleOK = Hidden<DH_Simple_OK>("dlg_SimpleOK");
 		core.dlg_SimpleOK.lb_Msg = Child<UILabel>(core.dlg_SimpleOK.gameObject, "lb_Msg");
 		core.isTutorialMode = false;
+		TutorialMgr.Set_Lobby_Prepare_Init();	// a launch's count of the lobby's ready calls (an earlier test's lobby may have counted)
 		core.languageCode = LanguageCode.KR;
 		TextMgr.languageCode = LanguageCode.KR;
 	}

@@ -32,6 +32,7 @@ namespace Servers
 			stub.CouponGift_Req = OnCouponGift;
 			stub.AgreeReceiptForBuyCash_Req = OnAgreeReceiptForBuyCash;
 			stub.AgreeReceipt_Req = OnAgreeReceipt;
+			stub.GetCashDiscountInfo_Req = OnGetCashDiscountInfo;
 			stub.MakeItem_Req = OnMakeItem;
 		}
 
@@ -811,6 +812,13 @@ namespace Servers
 			Log("CouponGift_Req '" + code + "' -> " + result);
 			proxy.CouponGift_Ack(remote, Reliable, (byte)result, c != null ? c.account.kpoint : 0, c != null ? c.tp : 0,
 				c != null ? c.gold : 0, result == CouponError.None ? refID : 0, item);
+			return true;
+		}
+
+		// The K-point charge window's bonus per cash product (CashSimpleType -> bonus K-points): no bonus event runs here.
+		bool OnGetCashDiscountInfo(HostID remote, RmiContext ctx)
+		{
+			proxy.GetCashDiscountInfo_Ack(remote, Reliable, new Dictionary<byte, short>());
 			return true;
 		}
 

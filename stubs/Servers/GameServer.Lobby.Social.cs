@@ -111,7 +111,7 @@ namespace Servers
 		bool OnChannelInfo(HostID remote, RmiContext ctx)
 		{
 			List_ChannelRefInfo list = new List_ChannelRefInfo();
-			for (int i = 0; i < ServerState.ChannelCount; i++)
+			for (int i = 1; i <= ServerState.ChannelCount; i++)		// channels count from 1 (UH_Channel: list[channel - 1], 0 is none)
 			{
 				short n = 0;
 				foreach (Session s in InLobby())
@@ -130,7 +130,7 @@ namespace Servers
 			foreach (Session s in InLobby())
 				if (s.channel == index && s != me)
 					n++;
-			if (me == null || index >= ServerState.ChannelCount)
+			if (me == null || index < 1 || index > ServerState.ChannelCount)
 				proxy.ChannelJoin_Ack(remote, Reliable, (byte)ChannelList_Req_Enter.Error, index);
 			else if (n >= ServerState.ChannelMaxUsers)
 				proxy.ChannelJoin_Ack(remote, Reliable, (byte)ChannelList_Req_Enter.ChannelIndex, index);
@@ -500,7 +500,8 @@ namespace Servers
 		bool OnGameStart(HostID remote, RmiContext ctx, ushort mapIndex, bool autoSkill)
 		{
 			Session me = SessionOf(remote);
-			byte type = (byte)ED.DungeonType.Normal;
+			Map m = MapMgr.GetMapByMapIndex(mapIndex);		// the free zone's map (Map table type 6) starts as Public
+			byte type = (byte)(m != null && m.mapType == ED.DungeonType.Public ? ED.DungeonType.Public : ED.DungeonType.Normal);
 			if (me == null || me.character == null)
 				return true;
 			Party p = me.party;

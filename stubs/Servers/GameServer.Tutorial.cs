@@ -31,21 +31,32 @@ namespace Servers
 			return true;
 		}
 
-		// The tutorial battle's map: the first normal map (1 without the Map table).
+		// The tutorial battle's map: the first normal map whose trigger bundle ends with a boss (the battle's last
+		// cards send the player on to "the boss at the end"), else the first normal map (1 without the Map table).
 		static ushort TutorialMap()
 		{
-			int best = 0;
-			foreach (Chapter ch in MapMgr.GetChapterList() ?? new Chapter[0])
+			int first = 0, boss = 0;
+			for (int i = 1; i < 1000; i++)	// the dungeons' map indexes (PVP, free and epic maps are numbered above)
 			{
-				SortedDictionary<int, List<Map>> maps = MapMgr.GetMapListByChapter((int)ch.chapterIndex);
-				if (maps == null)
+				Map m = MapMgr.GetMapByMapIndex(i);
+				if (m == null || m.mapType != ED.DungeonType.Normal || m.difficultType != ED.DifficultType.Normal)
 					continue;
-				foreach (List<Map> l in maps.Values)
-					foreach (Map m in l)
-						if (m.mapType == ED.DungeonType.Normal && (best == 0 || (int)m.mapIndex < best))
-							best = (int)m.mapIndex;
+				if (first == 0)
+					first = i;
+				if (boss == 0 && HasBoss(m))
+					boss = i;
 			}
-			return (ushort)(best == 0 ? 1 : best);
+			return (ushort)(boss != 0 ? boss : first != 0 ? first : 1);
+		}
+
+		// The map's trigger bundle (data/DP/Trigger/trg_<resource>.dp) spawns a boss.
+		static bool HasBoss(Map m)
+		{
+			string root = Program.FindRoot();
+			if (root == null || string.IsNullOrEmpty(m.resource))
+				return false;
+			string file = System.IO.Path.Combine(root, "data", "DP", "Trigger", "trg_" + m.resource + ".dp");
+			return System.IO.File.Exists(file) && System.IO.File.ReadAllText(file).Contains("isBoss=true");
 		}
 
 		bool OnTutorialGameStart(HostID remote, RmiContext ctx)

@@ -49,7 +49,9 @@ public class DH_ConvertAccount : Dlg_Base
 	{
 		if (string.IsNullOrEmpty(LFacebookUtil.userID))
 		{
-			LFacebookUtil.Login();
+			// 전환용 로그인 : 게이트웨이 로그인 없이, 로그인되면 AccountConvert_ToFacebook 확인을 띄운다
+			Hide();
+			LFacebookUtil.AccountConvert();
 			return;
 		}
 
