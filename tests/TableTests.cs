@@ -13,13 +13,12 @@ using Xunit;
 // and ResourceMgr's packs and patch lists under the persistent data folder.
 public class TableTests
 {
-	// Before any test: the persistent data folder (fixed on first use) is a temp folder, emptied by the tests that
-	// use it; and FileMgr's BinaryFormatter is allowed, as the Player allows it (the test SDK writes the switch off
-	// in Tests.runtimeconfig.json).
+	// Before any test: the persistent data folder (fixed on first use) is a temp folder of this run's own, so
+	// nothing a run leaves behind (patched files, saved settings) reaches the next.
 	[ModuleInitializer]
 	internal static void PrepareTestProcess()
 	{
-		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "client-tests"));
+		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "client-tests-" + Environment.ProcessId));
 	}
 
 	static bool Parse(string csv, CsvReader parser)
