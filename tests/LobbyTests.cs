@@ -18,7 +18,7 @@ public class LobbyTests
 
 	/// A new account's new Templar, past the tutorial (the server's state, as a returning player's), into
 	/// the lobby; waits for SH_Lobby.Start's replies (the daily reward dialog is the last to open).
-	Character ToLobby(GameSession g, long gold = 200000, int kpoint = 3000)
+	Character ToLobby(GameSession g, long gold = 200000, int kpoint = 3000, int level = 1, int points = 0)
 	{
 		g.ToSelect("lob");
 		string name = "L" + GameSession.Unique();
@@ -29,6 +29,10 @@ public class LobbyTests
 			c.clearTutorials.Add((int)t);
 		c.gold = gold;
 		c.account.kpoint = kpoint;
+		foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
+			if (l.level == level)
+				c.exp = l.totalExp;
+		c.sp = c.tp = points;
 		g.EnterGame(0);
 		g.UntilLive("UH_Daily");
 		return c;
@@ -236,5 +240,304 @@ public class LobbyTests
 			g.UntilLog("GameStart_Ack");
 			Assert.Contains("Result : 0", g.Log);
 		}
+	}
+
+	[Fact]
+	public void Skills_LearnPassiveAndActive_TalentsQuickSlot()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			Character c = ToLobby(g, level: 10, points: 100);
+			CloseEntryDialogs(g);
+			g.Run("click SH_Lobby.Handler_OnClick_Skill", "wait 5");
+			// the learned passives show their level too (both tabs are filled when the dialog first opens)
+			Assert.Equal("1", UH_Skill.GetInstance()._passiveSkillList[0].lb_Level.text);
+			SkillSlotInfo bash = c.skills.First(x => x.m_skillType == (byte)ED.SkillType.Active && x.m_skillSlot == 2);
+			g.Run("click LIH_SK_Active.1.Handler_OnToggle_Select", "click UH_Skill.Handler_OnClick_Learn", "click DH_Skill_Learn.Handler_OnClick_Learn");
+			g.Until(() => bash.m_skillLevel == 2 && SimpleOK() == TextMgr.GetText(UIDefines.TextID.Notice_SkillLearnSuccess), "skill learned");
+			g.Until(() => UH_Skill.GetInstance()._activeSkillList[1].lb_Level.text == "2", "level 2 shown");
+			// talents of the first active skill: open a slot (TP), draw the last again (TP), reset (K-points)
+			SkillSlotInfo first = c.skills.First(x => x.m_skillType == (byte)ED.SkillType.Active && x.m_skillSlot == 1);
+			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click DH_Skill_Learn.Handler_OnClick_Close", "click LIH_SK_Active.0.Handler_OnToggle_Select",
+				"click UH_Skill.Handler_OnClick_OpenNewSlot", "click DH_Use_KTP.Handler_OnClick_Yes");
+			g.Until(() => first.m_skillOptions.Count == 1, "talent slot opened");
+			int tp = c.tp;
+			g.Run("wait 3", "click UH_Skill.handler_OnClick_RefreshLastSlot", "click DH_Use_KTP.Handler_OnClick_Yes");
+			g.Until(() => c.tp < tp, "last talent drawn again");
+			g.Run("wait 3", "click UH_Skill.Handler_OnClick_ResetTalent", "click DH_Use_KTP.Handler_OnClick_Yes");
+			g.Until(() => first.m_skillOptions.Count == 0, "talents reset");
+			// Shield Bash on the sixth quick slot
+			g.Run("wait 3", "click LIH_SK_Active.1.Handler_OnToggle_Select", "click UH_Skill.Handler_OnClick_SetQuickSlot", "click DH_Skill_Quick.Handler_OnClick_Slot6");
+			g.Until(() => bash.m_equipSlot == 5, "quick slot set");
+			// the passive tab: learn its first skill's next level
+			SkillSlotInfo passive = c.skills.First(x => x.m_skillType == (byte)ED.SkillType.Passive && x.m_skillSlot == 6);
+			g.Run("wait 3", "click UH_Skill.Handler_OnClick_Passive", "click LIH_SK_Passive.0.Handler_OnToggle_Select", "click UH_Skill.Handler_OnClick_Learn",
+				"click DH_Skill_Learn.Handler_OnClick_Learn");
+			g.Until(() => passive.m_skillLevel == 2, "passive learned");
+			g.Until(() => UH_Skill.GetInstance()._passiveSkillList[0].lb_Level.text == "2", "passive level 2 shown");
+		}
+	}
+
+	[Fact]
+	public void Epic_FreeEntryStartsTheEpicBattle()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			ToLobby(g, level: 10);
+			CloseEntryDialogs(g);
+			g.Run("click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_Epic", "wait 3");
+			Assert.Equal(TextMgr.GetText(UIDefines.TextID.UI_Free_Epic_Dungeon_Desc), g.Live<DH_Mode_Epic>().lb_Desc.text);   // today's free entry
+			g.Run("click DH_Mode_Epic.Handler_OnClick_Start", "wait 3");
+			g.UntilLive("DH_AutoQuestion");
+			g.Run("click DH_AutoQuestion.Handler_OnClick_Start");
+			g.UntilLog("GameStart_Ack");
+			Assert.Contains("(battleType) - Epic", g.Log);
+		}
+	}
+
+	/// A guest's settings (saved with FileMgr when the window closes) and the conversion of the guest account
+	/// to a Facebook one (the sign-in stand-in's user) through ConvertAccountGuestToReal_Req.
+	[Fact]
+	public void Settings_SavedAndGuestAccountConverted()
+	{
+		string fbId = "fb" + GameSession.Unique();
+		Environment.SetEnvironmentVariable("FB_STANDIN_ID", fbId);
+		using (GameSession g = new GameSession(servers))
+		{
+			try
+			{
+				SignOutAndDefaults();   // no Facebook user left signed in by an earlier session
+				// a device of its own (a new guest account: the run's other guest logins share the first device's)
+				typeof(UnityToAndroid).GetField("uuid", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+					.SetValue(null, Guid.NewGuid().ToString());
+				g.ToTitle();
+				g.Run("click SH_AppEntry.Handler_OnClick_Screen", "click SH_AppEntry.Handler_OnClick_Guest");
+				g.UntilLog("Login_Ack");
+				g.SelectShard();
+				string name = "G" + GameSession.Unique();
+				g.Create(name);
+				g.UntilLog("[NetChar] : " + name);
+				Character c = servers.host.state.FindCharacterByName(name);
+				Assert.Equal(AccountKind.Guest, c.account.kind);
+				foreach (ED.TutorialType_New t in Enum.GetValues(typeof(ED.TutorialType_New)))
+					c.clearTutorials.Add((int)t);
+				g.EnterGame(0);
+				g.UntilLive("UH_Daily");
+				CloseEntryDialogs(g);
+				// sound off, push off, low quality, half frame rate: what the window's toggles do, saved on closing
+				g.Run("click SH_Lobby.Handler_OnClick_Setting");
+				UH_Setting set = g.Live<UH_Setting>();
+				set.tg_Sound.value = false; set.Handler_OnToggle_Sound();
+				set.tg_Push.value = false; set.Handler_OnClick_PushSet();
+				set.qualityList[1].value = true; set.Handler_OnToggle_Quality_2();
+				set.tg_HalfFrame.value = true; set.Handler_OnToggle_HalfFrame();
+				g.Run("click UH_Setting.Handler_OnClick_Close");
+				Assert.Equal("0.0", FileMgr.Read("volume.dat"));
+				Assert.Equal("x", FileMgr.Read("push.dat"));
+				Assert.Equal("1", FileMgr.Read("quality.dat"));
+				Assert.Equal("o", FileMgr.Read("halfframe.dat"));
+				// reopened, the window shows what was saved
+				g.Run("click SH_Lobby.Handler_OnClick_Setting");
+				Assert.False(set.tg_Sound.value);
+				Assert.True(set.tg_HalfFrame.value);
+				// the guest's conversion: sign in to the Facebook stand-in, then convert
+				g.Run("click UH_Setting.Handler_OnClick_ConvertGuestAccount", "click DH_ConvertAccount.Handler_OnClick_Facebook", "wait 3",
+					"click DH_Simple_YN.Handler_OnClick_Yes");
+				g.UntilLog("ConvertAccountGuestToReal_Req -> Success");
+				g.Until(() => SimpleOK() == TextMgr.GetText(UIDefines.TextID.AccountConvert_Success), "conversion shown");
+				Assert.Equal(AccountKind.Facebook, c.account.kind);
+				Assert.Same(c.account, servers.host.state.FindAccount("facebook:" + fbId));
+			}
+			finally
+			{
+				SignOutAndDefaults();
+			}
+		}
+	}
+
+	/// The sign-in stand-in keeps its user for the process, the settings stay in the run's data folder: the
+	/// next session starts signed out, with the default settings.
+	static void SignOutAndDefaults()
+	{
+		FB.Logout();
+		LFacebookUtil.userID = LFacebookUtil.userName = null;
+		foreach (string f in new[] { "volume.dat", "push.dat", "quality.dat", "halfframe.dat" })
+			if (FileMgr.Exists(f)) FileMgr.Delete(f);
+	}
+
+	/// Channels (list, move), another player's details from the ranking, my status, and a K-point charge up to
+	/// the billing stand-in (a device without the store: nothing is paid, no K-points come).
+	[Fact]
+	public void Channel_Details_Status_KCharge()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			Character c = ToLobby(g, level: 10);
+			CloseEntryDialogs(g);
+			Session me = servers.host.state.FindSessionByName(c.nickName);
+			int channel = me.channel;
+			g.Run("click SH_Lobby.Handler_OnClick_Chatting", "click UH_Chat.Handler_OnClick_Btn_Channel");
+			g.UntilLive("LI_Channel");
+			Assert.True(Commands.Live("LI_Channel").Count >= 2);              // every channel but mine
+			g.Run("click LI_Channel.0.Handler_OnClick_Btn_Connect");
+			g.Until(() => me.channel != channel, "channel moved");
+			g.UntilLog("ChannelJoin_Ack");
+			// another player's details, from the PVP ranking's rows
+			g.Run("wait 3", "click UH_Channel.Handler_OnClick_Close", "click UH_Chat.Handler_OnClick_Close", "click SH_Lobby.Handler_OnClick_Adventure",
+				"click UH_ModeSelect.Handler_OnClick_PVP");
+			g.UntilLog("GetRankInfoByRanking_Ack");
+			int row = Index<LIH_PVP_Ranking>(x => x.lb_Name.text != string.Empty && x.lb_Name.text != c.nickName);
+			string other = ((LIH_PVP_Ranking)Commands.Live("LIH_PVP_Ranking")[row]).lb_Name.text;
+			g.Run("wait 3", "click LIH_PVP_Ranking." + row + ".Handler_OnClick_User_DetailInfo");
+			g.UntilLive("DH_DetailInfo");
+			g.UntilLog("UserSearchDetailInfo_Ack : " + other);
+			g.UntilScreen(other);
+			// my status
+			g.Run("click DH_DetailInfo.Handler_OnClick_Close", "click DH_Mode_PVP.Handler_OnClick_Close", "click UH_ModeSelect.Handler_OnClick_Close",
+				"click SH_Lobby.Handler_OnClick_MyInfo");
+			g.UntilLive("UH_Status");
+			Assert.Contains(c.nickName, g.Screen());
+			// a K-point charge: the server's receipt agreement, then the store (absent): no K-points
+			int k = c.account.kpoint;
+			if (g.IsLive("DH_Simple_YN")) g.Run("click DH_Simple_YN.Handler_OnClick_No");   // the review question, once levelled
+			g.Run("click SH_Lobby.Handler_OnClick_BuyCash");
+			g.UntilLog("GetCashDiscountInfo_Ack");
+			g.Run("click UH_KCharge.OnClick_BuyKpoint_1");
+			Assert.False(g.IsLive("DH_Simple_YN"));                              // no store on this device (getStoreType 0): the button asks nothing
+			// what the question's yes sends on a store device (its text needs the exchange rate of index 0: see the report)
+			NetworkMgr.proxyC2GS.AgreeReceiptForBuyCash_Req(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.SecureReliableSend, "lomo_g_110kp");
+			g.UntilLog("AgreeReceiptForBuyCash_Ack");
+			g.Run("wait 10");
+			Assert.Equal(k, c.account.kpoint);
+		}
+	}
+
+	/// Two players (this one and the Player program in a second process as a returning player): parties and
+	/// the PVP queue up to the match's start for both.
+	[Fact]
+	public void Parties_TwoPlayers_ThenPVPMatch()
+	{
+		using (GameSession g = new GameSession(servers))
+		using (OtherPlayer b = new OtherPlayer(g, "veteran9"))
+		{
+			Character c = ToLobby(g, level: 10);
+			CloseEntryDialogs(g);
+			b.ToLobby();
+			ServerState state = servers.host.state;
+			// create (the map choice's party start), the other quick-joins it
+			g.Run("click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_Multi", "wait 5", "click DH_Mode_Single.Handler_OnClick_MultiStart");
+			g.UntilLive("DH_PartyWait");
+			Party p = state.parties.Single(x => x.owner.character == c);
+			b.Run("PartyJoin_Ack", "click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_Multi", "wait 5", "click DH_Mode_Single.Handler_OnClick_MultiQuick");
+			g.UntilLog("PartyJoin_Noti");
+			Assert.Equal(2, p.members.Count);
+			g.UntilScreen("Veteran9");
+			// the member gets ready; the owner hands the party over; the new owner kicks the old one
+			b.Run("PartyReady_Ack", "wait 5", "click DH_PartyWait.Handler_OnClick_Start");
+			g.UntilLog("PartyReady_Noti");
+			Assert.Single(p.ready);
+			g.Run("wait 5", "click DH_PartyWait.Handler_OnClick_ChangeMaster_2");
+			g.UntilLog("PartyOwnerChange_Ack");
+			Assert.Equal("Veteran9", p.owner.character.nickName);
+			b.Run("PartyUserLeave", "wait 5", "click LIH_PW_Member.1.Handler_OnClick_Exit", "click DH_Simple_YN.Handler_OnClick_Yes");
+			g.UntilLog("PartyBanUser_Ack");
+			Assert.Single(p.members);
+			// back through the party list: the other's party, joined; then both quit
+			g.Run("wait 5", "click DH_Simple_OK.Handler_OnClick_OK");
+			if (!g.IsLive("UH_ModeSelect")) g.Run("click SH_Lobby.Handler_OnClick_Adventure");
+			g.Run("click UH_ModeSelect.Handler_OnClick_Multi", "wait 3", "click DH_Mode_Single.Handler_OnClick_MultiList");
+			g.UntilLog("PartyList_Ack");
+			g.Run("wait 3", "click LIH_DG_Party.0.Handler_OnClick_Select", "click DH_PartyList.Handler_OnClick_Join");
+			g.UntilLog("PartyJoin_Ack");
+			Assert.Equal(2, p.members.Count);
+			int mark = b.Log.Length;
+			g.Run("wait 5", "click DH_PartyWait.Handler_OnClick_Exit", "click DH_Simple_YN.Handler_OnClick_Yes");
+			b.Until("PartyUserLeave", mark);
+			b.Run("PartyQuit_Ack", "wait 5", "click DH_PartyWait.Handler_OnClick_Exit", "click DH_Simple_YN.Handler_OnClick_Yes");
+			Assert.DoesNotContain(p, state.parties);
+			// the PVP ranking and the one-on-one queue: matched, both are sent to the battle
+			g.Run("wait 5", "click DH_Simple_OK.Handler_OnClick_OK", "click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_PVP");
+			g.UntilLog("GetRankInfoByRanking_Ack");
+			Assert.True(Commands.Live("LIH_PVP_Ranking").Count(x => ((LIH_PVP_Ranking)x).lb_Name.text != string.Empty) >= 2);
+			g.Run("wait 10", "click DH_Mode_PVP.Handler_OnClick_PersonalMatching");
+			g.UntilLog("MatchingJoin_Ack");
+			b.Run("PVPGameStart_Ack", "click DH_Simple_OK.Handler_OnClick_OK", "click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_PVP", "wait 10",
+				"click DH_Mode_PVP.Handler_OnClick_PersonalMatching");
+			g.UntilLog("PVPGameStart_Ack");
+			Assert.NotNull(state.FindSessionByName(c.nickName).battle);
+		}
+	}
+}
+
+/// A second player: the Player program in its own process (its own persistent data folder), logged in as a
+/// returning player of the servers stand-in and driven by typed lines on its stdin; the test's session pumps
+/// the servers while it waits for the other's log.
+sealed class OtherPlayer : IDisposable
+{
+	readonly GameSession g;
+	readonly string account;
+	readonly string dataPath;
+	readonly System.Diagnostics.Process process;
+	readonly System.Text.StringBuilder log = new System.Text.StringBuilder();
+
+	public OtherPlayer(GameSession g, string account)
+	{
+		this.g = g;
+		this.account = account;
+		dataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "OtherPlayer-" + Environment.ProcessId + "-" + account);
+		var start = new System.Diagnostics.ProcessStartInfo("dotnet", "\"" + System.IO.Path.Combine(AppContext.BaseDirectory, "Player.dll") + "\"");
+		start.WorkingDirectory = Servers.Program.FindRoot();
+		start.Environment["UNITY_PERSISTENT_DATA_PATH"] = dataPath;
+		start.RedirectStandardInput = true;
+		start.RedirectStandardOutput = true;
+		start.RedirectStandardError = true;
+		start.UseShellExecute = false;
+		process = new System.Diagnostics.Process { StartInfo = start };
+		process.OutputDataReceived += (o, e) => { if (e.Data != null) lock (log) log.AppendLine(e.Data); };
+		process.ErrorDataReceived += (o, e) => { if (e.Data != null) lock (log) log.AppendLine(e.Data); };
+		process.Start();
+		process.BeginOutputReadLine();
+		process.BeginErrorReadLine();
+	}
+
+	public string Log { get { lock (log) return log.ToString(); } }
+
+	/// Waits (pumping the test's frames and the servers) until the other's log shows the text after `from`.
+	public void Until(string text, int from = 0, int maxFrames = 40000)
+	{
+		g.Until(() => { string l = Log; return l.Length > from && l.IndexOf(text, from, StringComparison.Ordinal) >= 0; }, "other player's log: " + text, maxFrames);
+	}
+
+	/// Types the lines, then waits for the text to show in its log (when given).
+	public void Run(string until, params string[] lines)
+	{
+		int from = Log.Length;
+		foreach (string line in lines)
+			process.StandardInput.WriteLine(line);
+		process.StandardInput.Flush();
+		if (until != null)
+			Until(until, from);
+	}
+
+	/// From launch into the lobby, its entry dialogs closed.
+	public void ToLobby()
+	{
+		Until("[Notice URL]");
+		Run("ProhibtName data Read End", "wait 15", "click DH_ServerNotice.Handler_OnClose");
+		Run("Login_Ack", "wait 10", "click SH_AppEntry.Handler_OnClick_Screen", "wait 5", "type SH_AppEntry.id_Lbl " + account,
+			"type SH_AppEntry.Pass_Lbl pw1234", "click SH_AppEntry.Handler_OnClick_Login");
+		Run("GetMyCharacterList_Ack", "wait 15", "click LI_Shard.Handler_OnClick");
+		Run("CanTakeStarGift_Ack", "wait 10", "click LI_Character.0.Handler_OnToggle", "wait 10", "click SH_Select.Handler_OnClick_Enter");
+		Run("> click DH_DCChance.Handler_OnClick_Close", "wait 10", "click DH_Simple_YN.Handler_OnClick_No", "click UH_Daily.Handler_OnCliick_Close", "wait 20",
+			"click DH_Item_UB_RET.Close", "click DH_DCChance.Handler_OnClick_Close");
+	}
+
+	public void Dispose()
+	{
+		try { process.StandardInput.WriteLine("quit"); process.StandardInput.Close(); } catch (System.IO.IOException) { }
+		if (!process.WaitForExit(5000))
+			process.Kill();
+		for (int i = 0; i < 20; i++) g.Run("wait 1");   // the servers see it leave
+		try { System.IO.Directory.Delete(dataPath, true); } catch (System.IO.IOException) { }
 	}
 }
