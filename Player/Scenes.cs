@@ -434,6 +434,8 @@ static class SceneList
 				tab.toggleTarget.group = group;
 				tab.invenType = inven;
 				tab.selfItemType = kind;
+				tab.toggleTarget.onChange.Add(new EventDelegate(tab, "Handler_OnToggle"));
+				tab.toggleTarget.startsActive = list == null && kind == kinds[0];   // the inventory's and the stash's first tab starts on (the shop and the workshop choose theirs)
 				if (list != null) list.Add(tab.toggleTarget);
 			}
 		});

@@ -34,9 +34,9 @@ public class TutorialRunTests
 		g.Run(Focus(card) ? "click SH_Tutorial.Handler_OnClick_Fucus_Button" : "click DH_Point_Block.Handler_Touch_Screen");
 	}
 
-	/// Into the lobby with a new Templar (the server's record of cleared tutorial parts first); the daily reward
+	/// Into the lobby with a new Templar; the daily reward
 	/// taken and its result closed: the lobby is ready and the tutorial starts.
-	static string ToLobby(GameSession g, params TutorialType_New[] cleared)
+	static string ToLobby(GameSession g)
 	{
 		// a launch's fresh tutorial state: the lobby's ready count and the cards' triggers (statics this run's sessions share)
 		TutorialMgr.Set_Lobby_Prepare_Init();
@@ -45,62 +45,12 @@ public class TutorialRunTests
 		string name = "K" + GameSession.Unique();
 		g.Create(name);
 		g.UntilLog("[NetChar] : " + name);
-		foreach (TutorialType_New t in cleared)
-			g.servers.host.state.FindCharacterByName(name).clearTutorials.Add((int)t);
 		g.EnterGame(0);
 		g.UntilLive("UH_Daily");
 		g.Run("click UH_Daily.Handler_OnClick_Get_Reward");
 		g.UntilLive("DH_Item_UB_RET");
 		g.Run("click DH_Item_UB_RET.Close");
 		return name;
-	}
-
-	// Cards 1-9: the lobby's welcome, then Adventure -> Single -> the map's info -> Start, which sends
-	// TutorialGameStart_Req; the server marks MainLobby and Adventure cleared and starts the tutorial battle.
-	[Fact]
-	public void NewCharacterRunsTheLobbyCardsToTheAdventureStart()
-	{
-		using (GameSession g = new GameSession(servers))
-		{
-			string name = ToLobby(g);
-			for (int card = 1; card <= 9; card++)
-				Tap(g, card);
-			g.UntilLog("TutorialGameStart_Req '" + name + "' -> map");
-			Servers.Character c = servers.host.state.FindCharacterByName(name);
-			Assert.Contains((int)TutorialType_New.MainLobby, c.clearTutorials);
-			Assert.Contains((int)TutorialType_New.Adventure, c.clearTutorials);
-			Assert.True(GM.core.isTutorialMode);
-		}
-	}
-
-	// Cards 40-79, back in the lobby after the tutorial battle: the skill window and a free talent, the shop's free
-	// Starter Package opened, its weapon equipped and enchanted for free, the lobby's frame; then the tutorial ends
-	// and every part is cleared on the server.
-	[Fact]
-	public void AfterTheBattleTheLobbyCardsRunToTheEnd()
-	{
-		using (GameSession g = new GameSession(servers))
-		{
-			string name = ToLobby(g, TutorialType_New.MainLobby, TutorialType_New.Adventure, TutorialType_New.InGame);
-			for (int card = 40; card <= 79; card++)
-			{
-				Tap(g, card);
-				if (card == 63)
-				{
-					// the inventory opens on its first sort tab: the scene's default toggle runs its handler at
-					// start, which the NGUI stand-in's toggle (no onChange) does not; the tab's tap does it here
-					g.UntilLive("UH_Inven");
-					g.Run("click TG_InvenSort.0.Handler_OnToggle");
-				}
-			}
-			g.Until(() => !GM.core.isTutorialMode, "the tutorial's end");
-			Servers.Character c = servers.host.state.FindCharacterByName(name);
-			for (int t = (int)TutorialType_New.MainLobby; t <= (int)TutorialType_New.BaseFrame; t++)
-				Assert.Contains(t, c.clearTutorials);
-			Assert.Contains("TutorialSkillOptionJoin_Req", g.Log);
-			Assert.Contains("TutorialUseItem_Req", g.Log);
-			Assert.Contains("TutorialBuildUp_Req", g.Log);
-		}
 	}
 
 	/// Plays the battle until the card's start trigger fires: walks on (+z) toward the next monsters and
@@ -133,11 +83,13 @@ public class TutorialRunTests
 		g.Run("axis Horizontal 0", "axis Vertical 0");
 	}
 
-	// Cards 1-39: the lobby's cards, then the tutorial dungeon (a map with a boss): the pad and the arrow, the first
-	// monsters stopped for the attack's card and fought, the second wave's skill cards (the skill cast by the
-	// tutorial), the pack, the boss, the dice and its Take (TakeCubeItem_Req), the result.
+	// The whole tutorial, unbroken: the lobby's cards 1-9 (Adventure -> Single -> the map's info -> Start, which sends
+	// TutorialGameStart_Req), the tutorial dungeon (a map with a boss: the pad and the arrow, the first monsters stopped
+	// for the attack's card and fought, the second wave's skill cards, the pack, the boss, the dice and its Take, the
+	// result), back to the lobby, and its cards 40-79: the skill window and a free talent, the shop's free Starter
+	// Package opened, its weapon equipped and enchanted for free, the lobby's frame; every part cleared on the server.
 	[Fact]
-	public void TheBattleCardsRunThroughTheTutorialDungeon()
+	public void ANewCharacterRunsTheWholeTutorial()
 	{
 		using (GameSession g = new GameSession(servers))
 		{
@@ -147,9 +99,20 @@ public class TutorialRunTests
 				Play(g, card);
 				Tap(g, card, 3000);
 			}
+			Assert.Contains("TutorialGameStart_Req '" + name + "' -> map", g.Log);
 			g.UntilLog("TakeCubeItem_Req '" + name + "'");
 			g.UntilLive("LH_BT_Result", 3000);
-			Assert.Contains((int)TutorialType_New.InGame, servers.host.state.FindCharacterByName(name).clearTutorials);
+			g.Run("click LH_BT_Result.Handler_OnClick_OK");
+			g.UntilScene("Lobby", 1500);
+			for (int card = 40; card <= 79; card++)
+				Tap(g, card);
+			g.Until(() => !GM.core.isTutorialMode, "the tutorial's end");
+			Servers.Character c = servers.host.state.FindCharacterByName(name);
+			for (int t = (int)TutorialType_New.MainLobby; t <= (int)TutorialType_New.BaseFrame; t++)
+				Assert.Contains(t, c.clearTutorials);
+			Assert.Contains("TutorialSkillOptionJoin_Req", g.Log);
+			Assert.Contains("TutorialUseItem_Req", g.Log);
+			Assert.Contains("TutorialBuildUp_Req", g.Log);
 		}
 	}
 }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+[System.Serializable]   // as the editor keeps it: a prefab's copy calls its own clone's target
 public class EventDelegate
 {
 	public delegate void Callback();

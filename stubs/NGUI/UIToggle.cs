@@ -1,5 +1,6 @@
 // Stand-in for NGUI (not rebuilt): UIToggle keeps its on/off value; toggles sharing a non-zero group are
 // exclusive (turning one on turns the others of its group off), and GetActiveToggle finds the one that is on.
+// A change of its value (and its first value at Start) runs its onChange calls, as the scene wires them.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -10,6 +11,7 @@ public class UIToggle : MonoBehaviour
 
 	public int group;
 	public bool startsActive;
+	public List<EventDelegate> onChange = new List<EventDelegate>();
 
 	bool m_value;
 	bool m_started;
@@ -61,5 +63,6 @@ public class UIToggle : MonoBehaviour
 			}
 		}
 		m_value = state;
+		EventDelegate.Execute(onChange);
 	}
 }
