@@ -185,6 +185,7 @@ static class SceneList
 		{ "LI_InvenItem.spriteitem_Up_Down", "TweenPosition" },
 		{ "LIH_QT_Normal.tw_Gage_Effect", "UISprite" },
 		{ "DH_Mode_PVP.scv_RankList", "UIPanel" },   // the rank list's scroll view is a panel (SetReady hides it till the page comes)
+		{ "DH_Mode_PVP.go_WeeklyReward", "DH_PVP_Week_Reward" },   // the weekly reward panel Handler_OnClick_WeeklyReward shows
 	};
 
 	/// Lists the code indexes by fixed slots -> how many.
@@ -213,6 +214,7 @@ static class SceneList
 		{ "CT_Control.potionInfoList", 3 },                                     // Potion_EX, Potion_HP, Potion_MP
 		{ "CT_Control.skillInfoList", 6 },                                      // by the skill's quick slot (m_equipSlot)
 		{ "DH_Mode_PVP.rankingList", 10 },                                      // a page of the ranking (RefreshRankList: 10 a page)
+		{ "DH_PVP_Week_Reward.li_Weekly_Reward_List", 5 },                      // a line per PVPWeeklyReward row (1001..)
 		{ "DH_PartyList.partyList", 5 },                                        // a page of parties (the server's 5 a page)
 		{ "LIH_DG_Party.memberList", 3 },                                       // a listed party's members (SetNetData fills 3)
 		{ "UH_Setting.qualityList", 5 },                                        // a toggle per ED.RenderQuality, VeryLow..VeryHigh
@@ -335,9 +337,11 @@ static class SceneList
 		SH_Lobby lobby = Add<SH_Lobby>(ui, "Lobby");
 		lobby.uiRoot = ui;      // the dialogs' GetInstance put their clones under it
 		Placeholders.Fill(lobby);
-		// UH_Dungeon stands in the lobby scene, hidden; it has woken (its instance is set in Awake)
+		// UH_Dungeon (the old dungeon window: nothing opens it) stands in the lobby scene saved inactive, so it never
+		// wakes: its GetInstance stays null and SH_Lobby's refreshes of it skip
 		UH_Dungeon dungeon = Add<UH_Dungeon>(ui, "UH_Dungeon");
 		Placeholders.Fill(dungeon);
+		dungeon.gameObject.SetActive(false);
 		WireLobbyLists(lobby);
 		TutorialWidgets.Wire(lobby);   // the tutorial's focus-widget lists and their buttons
 		AddBundleSellBar(lobby.dlg_Inventory, ED.InvenType.InvenTory);
@@ -347,7 +351,6 @@ static class SceneList
 		SetDialogLayers(ui);
 		SetDialogLayers(GM.core.gameObject);
 		ui.SetActive(true);
-		dungeon.gameObject.SetActive(false);
 	}
 
 	/// The dialogs' layers as their prefabs hold them (Dlg_Base.dlgLayer): a dialog hides the one open on its

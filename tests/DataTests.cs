@@ -33,7 +33,7 @@ public class DataTests
 			Assert.NotNull(MonsterMgr.GetMonsterResource(1));                                          // MonsterResource
 			Assert.NotNull(MonsterMgr.GetMonsterRes(100001));                                          // MonsterResistance
 			Assert.NotNull(QuestMgr.GetStoryQuest(1));                                                 // newquest
-			Assert.NotNull(ItemMgr.GetPVPReward(1));                                                   // PVPWeeklyReward
+			Assert.NotNull(ItemMgr.GetPVPReward(1001));                                                // PVPWeeklyReward
 			Assert.NotNull(ItemMgr.GetDailyReward(1));                                                 // DailyEvent
 			Assert.Equal(79, TutorialMgr.dic_Tutorial_Q_Card.Count);                                   // Tutorial
 			foreach (UIDefines.TextID id in Enum.GetValues(typeof(UIDefines.TextID)))                  // Text_<lang>

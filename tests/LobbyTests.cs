@@ -7,8 +7,9 @@ using UnityEngine;
 using Xunit;
 
 // Issue 11: the lobby's jobs from the start, through the Player's typed input and the servers stand-in:
-// SH_Lobby.Start's replies and the way back, the inventory, mail, shop, coupon, daily reward, sockets and
-// enchant, craft, quests, chat, the review gift and the solo start up to the battle's connection.
+// SH_Lobby.Start's replies and the way back, the inventory, loot boxes and buff items, mail, shop, coupon, daily
+// reward, sockets and enchant, craft, quests, chat, the PVP weekly rewards, the review gift and the solo start up
+// to the battle's connection.
 [Collection(GameCollection.Name)]
 public class LobbyTests
 {
@@ -72,6 +73,7 @@ public class LobbyTests
 				"ClearList_Ack", "Delegate_CanPlayFreeEpicGame_Ack", "ClearTutorialList_Ack", "Delegate_ShowDCPackage_Ack",
 				"Delegate_GetDailyEventInfo_Ack", "PostAlarm", "Delegate_GetEventDataList_Ack" })
 				Assert.Contains("Received - " + ack, g.Log);
+			Assert.DoesNotContain("Exception", g.Log);                       // UH_Dungeon stays asleep: no refresh before CharInfo
 			Assert.Contains("\"200,000\"", g.Screen());
 			// the back key closes the open dialogs one a press, then asks; yes goes back to the select scene
 			for (int i = 0; i < 6 && !g.IsLive("DH_Simple_YN"); i++)
@@ -366,7 +368,7 @@ public class LobbyTests
 	}
 
 	/// Channels (list, move), another player's details from the ranking, my status, and a K-point charge up to
-	/// the billing stand-in (a device without the store: nothing is paid, no K-points come).
+	/// the billing stand-in (a Google Play build whose store refuses the payment: no K-points come).
 	[Fact]
 	public void Channel_Details_Status_KCharge()
 	{
@@ -402,20 +404,82 @@ public class LobbyTests
 			if (g.IsLive("DH_Simple_YN")) g.Run("click DH_Simple_YN.Handler_OnClick_No");   // the review question, once levelled
 			g.Run("click SH_Lobby.Handler_OnClick_BuyCash");
 			g.UntilLog("GetCashDiscountInfo_Ack");
-			g.Run("click UH_KCharge.OnClick_BuyKpoint_1");
-			Assert.False(g.IsLive("DH_Simple_YN"));                              // no store on this device (getStoreType 0): the button asks nothing
-			// what the question's yes sends on a store device (its text needs the exchange rate of index 0: see the report)
-			NetworkMgr.proxyC2GS.AgreeReceiptForBuyCash_Req(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.SecureReliableSend, "lomo_g_110kp");
+			g.Run("click UH_KCharge.OnClick_BuyKpoint_1");                       // a Google Play build: the question of rate 0
+			Assert.Equal(string.Format(TextMgr.GetText(UIDefines.TextID.Question_Buy_Cash), 100, TextMgr.GetText(21005)), GM.core.dlg_SimpleYN.lb_Msg.text);
+			g.Run("click DH_Simple_YN.Handler_OnClick_Yes");
 			g.UntilLog("AgreeReceiptForBuyCash_Ack");
-			g.Run("wait 10");
+			g.Until(() => SimpleOK() == TextMgr.GetText(UIDefines.TextID.Notice_BillingError_RetryAgain), "the store's refusal");
+			Assert.Contains("[SendBillingFail] : lomo_g_110kp", g.Log);            // UnityToAndroid.BillingBuyItem's product, unpaid
+			Assert.False(g.IsLive("UH_KCharge"));
 			Assert.Equal(k, c.account.kpoint);
 		}
 	}
 
-	/// Two players (this one and the Player program in a second process as a returning player): parties and
-	/// the PVP queue up to the match's start for both.
+	/// A loot box (the starter's Gold Pouch: a cash item the table marks for use): the Use button opens DH_Use_Item,
+	/// whose Use opens the box (LootBoxItem_Req): one box less, a new piece in the bag, the result dialog.
 	[Fact]
-	public void Parties_TwoPlayers_ThenPVPMatch()
+	public void LootBox_OpenedFromTheInventory()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			Character c = ToLobby(g);
+			CloseEntryDialogs(g);
+			InvenItem box = c.inventory.First(i => ItemMgr.GetItem(i.m_itemRefID) is Item_Cash && ItemMgr.GetItem(i.m_itemRefID).methodType == ED.UseMethod.Use);
+			int count = box.m_count, items = c.inventory.Count;
+			g.Run("click SH_Lobby.Handler_OnClick_Inventory", "wait 5");
+			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == box.m_id) + ".Handler_OnToggle");
+			Assert.True(g.Live<UH_Inven>().Li_BTN_Function[2].isEnabled);           // the Use button
+			g.Run("click UH_Inven.Handler_OnClick_Use", "click DH_Use_Item.Handler_OnClick_Use");
+			g.Until(() => box.m_count == count - 1, "box opened");
+			g.UntilLive("DH_Item_UB_RET");
+			Assert.Equal(items + 1, c.inventory.Count);
+		}
+	}
+
+	/// A buff item (the starter's Attack Tonic, its buff from the Item table): Use, its question's yes
+	/// (UseLobbyItem_Req): the buff runs on the server and shows in the lobby's first buff slot.
+	[Fact]
+	public void BuffItem_UsedShowsItsBuff()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			Character c = ToLobby(g);
+			CloseEntryDialogs(g);
+			InvenItem tonic = c.inventory.First(i => ItemMgr.GetItem(i.m_itemRefID) is Item_Misc m && m.bufIndex != 0);
+			Item_Misc item = (Item_Misc)ItemMgr.GetItem(tonic.m_itemRefID);
+			g.Run("click SH_Lobby.Handler_OnClick_Inventory", "wait 5");
+			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == tonic.m_id) + ".Handler_OnToggle");
+			Assert.True(g.Live<UH_Inven>().Li_BTN_Function[2].isEnabled);
+			g.Run("click UH_Inven.Handler_OnClick_Use", "click DH_Item_UseOrBreak.Handler_OnClick_Active");
+			g.UntilLog("UseLobbyItem_Ack : 0");
+			Assert.True(c.buffs.ContainsKey(item.tableIndex));
+			SH_Lobby.LobbyBuf slot = SH_Lobby.GetInstance().bufA;
+			Assert.Equal(item.bufIndex, slot.currentBuf.tableIndex);
+			Assert.Equal(IconMgr.GetResourceName(item.iconIndex), slot.sp_Icon.spriteName);
+		}
+	}
+
+	/// The PVP window's weekly reward panel: a line per PVPWeeklyReward row, from 1001.
+	[Fact]
+	public void PVPWeeklyRewardPanel_ShowsTheRewardTable()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			ToLobby(g, level: 10);
+			CloseEntryDialogs(g);
+			g.Run("click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_PVP");
+			g.UntilLog("GetRankInfoByRanking_Ack");
+			g.Run("wait 3", "click DH_Mode_PVP.Handler_OnClick_WeeklyReward");
+			DH_PVP_Week_Reward panel = g.Live<DH_PVP_Week_Reward>();
+			Assert.Equal(new[] { "100", "50", "5000", "30", "1000" }, panel.li_Weekly_Reward_List.Select(x => x.lb_Reward_value.text));
+			Assert.True(panel.li_Weekly_Reward_List[2].sp_Gold.gameObject.activeSelf);
+		}
+	}
+
+	/// Two players (this one and the Player program in a second process as a returning player): parties, party
+	/// chat and a whisper, and the PVP queue up to the match's start for both.
+	[Fact]
+	public void Parties_TwoPlayers_PartyAndWhisperChat_ThenPVPMatch()
 	{
 		using (GameSession g = new GameSession(servers))
 		using (OtherPlayer b = new OtherPlayer(g, "veteran9"))
@@ -432,6 +496,18 @@ public class LobbyTests
 			g.UntilLog("PartyJoin_Noti");
 			Assert.Equal(2, p.members.Count);
 			g.UntilScreen("Veteran9");
+			// party chat reaches the member, a whisper the named player; both show in the sender's chat too
+			int said = b.Log.Length;
+			g.Run("click SH_Lobby.Handler_OnClick_Chatting", "click UH_Chat.Handler_OnClick_Btn_Party", "type UH_Chat.tf_ChatEnter hi party",
+				"click UH_Chat.Handler_OnSubmit_ChatEnter");
+			b.Until("PartyChat_Ack", said);
+			g.UntilLog("PartyChat_Ack");
+			Assert.Contains("hi party", SH_Lobby.GetInstance().lb_Top_Chat2.text);
+			g.Run("click UH_Chat.Handler_OnClick_Btn_Whisper", "type UH_Chat.tf_ChatEnter /w Veteran9 psst", "click UH_Chat.Handler_OnSubmit_ChatEnter");
+			b.Until("WisperChat_Ack : psst", said);
+			g.UntilLog("WisperChat_Ack : psst");
+			Assert.Contains("psst", SH_Lobby.GetInstance().lb_Top_Chat2.text);
+			g.Run("click UH_Chat.Handler_OnClick_Close");
 			// the member gets ready; the owner hands the party over; the new owner kicks the old one
 			b.Run("PartyReady_Ack", "wait 5", "click DH_PartyWait.Handler_OnClick_Start");
 			g.UntilLog("PartyReady_Noti");

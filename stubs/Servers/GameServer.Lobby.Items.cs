@@ -276,16 +276,11 @@ namespace Servers
 			SendMail(c, "GM", "Have a good journey.", 500, 0, null);
 		}
 
-		// A loot box: a cash-kind item that is neither a buff potion nor an enchant stone.
+		// A loot box: a cash-kind item the table marks for use (method 1, the client's Use button) that starts no buff.
 		static bool IsLootBox(Item it)
 		{
 			Item_Misc m = it as Item_Misc;
-			return it != null && it.itemType == ED.ItemType.Cash && (m == null || m.bufIndex == 0) && !IsStoneRef(it.tableIndex);
-		}
-
-		static bool IsStoneRef(int refID)
-		{
-			return ItemMgr.GetEnchantGrade_By_RefID(refID) != ED.Material_Grade.None;
+			return it != null && it.itemType == ED.ItemType.Cash && it.methodType == ED.UseMethod.Use && (m == null || m.bufIndex == 0);
 		}
 
 		static Item[] ItemsOf(ED.ItemType t)

@@ -1,5 +1,9 @@
 // Stand-in for the Unity engine (not rebuilt): the Java bridge of an Android device, here a device with
-// no Android: calls do nothing and answer the type's default.
+// no Android: calls do nothing and answer the type's default. Only the game's own plug-in class
+// (com.melmevex.lomonline.UnityPlugin) answers as a Google Play build whose store takes no payment:
+// getStoreType is GOOGLE (5), setUnityListerner keeps the listener's name; BillingStart answers the
+// listener with SendBillingReady "!" (no purchase left unconsumed) and BillingBuyItem with SendBillingFail
+// (the purchase not made), at once, as the plug-in's UnitySendMessage does.
 using System;
 
 namespace UnityEngine
@@ -10,13 +14,42 @@ namespace UnityEngine
 		internal string className { get; }
 		public void Call(string methodName, params object[] args) { }
 		public ReturnType Call<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
-		public void CallStatic(string methodName, params object[] args) { }
-		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+		public void CallStatic(string methodName, params object[] args) { GamePlugin.Call(className, methodName, args); }
+		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
+		{
+			return GamePlugin.Call(className, methodName, args) is ReturnType r ? r : default(ReturnType);
+		}
 		public void Dispose() { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject
 	{
 		public AndroidJavaClass(string className) : base(className) { }
+	}
+
+	static class GamePlugin
+	{
+		const string ClassName = "com.melmevex.lomonline.UnityPlugin";
+		const int GooglePlay = 5;
+		static string s_listener;
+
+		internal static object Call(string className, string method, object[] args)
+		{
+			if (className != ClassName) return null;
+			switch (method)
+			{
+				case "getStoreType": return GooglePlay;
+				case "setUnityListerner": s_listener = args[0] as string; return null;
+				case "BillingStart": Answer("SendBillingReady", "!"); return null;
+				case "BillingBuyItem": Answer("SendBillingFail", args[0] as string); return null;
+			}
+			return null;
+		}
+
+		static void Answer(string method, string arg)
+		{
+			GameObject listener = s_listener != null ? GameObject.Find(s_listener) : null;
+			if (listener != null) listener.SendMessage(method, arg, SendMessageOptions.DontRequireReceiver);
+		}
 	}
 }

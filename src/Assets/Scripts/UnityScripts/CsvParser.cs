@@ -86,16 +86,39 @@ public class CsvParser
 	// Tables (GameCore.init_Tables)
 	//===============================
 
-	// kind (buf / instantbuf), index, name, explain, icon, visual, type, priority, harmtype, duration, activerate, effect1..10, value1..10
+	// kind (buf / instantbuf), index, name, explain, icon, visual, type, priority, harmtype, duration, activerate, effect1..10, value1..10,
+	// category (버프 아이템의 로비 칸 : 1 = BufA, 2 = BufB. XmlParser 가 읽지 않아 여기서 읽음)
 	public static bool ParserBufTable(ref Stream _stream)
 	{
-		return HandOn(_stream, XmlParser.ParseBufTable);
+		if (!HandOn(_stream, XmlParser.ParseBufTable))
+			return false;
+
+		foreach (Dictionary<string, string> row in m_rows)
+		{
+			Buf buf = BufMgr.GetBuf(GetInt(row, "index", 0));
+			if (buf != null)
+				buf.bufCategory = (byte)GetInt(row, "category", 0);
+		}
+		return true;
 	}
 
 	// kind (cash / weapon / armor / helmet / glove / boots / avatar / ring / necklace / potion / element / jewel), index, name, explain, icon, type, warehouse, ...
+	// XmlParser 가 읽지 않는 컬럼은 여기서 : method (UseMethod, 1 = 인벤토리의 사용 버튼), buf (버프 아이템의 Buf index, element 행 = Item_Misc 만)
 	public static bool ParserItemTable(ref Stream _stream)
 	{
-		return HandOn(_stream, XmlParser.ParseItemTable);
+		if (!HandOn(_stream, XmlParser.ParseItemTable))
+			return false;
+
+		foreach (Dictionary<string, string> row in m_rows)
+		{
+			Item item = ItemMgr.GetItem(GetInt(row, "index", 0));
+			if (item == null)
+				continue;
+			item.methodType = (UseMethod)GetInt(row, "method", 0);
+			if (item is Item_Misc)
+				((Item_Misc)item).bufIndex = GetInt(row, "buf", 0);
+		}
+		return true;
 	}
 
 	// parentindex, childindex, type, chapter, mapindex, levelmin, levelmax, name, explain, icon, resource, getitem (아이템 ID 들, ';' 구분)

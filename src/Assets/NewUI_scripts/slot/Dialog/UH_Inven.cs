@@ -31,6 +31,7 @@ public class UH_Inven : Dlg_Base {
 	public GameObject go_itemExpand;
 	
 	public LI_InvenItem li_inven_CurrentSelectItem;
+	public DH_Use_Item dlg_UseItem;						// 상자 열기 (LootBoxItem_Req)
 	
 	public GameObject go_Item_Detail_root;
 	public UISprite sp_ItemDetail_Icon;					// 아이템 아이콘
@@ -1570,6 +1571,11 @@ public class UH_Inven : Dlg_Base {
 	/// 아이템 사용
 	public void Handler_OnClick_Use()
 	{
+		if(li_inven_CurrentSelectItem.clientItem is Item_Cash)
+		{
+			dlg_UseItem.Show(li_inven_CurrentSelectItem.netItemInfo);
+			return;
+		}
 		DH_Item_UseOrBreak.GetInstance().Show_Dlg(li_inven_CurrentSelectItem.netItemInfo,ED.ItemControlType.ItemUse);
 	}
 	#endregion
