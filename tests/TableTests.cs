@@ -370,6 +370,7 @@ public class TableTests
 	{
 		string root = Application.persistentDataPath;
 		Assert.StartsWith(Path.GetTempPath(), root);
+		Directory.CreateDirectory(root);	// the game tests' fixture removes its folder when they end
 		foreach (string dir in Directory.GetDirectories(root))
 			Directory.Delete(dir, true);
 		foreach (string file in Directory.GetFiles(root))
