@@ -221,6 +221,7 @@ static class SceneList
 		{ "DH_DetailInfo.li_UserItemList", 8 },                                 // a slot per For_List_Itemtype, Weapon..Avatar
 		{ "DH_DetailInfo.li_Grade_Star", 6 }, { "DH_DetailInfo.li_ItemOption", 10 }, { "DH_DetailInfo.li_Item_Socket", 3 },   // as UH_Inven's detail
 		{ "DH_PartyWait.memberList", 3 }, { "DH_PartyWait.changeMasterBtnList", 3 },   // up to 3 members, the owner's first
+		{ "SH_Lobby.eventList", 6 },                                            // a badge per NetCommon.GameEventValueType (eventType set below)
 		{ "DH_MatchResult.teamLeft", 2 },                                       // PVP: up to 2 a team (2v2)
 		{ "DH_MatchResult.teamRight", 2 },
 		{ "GameCore.enEffList_TE", 15 }, { "GameCore.enEffList_NF", 15 }, { "GameCore.enEffList_FH", 15 }, { "GameCore.enEffList_SH", 15 },   // an enchant effect per level 1..15 (GetEnchantEffect)
@@ -343,6 +344,7 @@ static class SceneList
 		Placeholders.Fill(dungeon);
 		dungeon.gameObject.SetActive(false);
 		WireLobbyLists(lobby);
+		for (int i = 0; i < lobby.eventList.Count; i++) lobby.eventList[i].eventType = (NetCommon.GameEventValueType)i;
 		TutorialWidgets.Wire(lobby);   // the tutorial's focus-widget lists and their buttons
 		AddBundleSellBar(lobby.dlg_Inventory, ED.InvenType.InvenTory);
 		AddBundleSellBar(lobby.dlg_Stash, ED.InvenType.Stash);

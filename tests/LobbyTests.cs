@@ -7,9 +7,9 @@ using UnityEngine;
 using Xunit;
 
 // Issue 11: the lobby's jobs from the start, through the Player's typed input and the servers stand-in:
-// SH_Lobby.Start's replies and the way back, the inventory, loot boxes and buff items, mail, shop, coupon, daily
-// reward, sockets and enchant, craft, quests, chat, the PVP weekly rewards, the review gift and the solo start up
-// to the battle's connection.
+// SH_Lobby.Start's replies and the way back, the inventory (break, sell by filter), loot boxes and buff items, mail,
+// shop, coupon, daily reward, sockets and enchant, craft, quests (complete), chat, event rates, PVP (ranking, queue,
+// weekly rewards), the review gift and the solo start up to the battle's connection.
 [Collection(GameCollection.Name)]
 public class LobbyTests
 {
@@ -19,7 +19,7 @@ public class LobbyTests
 
 	/// A new account's new Templar, past the tutorial (the server's state, as a returning player's), into
 	/// the lobby; waits for SH_Lobby.Start's replies (the daily reward dialog is the last to open).
-	Character ToLobby(GameSession g, long gold = 200000, int kpoint = 3000, int level = 1, int points = 0)
+	Character ToLobby(GameSession g, long gold = 200000, int kpoint = 3000, int level = 1, int points = 0, Action<Character> before = null)
 	{
 		g.ToSelect("lob");
 		string name = "L" + GameSession.Unique();
@@ -34,6 +34,7 @@ public class LobbyTests
 			if (l.level == level)
 				c.exp = l.totalExp;
 		c.sp = c.tp = points;
+		if (before != null) before(c);
 		g.EnterGame(0);
 		g.UntilLive("UH_Daily");
 		return c;
@@ -116,6 +117,28 @@ public class LobbyTests
 			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == spare.m_id) + ".Handler_OnToggle", "click UH_Inven.Handler_OnClick_Sell",
 				"click DH_Item_Trade_Single.Handler_OnClick_Yes");
 			g.Until(() => c.FindItem(spare.m_id) == null, "spare sold");
+			Assert.True(c.gold > gold);
+			g.Until(() => g.Screen().Contains(c.gold.ToString("n0")), "gold shown");
+			// break a spare piece down (BreakItem_Req): gone, its stones shown
+			InvenItem broken = c.inventory.First(i => i.m_isEquipItem && i.m_equipSlotID == 0 && i.m_grade == 1);
+			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == broken.m_id) + ".Handler_OnToggle", "click UH_Inven.Handler_OnClick_Break",
+				"click DH_Item_UseOrBreak.Handler_OnClick_Active");
+			g.UntilLive("DH_Item_UB_RET");
+			Assert.Null(c.FindItem(broken.m_id));
+			Assert.NotEmpty(Commands.Live("LI_UB_Item"));
+			// sell by filter: no epic piece (the code's own message), then every spare magic piece at once
+			g.Run("click DH_Item_UB_RET.Close", "wait 3", "click LIH_Bundle_Sell.Handler_On_Click_Division_Popup",
+				"click BT_Division." + Index<BT_Division>(x => x.sell_Type == ED.Bundle_Sell_Type.Epic_Equip) + ".Handler_On_Click", "click UH_Inven.Handler_OnClick_Bundle_Sell");
+			Assert.Equal(string.Format(TextMgr.GetText(UIDefines.TextID.UI_Notice_BundleSell_NotFind_Item),
+				string.Format(UIDefines.format_CN_Back, UIDefines.color_Red, TextMgr.GetBundleSellType(ED.Bundle_Sell_Type.Epic_Equip))), SimpleOK());
+			List<InvenItem> magic = c.inventory.Where(i => i.m_isEquipItem && i.m_equipSlotID == 0 && i.m_grade == 1).ToList();
+			Assert.True(magic.Count >= 2);
+			gold = c.gold;
+			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click LIH_Bundle_Sell.Handler_On_Click_Division_Popup",
+				"click BT_Division." + Index<BT_Division>(x => x.sell_Type == ED.Bundle_Sell_Type.Magic_Equip) + ".Handler_On_Click", "click UH_Inven.Handler_OnClick_Bundle_Sell",
+				"click DH_Item_Trade_Single.Handler_OnClick_Yes");
+			g.Until(() => magic.All(i => c.FindItem(i.m_id) == null), "magic pieces sold");
+			Assert.Contains("SellShopAllItem_Req " + magic.Count + " item(s) -> None", g.Log);
 			Assert.True(c.gold > gold);
 			g.Until(() => g.Screen().Contains(c.gold.ToString("n0")), "gold shown");
 		}
@@ -204,20 +227,28 @@ public class LobbyTests
 	}
 
 	[Fact]
-	public void Craft_LevelTooLow_QuestListAndQuickStart()
+	public void Craft_LevelTooLow_QuestListCompleteAndQuickStart()
 	{
 		using (GameSession g = new GameSession(servers))
 		{
-			ToLobby(g);
+			// the first story quest done, three ore gathered: the second ("Gather Ore") is met
+			Character c = ToLobby(g, before: x => { x.mainQuests.RemoveAll(q => q.m_id == 1); x.doneQuests.Add(1); x.inventory.First(i => i.m_itemRefID == 242001).m_count = 3; });
 			CloseEntryDialogs(g);
 			g.Run("click SH_Lobby.Handler_OnClick_Make", "wait 5", "click TG_InvenSort.0.Handler_OnToggle", "wait 5",
 				"click LI_Make_Item.0.Toggle", "click UH_Make.Handler_OnClick_Make");
 			g.Until(() => SimpleOK() != null, "craft refused");
 			Assert.Equal(TextMgr.GetText(UIDefines.TextID.Notice_NotEnoughLevel), SimpleOK());      // the recipe asks level 3
 			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Make.Handler_OnClick_Close", "click SH_Lobby.Handler_OnClick_Quest");
-			g.UntilScreen("First Steps");
+			g.UntilScreen("Gather Ore");
 			Assert.True(Commands.Live("LIH_QT_Normal").Count >= 2);
-			g.Run("click LIH_QT_Normal.0.Handler_OnToggle_Select", "click UH_Quest.Handler_OnClick_Quick_Start");
+			long gold = c.gold;
+			g.Run("click LIH_QT_Normal." + Index<LIH_QT_Normal>(x => x.netData.m_id == 2) + ".Handler_OnToggle_Select", "click UH_Quest.Handler_OnClick_CompleteQuest");
+			g.UntilLive("DH_Item_UB_RET");
+			Assert.Equal(gold + 500, c.gold);
+			Assert.Contains(2, c.doneQuests);
+			Assert.Contains("\"500\"", g.Screen());                                 // the reward's gold row
+			g.Run("click DH_Item_UB_RET.Close", "wait 3", "click LIH_QT_Normal." + Index<LIH_QT_Normal>(x => x.netData.m_id == 9) + ".Handler_OnToggle_Select",
+				"click UH_Quest.Handler_OnClick_Quick_Start");
 			g.UntilLive("DH_Go_Shop_Msg");
 		}
 	}
@@ -281,12 +312,23 @@ public class LobbyTests
 	}
 
 	[Fact]
-	public void Epic_FreeEntryStartsTheEpicBattle()
+	public void EventRates_ReviewGift_EpicFreeEntryStartsTheEpicBattle()
 	{
 		using (GameSession g = new GameSession(servers))
 		{
-			ToLobby(g, level: 10);
+			Character c = ToLobby(g, level: 10);
 			CloseEntryDialogs(g);
+			// the running events' rates (GetEventDataList) on the lobby's badges: dungeon exp +50%, gold +20%
+			List<LI_GameEvent> events = SH_Lobby.GetInstance().eventList;
+			Assert.Equal(new[] { false, false, true, true, false, false }, events.Select(x => x.thisGO.activeSelf));
+			Assert.Equal("+50%", events[(int)GameEventValueType.DungeonExp].lb_Rate.text);
+			Assert.Equal("+20%", events[(int)GameEventValueType.DungeonGold].lb_Rate.text);
+			// level 10: the review question (CanTakeStarGift); yes takes the gift (GiveTakeStarGift_Req)
+			g.Until(() => g.IsLive("DH_Simple_YN") && GM.core.dlg_SimpleYN.lb_Msg.text == TextMgr.GetText(UIDefines.TextID.Question_Review), "review question");
+			int k = c.account.kpoint;
+			g.Run("click DH_Simple_YN.Handler_OnClick_Yes");
+			g.UntilLog("GiveTakeStarGift_Ack : True," + (k + 10));
+			Assert.True(c.starGiftTaken);
 			g.Run("click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_Epic", "wait 3");
 			Assert.Equal(TextMgr.GetText(UIDefines.TextID.UI_Free_Epic_Dungeon_Desc), g.Live<DH_Mode_Epic>().lb_Desc.text);   // today's free entry
 			g.Run("click DH_Mode_Epic.Handler_OnClick_Start", "wait 3");
@@ -459,16 +501,32 @@ public class LobbyTests
 		}
 	}
 
-	/// The PVP window's weekly reward panel: a line per PVPWeeklyReward row, from 1001.
+	/// The PVP window: the ranking's first page (GetRankInfoRange_Req), the one-on-one queue joined and left
+	/// (MatchingLeave_Req), the weekly reward panel: a line per PVPWeeklyReward row, from 1001.
 	[Fact]
-	public void PVPWeeklyRewardPanel_ShowsTheRewardTable()
+	public void PVP_RankingQueueLeave_WeeklyRewardPanel()
 	{
 		using (GameSession g = new GameSession(servers))
 		{
-			ToLobby(g, level: 10);
+			Character c = ToLobby(g, level: 10);
 			CloseEntryDialogs(g);
 			g.Run("click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_PVP");
 			g.UntilLog("GetRankInfoByRanking_Ack");
+			List<string> names = g.Live<DH_Mode_PVP>().rankingList.Where(x => x.gameObject.activeSelf && x.lb_Name.text != string.Empty).Select(x => x.lb_Name.text).ToList();
+			Assert.True(names.Count >= 2);
+			Assert.All(names, n => Assert.NotNull(servers.host.state.FindCharacterByName(n)));
+			Assert.Equal(names.Count, names.Distinct().Count());
+			// queued, then the cancel: out of the server's queue, the match buttons free again
+			Session me = servers.host.state.FindSessionByName(c.nickName);
+			g.Run("wait 3", "click DH_Mode_PVP.Handler_OnClick_PersonalMatching");
+			g.UntilLog("MatchingJoin_Ack");
+			Assert.Contains(me, servers.host.state.matchQueues[(byte)NetEnum.PVPMatchingMode._1v1]);
+			Assert.False(g.Live<DH_Mode_PVP>().btn_PersonalMatching.isEnabled);
+			g.Run("click DH_Mode_PVP.Handler_OnClick_MatchingCancel");
+			g.UntilLog("MatchingLeave_Ack : 0");
+			Assert.Equal(0xFF, me.matchingMode);
+			Assert.DoesNotContain(me, servers.host.state.matchQueues[(byte)NetEnum.PVPMatchingMode._1v1]);
+			Assert.True(g.Live<DH_Mode_PVP>().btn_PersonalMatching.isEnabled);
 			g.Run("wait 3", "click DH_Mode_PVP.Handler_OnClick_WeeklyReward");
 			DH_PVP_Week_Reward panel = g.Live<DH_PVP_Week_Reward>();
 			Assert.Equal(new[] { "100", "50", "5000", "30", "1000" }, panel.li_Weekly_Reward_List.Select(x => x.lb_Reward_value.text));
