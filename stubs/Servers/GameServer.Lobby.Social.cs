@@ -546,9 +546,12 @@ namespace Servers
 		static ushort EpicMapFor(int level)
 		{
 			ushort best = 0;
+			List<int> chapters = new List<int> { 0 };	// the PVP maps stand in chapter 0, which the chapter table has not
 			foreach (Chapter ch in MapMgr.GetChapterList() ?? new Chapter[0])
+				chapters.Add((int)ch.chapterIndex);
+			foreach (int chapter in chapters)
 			{
-				SortedDictionary<int, List<Map>> maps = MapMgr.GetMapListByChapter((int)ch.chapterIndex);
+				SortedDictionary<int, List<Map>> maps = MapMgr.GetMapListByChapter(chapter);
 				if (maps == null)
 					continue;
 				foreach (List<Map> l in maps.Values)
@@ -653,9 +656,12 @@ namespace Servers
 		// A PVP map for the mode (the Map table's PVP rows), 0 if the tables have none.
 		static ushort PVPMapFor(byte mode)
 		{
+			List<int> chapters = new List<int> { 0 };	// the PVP maps stand in chapter 0, which the chapter table has not
 			foreach (Chapter ch in MapMgr.GetChapterList() ?? new Chapter[0])
+				chapters.Add((int)ch.chapterIndex);
+			foreach (int chapter in chapters)
 			{
-				SortedDictionary<int, List<Map>> maps = MapMgr.GetMapListByChapter((int)ch.chapterIndex);
+				SortedDictionary<int, List<Map>> maps = MapMgr.GetMapListByChapter(chapter);
 				if (maps == null)
 					continue;
 				foreach (List<Map> l in maps.Values)
