@@ -13,7 +13,7 @@ public class BattleTests
 	public BattleTests(ServersFixture servers) { this.servers = servers; }
 
 	/// Launch to the lobby with a new Templar who has done the tutorial (the server's record): the name.
-	static string ToLobbyVeteran(GameSession g)
+	static string ToLobbyVeteran(GameSession g, int level = 1)
 	{
 		g.ToSelect("bt");
 		string name = "K" + GameSession.Unique();
@@ -22,6 +22,9 @@ public class BattleTests
 		Servers.Character c = g.servers.host.state.FindCharacterByName(name);
 		for (int t = (int)ED.TutorialType_New.MainLobby; t <= (int)ED.TutorialType_New.BaseFrame; t++)
 			c.clearTutorials.Add(t);
+		foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
+			if (level > 1 && l.level == level)
+				c.exp = l.totalExp;
 		g.EnterGame(0);
 		return name;
 	}
@@ -177,12 +180,65 @@ public class BattleTests
 		}
 	}
 
-	// A PVP match: the game server's start reply, the dedicated server's start positions and timer, the PVP map
-	// loaded by PVPLoader with both players on their team spawns, kills counted per team (here the other
-	// player, a bare connection to the dedicated server, kills this one up to the map's win score), and the
-	// result screen, then back to the lobby.
+	// A PVP match between two players, this one and the Player program in a second process (a returning
+	// player): both join the one-on-one queue from the lobby's PVP menu, the game server's start reply sends
+	// both to the dedicated server, PVPLoader loads the map with each on its team's spawn, this one walks over
+	// and attacks the other until it dies (KillUser_Req, UserDie_Noti on both; the dedicated server's win score
+	// set to one kill here), and both get the result (PVPBattleEnd_Noti, LH_PVP_Result) and return to the lobby.
 	[Fact]
-	public void PvpMatchEndsWithAResult()
+	public void PvpMatchBetweenTwoPlayersEndsWithAResult()
+	{
+		using (GameSession g = new GameSession(servers))
+		using (OtherPlayer other = new OtherPlayer(g, "veteran8"))
+		{
+			string name = ToLobbyVeteran(g, 10);
+			g.Run("click UH_Daily.Handler_OnCliick_Close", "click DH_Item_UB_RET.Close", "click DH_DCChance.Handler_OnClick_Close");
+			other.ToLobby();
+			g.Run("click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_PVP");
+			g.UntilLog("GetRankInfoByRanking_Ack");
+			g.Run("wait 10", "click DH_Mode_PVP.Handler_OnClick_PersonalMatching");
+			g.UntilLog("MatchingJoin_Ack");
+			Commands.RealTime = true;	// the two programs' waits for each other run on the clock from here
+			other.Run("PVPGameStart_Ack", "click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_PVP", "wait 10",
+				"click DH_Mode_PVP.Handler_OnClick_PersonalMatching");
+			Servers.Battle b = servers.host.state.FindSessionByName(name).battle;
+			Assert.Equal((byte)ED.DungeonType.PVP, b.battleType);
+			g.Until(() => ActorMgr.GetMyActor() != null && ActorMgr.GetMyActor().isBattleStarted && MapMgr.mapData.players.Count == 2, "PVP map loaded", 900);
+			other.Until("PVPGameTimerStart_Noti", 0, 900);
+			Actor mine = ActorMgr.GetMyActor();
+			Assert.Equal(-20f, mine.transform.position.x, 1);	// team A's spawn
+			b.winScore = 1;
+
+			Actor rival = null;
+			foreach (Actor a in MapMgr.mapData.players.Values)
+				if (a != mine) rival = a;
+			for (int i = 0; i < 30 && !g.Log.Contains("UserDie_Noti"); i++)
+			{
+				WalkTo(g, rival.transform.position, 1.8f, 60);
+				Vector3 d = rival.transform.position - mine.transform.position;
+				mine.transform.LookAt(mine.transform.position + new Vector3(d.x, 0f, d.z));
+				rival.status.curHP = 5;	// (wounded, as this program knows it until the rival's next life sync: 7150 HP take ~700 blows)
+				g.Run("key Space", "wait 20");
+			}
+			g.UntilLog("KillUser_Req");
+			other.Until("UserDie_Noti", 0, 900);
+			g.UntilLog("PVPBattleEnd_Noti", 600);
+			Assert.Equal(1, b.teamScore[0]);
+			g.UntilLive("LH_PVP_Result", 600);
+			Assert.True(g.Live<LH_PVP_Result>().go_Win.activeSelf, "this player's team won");
+			other.Until("PVPBattleEnd_Noti", 0, 900);
+			other.Run("(LH_PVP_Result)", "wait 60", "screen");
+			g.Run("click LH_PVP_Result.Handler_OnClick_OK");
+			g.UntilScene("Lobby", 1500);
+			other.Run("> scene Lobby", "click LH_PVP_Result.Handler_OnClick_OK");
+		}
+	}
+
+	// Pausing: the app goes to the background (typed `pause on`) while a PVP match is being entered: the lobby's
+	// OnApplicationPause sends BattlePause_Req, the game server takes the player out of the match and answers
+	// BattlePause_Ack, which the client reads when it comes back (`pause off`): the entry ends there.
+	[Fact]
+	public void PausingWhileEnteringAPvpMatchLeavesIt()
 	{
 		using (GameSession g = new GameSession(servers))
 		{
@@ -191,58 +247,27 @@ public class BattleTests
 			Servers.Account account = new Servers.Account { loginID = "rival" + GameSession.Unique() };
 			Servers.Session rival = new Servers.Session { account = account, character = new Servers.Character { account = account, nickName = "R" + GameSession.Unique(), job = 1 } };
 			Servers.Battle b = servers.host.dedi.CreateBattle(new List<Servers.Session> { me, rival }, 2001, (byte)ED.DungeonType.PVP, false);
-			NetCommon.List_MatchingSimpleUserInfo users = new NetCommon.List_MatchingSimpleUserInfo
-			{
-				new NetCommon.MatchingSimpleUserInfo { m_teamIndex = 0, m_jobid = 1, m_nickName = name, m_level = 1, m_score = 1000 },
-				new NetCommon.MatchingSimpleUserInfo { m_teamIndex = 1, m_jobid = 1, m_nickName = rival.character.nickName, m_level = 1, m_score = 1000 },
-			};
 			servers.host.game.proxy.PVPGameStart_Ack(me.host, RmiContext.ReliableSend, 0, (byte)ED.DungeonType.PVP, 2001, b.TokenOf(me),
-				servers.host.dedi.address, servers.host.dedi.port, new NetCommon.List_Int(), users);
-
-			NetClient other = new NetClient();
-			Client2Dedi_C2S.Proxy otherProxy = new Client2Dedi_C2S.Proxy();
-			other.AttachProxy(otherProxy);
-			Commands.AfterFrame = () => { System.Threading.Thread.Sleep(1); servers.host.FrameMove(); other.FrameMove(); };
-			try
-			{
-				Assert.True(other.Connect(new NetConnectionParam { serverIP = "127.0.0.1", serverPort = servers.host.dedi.port }));
-				g.Until(() => other.LocalHostID != HostID.HostID_None, "the rival connected", 300);
-				otherProxy.Connection_Req(HostID.HostID_Server, RmiContext.ReliableSend, b.TokenOf(rival));
-				g.UntilLog("PVPGameStart", 600);
-				otherProxy.ResourceLoadComplate_Req(HostID.HostID_Server, RmiContext.ReliableSend);
-				g.Until(() => ActorMgr.GetMyActor() != null && ActorMgr.GetMyActor().isBattleStarted, "PVP map loaded", 9000);
-				Actor mine = ActorMgr.GetMyActor();
-				Assert.Equal(-20f, mine.transform.position.x, 1);	// team A's spawn
-				Assert.Equal(2, MapMgr.mapData.players.Count);
-
-				HostID meOnDedi = me.dediHost;
-				for (int i = 0; i < b.winScore; i++)
-				{
-					otherProxy.KillUser_Req(HostID.HostID_Server, RmiContext.ReliableSend, meOnDedi);
-					g.Run("wait 3");
-				}
-				g.UntilLog("PVPBattleEnd_Noti", 600);
-				Assert.Equal(0, b.teamScore[0]);
-				Assert.Equal(b.winScore, b.teamScore[1]);
-				g.UntilLive("LH_PVP_Result", 600);
-				Assert.True(g.Live<LH_PVP_Result>().go_Lose.activeSelf, "this player's team lost");
-				g.Run("click LH_PVP_Result.Handler_OnClick_OK");
-				g.UntilScene("Lobby", 1500);
-			}
-			finally
-			{
-				Commands.AfterFrame = () => { System.Threading.Thread.Sleep(1); servers.host.FrameMove(); };
-				other.Disconnect();
-			}
+				servers.host.dedi.address, servers.host.dedi.port, new NetCommon.List_Int(), new NetCommon.List_MatchingSimpleUserInfo());
+			g.UntilLog("PVPGameStart_Ack");
+			g.Run("pause on");
+			g.UntilLog("BattlePause_Req '" + name + "'");
+			Assert.Null(me.battle);
+			Assert.Contains("[Lobby] : ED.BattleEnterState.Before_Connect2Dedi", g.Log);
+			g.Run("pause off");
+			g.UntilLog("Delegate_BattlePause_Ack");
+			Assert.Equal(ED.BattleEnterState.None, GM.battleEnterState);
+			g.Run("wait 200");	// past the PVP entry's 5 s: no connection to the dedicated server follows
+			Assert.DoesNotContain("Connection_Req", g.Log);
 		}
 	}
 
 	// The free zone: the game server's start for its map (Map table type 6, Public) and the dedicated server's
 	// room; FreeZoneMgr.Zone_Enter loads the map from DP/Map/ and the battle UI, the player's actor walks by typed
 	// input, a room chat line (FreeZoneMgr.NetReq_Chat, through the P2P relay) and a line typed in the battle chat
-	// show in the battle chat, and the exit leads back to the lobby.
+	// show in the battle chat, a newcomer joins the open zone, and the exit leads back to the lobby.
 	[Fact]
-	public void FreeZoneEnterMoveAndChat()
+	public void FreeZoneEnterMoveChatAndJoin()
 	{
 		using (GameSession g = new GameSession(servers))
 		{
@@ -267,6 +292,29 @@ public class BattleTests
 			g.Until(() => chat.lb_ChatList.text.Contains("hi all"), "battle chat line", 300);
 			Assert.Contains(name, chat.lb_ChatList.text);
 			Assert.Contains("hi all", UH_Battle.GetInstance().ct_Control.lb_ShortChat.text);
+
+			// a newcomer opens the same zone (a bare connection to the dedicated server): it joins the running
+			// P2P group and gets the zone's start with both in it; here GameJoin_Noti puts its actor in the zone
+			Servers.Battle zone = servers.host.state.FindSessionByName(name).battle;
+			Servers.Account account = new Servers.Account { loginID = "zone" + GameSession.Unique() };
+			Servers.Session newcomer = new Servers.Session { account = account, character = new Servers.Character { account = account, nickName = "Z" + GameSession.Unique(), job = 1 } };
+			Assert.Same(zone, servers.host.dedi.CreateBattle(new List<Servers.Session> { newcomer }, 3001, (byte)ED.DungeonType.Public, false));
+			NetClient other = new NetClient();
+			Client2Dedi_C2S.Proxy otherProxy = new Client2Dedi_C2S.Proxy();
+			other.AttachProxy(otherProxy);
+			int members = 0;
+			other.P2PMemberJoinHandler = (member, group) => { if (group == zone.group) members++; };
+			Commands.AfterFrame = () => { System.Threading.Thread.Sleep(1); servers.host.FrameMove(); other.FrameMove(); };
+			Assert.True(other.Connect(new NetConnectionParam { serverIP = "127.0.0.1", serverPort = servers.host.dedi.port }));
+			g.Until(() => other.LocalHostID != HostID.HostID_None, "the newcomer connected", 300);
+			otherProxy.Connection_Req(HostID.HostID_Server, RmiContext.ReliableSend, zone.TokenOf(newcomer));
+			g.UntilLog("GameJoin_Noti");
+			g.Until(() => FreeZoneMgr.GetInstance().roomActorList.Count == 2, "the newcomer's actor in the zone", 300);
+			Assert.Equal(2, members);
+			Assert.Contains(newcomer.character.nickName, g.Screen());
+			other.Disconnect();
+			Commands.AfterFrame = () => { System.Threading.Thread.Sleep(1); servers.host.FrameMove(); };
+			g.UntilLog("LeaveUser_Notify");
 
 			Assert.DoesNotContain("[exception]", g.Log.Substring(logFrom));
 

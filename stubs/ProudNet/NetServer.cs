@@ -134,6 +134,26 @@ namespace Nettention.Proud
 			return group;
 		}
 
+		// Adds a connected client to a group: it is told of every member (itself included), each member of it.
+		public bool JoinP2PGroup(HostID memberHostID, HostID groupHostID)
+		{
+			List<HostID> list;
+			lock (m_lock)
+			{
+				if (!m_clients.ContainsKey(memberHostID) || !m_groups.TryGetValue(groupHostID, out list) || list.Contains(memberHostID))
+					return false;
+				list.Add(memberHostID);
+				list = new List<HostID>(list);
+			}
+			foreach (HostID member in list)
+			{
+				SendTo(memberHostID, FrameKind.P2PJoin, (int)member, (int)groupHostID);
+				if (member != memberHostID)
+					SendTo(member, FrameKind.P2PJoin, (int)memberHostID, (int)groupHostID);
+			}
+			return true;
+		}
+
 		// Ends a group; each member is told of every member leaving.
 		public void DestroyP2PGroup(HostID group)
 		{

@@ -2,7 +2,8 @@
 // The game server makes a Battle (CreateBattle) and hands each player a token; each player connects here
 // and sends Connection_Req(token). When every player is in, the battle's P2P group is made (the ProudNet
 // NetServer relays the group's messages) and PVEGameStart_Req / PVPGameStart_Req names the players by
-// their host ids here and the owner (the first player, who hosts monsters and triggers). Then: resource
+// their host ids here and the owner (the first player, who hosts monsters and triggers). A free zone already
+// open on the map takes a newcomer in: it joins the P2P group and the others hear GameJoin_Noti. Then: resource
 // load complete, wave rewards, revive, game end (the game server's dice and GameEnd_Ack), leaving.
 // PVP: the start positions (team spawn index), the match timer, kills counted per team (UserDie_Noti) up to
 // the map's win score, the PVP items at their spawner, and the end (PVPBattleEnd_Noti) when a team reaches
@@ -26,6 +27,7 @@ namespace Servers
 		public HostID group = HostID.HostID_None;
 		public HostID owner = HostID.HostID_None;
 		public bool started;
+		public bool allLoaded;					// every player's resources were loaded once
 		public bool ended;
 
 		// PVP: team scores, kills and deaths by dedi host id, when the match ends, the items lying at spawners.
@@ -120,11 +122,27 @@ namespace Servers
 		{
 			if (players == null || players.Count == 0)
 				return null;
-			Battle b = new Battle();
+			// a free zone (Public) already open on that map takes the newcomers in (they join on Connection_Req)
+			Battle b = battleType == (byte)ED.DungeonType.Public ? m_battles.Find(x => x.battleType == battleType && x.mapIndex == mapIndex && x.started && !x.ended) : null;
+			if (b != null)
+			{
+				AddPlayers(b, players);
+				Log("free zone " + b.battleID + " on map " + mapIndex + ": " + players.Count + " player(s) join");
+				return b;
+			}
+			b = new Battle();
 			b.battleID = m_nextBattleID++;
 			b.mapIndex = mapIndex;
 			b.battleType = battleType;
 			b.autoSkill = autoSkill;
+			AddPlayers(b, players);
+			m_battles.Add(b);
+			Log("battle " + b.battleID + " on map " + mapIndex + " (type " + battleType + ") for " + players.Count + " player(s)");
+			return b;
+		}
+
+		void AddPlayers(Battle b, List<Session> players)
+		{
 			foreach (Session s in players)
 			{
 				if (s.battle != null)
@@ -139,9 +157,6 @@ namespace Servers
 				s.battle = b;
 				s.dediHost = HostID.HostID_None;
 			}
-			m_battles.Add(b);
-			Log("battle " + b.battleID + " on map " + mapIndex + " (type " + battleType + ") for " + players.Count + " player(s)");
-			return b;
 		}
 
 		public Session SessionOf(HostID dediHost)
@@ -160,7 +175,7 @@ namespace Servers
 					b = x;
 					break;
 				}
-			if (b == null || b.started)
+			if (b == null || s.dediHost != HostID.HostID_None)
 			{
 				Log("Connection_Req with an unknown token: ignored");
 				return true;
@@ -168,6 +183,11 @@ namespace Servers
 			s.dediHost = remote;
 			m_byDediHost[remote] = s;
 			Log("Connection_Req '" + Name(s) + "' as host " + (int)remote + " in battle " + b.battleID);
+			if (b.started)
+			{
+				JoinZone(b, s);
+				return true;
+			}
 			foreach (Session p in b.players)
 				if (p.dediHost == HostID.HostID_None)
 					return true;	// wait for the others
@@ -208,6 +228,25 @@ namespace Servers
 			Log("battle " + b.battleID + " started: P2P group " + (int)b.group + ", owner " + (int)b.owner);
 		}
 
+		// A newcomer in an open free zone: into its P2P group, the zone's start with everyone in it (the owner
+		// stays), and the others get GameJoin_Noti (FreeZoneMgr.User_Join puts its actor in their zone).
+		void JoinZone(Battle b, Session s)
+		{
+			server.JoinP2PGroup(s.dediHost, b.group);
+			List_BattleUserSimpleInfo users = new List_BattleUserSimpleInfo();
+			Dictionary<int, ClientStateData> status = new Dictionary<int, ClientStateData>();
+			foreach (Session p in b.players)
+			{
+				users.Add(BattleUser(p));
+				status[(int)p.dediHost] = new ClientStateData { Status_level = users[users.Count - 1].m_level };
+			}
+			m_proxy.PVEGameStart_Req(s.dediHost, RmiContext.ReliableSend, b.mapIndex, (uint)b.owner, users, status, b.autoSkill);
+			List<HostID> others = new List<HostID>(Hosts(b));
+			others.Remove(s.dediHost);
+			m_proxy.GameJoin_Noti(others.ToArray(), RmiContext.ReliableSend, BattleUser(s));
+			Log("free zone " + b.battleID + ": '" + Name(s) + "' joined");
+		}
+
 		// What the battle's players know of one player (equipped items, skills, buffs).
 		BattleUserSimpleInfo BattleUser(Session p)
 		{
@@ -242,7 +281,8 @@ namespace Servers
 			Log("ResourceLoadComplate_Req '" + Name(s) + "' (" + b.loaded.Count + "/" + b.players.Count + ")");
 			if (b.loaded.Count < b.players.Count)
 				return true;
-			HostID[] to = Hosts(b);
+			HostID[] to = b.allLoaded ? new[] { remote } : Hosts(b);	// a newcomer in an open zone: only it is told
+			b.allLoaded = true;
 			if (b.battleType == (byte)ED.DungeonType.PVP)
 			{
 				m_proxy.PVPResourceLoadComplate_Noti(to, RmiContext.ReliableSend, (uint)b.owner);
@@ -489,6 +529,8 @@ namespace Servers
 			}
 			if (b.owner == left)
 				b.owner = b.players[0].dediHost;
+			if (!b.started && b.players.TrueForAll(p => p.dediHost != HostID.HostID_None))
+				StartBattle(b);		// the one it waited for has gone: the others start
 			if (tellOthers && b.started && left != HostID.HostID_None)
 			{
 				if (b.battleType == (byte)ED.DungeonType.PVP)

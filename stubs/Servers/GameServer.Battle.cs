@@ -3,7 +3,8 @@
 // faces LH_BT_Dice knows, 750..7500); RollCube_Req rolls again for K-points and adds 500..2500 (at most 3
 // rolls); TakeCubeItem_Req gives the item of the points' grade (LH_BT_Dice's thresholds) from the map's
 // reward list (Map table's getitem) and answers GameEnd_Ack with the battle's gathered gold, exp and TP.
-// BattlePause_Req (the app paused while entering) takes the player out of the battle and is acked.
+// BattlePause_Req (the app paused while entering) takes the player out of the battle and is acked; in PVP
+// the others hear PvPMemberLeave_Noti and play on without it.
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
@@ -112,8 +113,14 @@ namespace Servers
 			Session s = SessionOf(remote);
 			if (s != null && s.battle != null && !s.battle.ended)
 			{
-				Log("BattlePause_Req '" + (s.character != null ? s.character.nickName : s.account.loginID) + "': out of battle " + s.battle.battleID);
+				Battle b = s.battle;
+				string name = s.character != null ? s.character.nickName : s.account.loginID;
+				Log("BattlePause_Req '" + name + "': out of battle " + b.battleID);
 				dedi.Leave(s, true);
+				if (b.battleType == (byte)ED.DungeonType.PVP)
+					foreach (Session p in b.players)
+						if (p.host != HostID.HostID_None)
+							proxy.PvPMemberLeave_Noti(p.host, Reliable, name);	// the rivals drop it from the match's list
 			}
 			proxy.BattlePause_Ack(remote, Reliable);
 			return true;

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (not rebuilt): the player loop. The Player (the start) calls Frame()
 // once a frame; this calls the scripts' messages by name as Unity does (Awake, OnEnable, Start, Update,
 // LateUpdate, OnDisable, OnDestroy), steps coroutines and Invoke timers, runs pending destroys and
-// loads scenes through the Player's SceneLoader hook. Time moves by a fixed step per frame.
+// loads scenes through the Player's SceneLoader hook. Time moves by a fixed step per frame. The app's pause
+// (SetPaused) sends OnApplicationPause and holds the frames until it comes back.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,11 +53,23 @@ namespace UnityEngine
 		/// Input.GetAxis(name) answers this value until set again.
 		public static void SetAxis(string name, float value) { s_axes[name] = value; }
 
+		/// True while the app is in the background: no frames run.
+		public static bool Paused { get; private set; }
+		/// The app goes to the background (true) or comes back (false), as the device tells Unity:
+		/// OnApplicationPause(paused) to every running MonoBehaviour (with no argument to those declaring none).
+		public static void SetPaused(bool paused)
+		{
+			Paused = paused;
+			foreach (MonoBehaviour mb in LiveBehaviours())
+				if (IsRunning(mb)) CallByName(mb, "OnApplicationPause", paused);
+		}
+
 		// ---------------- the frame ----------------
 		/// Runs one frame: Start (first frame of a component), trigger messages, Update, agents' walking, Invoke timers, coroutines,
 		/// LateUpdate, end-of-frame coroutines, due destroys, then a requested scene load.
 		public static void Frame()
 		{
+			if (Paused) return;
 			s_keysDown.Clear(); s_keysHeld.Clear();
 			foreach (KeyCode k in s_keysQueued) { s_keysDown.Add(k); s_keysHeld.Add(k); }
 			s_keysQueued.Clear();
@@ -86,7 +99,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in SceneObjects()) if (go.transform.m_parent == null) DestroyNow(go);
 			s_objects.Clear(); s_coroutines.Clear(); s_invokes.Clear(); s_destroys.Clear();
-			s_pendingLevel = null; s_pendingLevelOp = null; QuitRequested = false;
+			s_pendingLevel = null; s_pendingLevelOp = null; QuitRequested = false; Paused = false;
 			s_keysQueued.Clear(); s_keysDown.Clear(); s_keysHeld.Clear(); s_axes.Clear();
 			Time.s_time = 0f; Time.s_realtime = 0f; Time.s_frameCount = 0; Time.timeScale = 1f; s_levelLoadTime = 0f;
 			Application.s_loadedLevelName = "";
