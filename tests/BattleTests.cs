@@ -135,7 +135,7 @@ public class BattleTests
 
 	// The dungeon from the lobby: typed stick input walks into the first trigger, the spawned monsters are
 	// killed with attacks and a skill (a second use while it cools down is refused on screen), the wave reward
-	// comes, the door opens, the second wave, the game end, the dice (a reroll refused for want of K-points),
+	// comes, the door opens, the second wave fought by auto-play, the game end, the dice (a reroll refused for want of K-points),
 	// the result and back to the lobby, with the server's character richer by the battle's reward.
 	[Fact]
 	public void DungeonFromLobbyToResultAndBack()
@@ -169,9 +169,10 @@ public class BattleTests
 			g.UntilLog("WaveEnd_Req 0", 600);
 			WalkTo(g, new Vector3(0f, 0f, 24f), 0.5f);
 			g.UntilLog("Activated - Spawn2", 600);
-			WalkTo(g, new Vector3(0f, 0f, 30f), 1f);
-			FightUntilClear(g);
-			g.UntilLog("GameEnd_Req", 900);
+			// the second wave by auto-play (its toggle): the actor walks to the nearest monster and attacks on its own
+			g.Run("click CT_Control.Handler_OnToggle_AutoPlay");
+			Assert.True(GM.core.isAutoPlay);
+			g.UntilLog("GameEnd_Req", 12000);
 			DiceResultLobby(g);
 			Assert.Contains("RollCube_Req '" + name + "' -> NotCash", g.Log);
 			Assert.Contains("TakeCubeItem_Req '" + name + "'", g.Log);

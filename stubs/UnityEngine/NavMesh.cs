@@ -95,6 +95,7 @@ namespace UnityEngine
 		{
 			m_destination = NavMesh.OnPlane(target);
 			m_hasPath = true;
+			m_stopped = false;	// a new path moves a stopped agent again (the scripts stop it often and resume it only at revive)
 			return true;
 		}
 		public bool CalculatePath(Vector3 targetPosition, NavMeshPath path) { return NavMesh.CalculatePath(transform.position, targetPosition, walkableMask, path); }
