@@ -115,14 +115,26 @@ public class BattleTests
 		g.UntilScene("Lobby", 1500);
 	}
 
-	// Leaving early: the back key opens the exit question; yes leaves the battle and the lobby comes back.
+	// Death and revive, then leaving early: a wounded player walks into the first monsters and falls; the death
+	// panel's revive, asked and answered yes, pays K-points on the dedicated server and brings the actor back with
+	// full HP. Then the back key opens the exit question; yes leaves the battle and the lobby comes back.
 	[Fact]
-	public void LeavingEarlyReturnsToTheLobby()
+	public void DeathAndRevive_ThenLeavingEarlyReturnsToTheLobby()
 	{
 		using (GameSession g = new GameSession(servers))
 		{
 			string name = ToLobbyVeteran(g);
+			Servers.Account account = servers.host.state.FindCharacterByName(name).account;
+			account.kpoint = 100;
 			EnterDungeon(g);
+			Actor me = ActorMgr.GetMyActor();
+			me.status.curHP = 1;	// (wounded: a veteran's HP outlasts the first monsters' minimum hits)
+			WalkTo(g, new Vector3(0f, 0f, 12f), 0.5f);
+			g.UntilLive("LH_BT_Die", 3000);
+			g.Run("click LH_BT_Die.Handler_OnClick_Revive", "click DH_Simple_YN.Handler_OnClick_Yes");
+			g.UntilLog("UserRevive_Ack");
+			g.Until(() => me.status.curHP == me.status.maxHP, "revived with full HP", 300);
+			Assert.True(account.kpoint < 100, "the revive paid in K-points");
 			for (int i = 0; i < 5 && !g.IsLive("LH_BT_Exit"); i++)
 				g.Run("key Escape", "wait 5");	// the back key closes an open dialog first (the tutorial's)
 			g.UntilLive("LH_BT_Exit");
@@ -134,7 +146,8 @@ public class BattleTests
 	}
 
 	// The dungeon from the lobby: typed stick input walks into the first trigger, the spawned monsters are
-	// killed with attacks and a skill (a second use while it cools down is refused on screen), the wave reward
+	// killed with attacks and a skill (a second use while it cools down is refused on screen; the MP potion refused
+	// while MP is full, drunk after the skill, refused while it cools down), the wave reward
 	// comes, the door opens, the second wave fought by auto-play, the game end, the dice (a reroll refused for want of K-points),
 	// the result and back to the lobby, with the server's character richer by the battle's reward.
 	[Fact]
@@ -158,12 +171,24 @@ public class BattleTests
 			Skill holy = me.GetSkill(SkillSet.ActiveType.Active, ED.SkillSlot.Slot1);
 			Assert.NotNull(holy);
 			int mp = me.status.curMP;
+			g.Run("key Equals");	// the MP potion with full MP: refused on screen
+			Assert.Contains("엠꽉참", g.Log);
+			Assert.Equal(mp, (int)me.status.curMP);
 			g.Run("key Alpha1");
 			Assert.Equal(ED.StateType.Skill01, me.ai.currentState.stateType);
 			Assert.True(me.status.curMP < mp, "the skill costs MP");
 			g.Until(() => me.ai.currentState.stateType == ED.StateType.Idle01, "skill ended", 120);
 			g.Run("key Alpha1");
 			Assert.Contains("스킬 쿨타임", g.Log);
+			// the MP potion now drinks (the dedicated server hears of it), and again at once is refused while it cools down
+			int spent = me.status.curMP;
+			NetCommon.InvenItem potion = c.FindItem(me.equipSet.container[ED.EquipSlot.Potion_MP].netData.m_id);
+			int potions = potion.m_count;
+			g.Run("key Equals");
+			Assert.True(me.status.curMP > spent, "the MP potion restores MP");
+			g.Until(() => potion.m_count == potions - 1, "one potion gone on the server");
+			g.Run("wait 30", "key Equals");
+			Assert.Contains("물약 쿨타임", g.Log);
 
 			Assert.True(FightUntilClear(g) > 0, "the attacks hurt the monsters");
 			g.UntilLog("WaveEnd_Req 0", 600);

@@ -254,7 +254,7 @@ public class LobbyTests
 	}
 
 	[Fact]
-	public void Chat_Channel_ToRecentLine_AndSoloStart()
+	public void Chat_Channel_ToRecentLine_AndSoloStartWithAutoSkill()
 	{
 		using (GameSession g = new GameSession(servers))
 		{
@@ -269,9 +269,17 @@ public class LobbyTests
 			g.Run("click UH_Chat.Handler_OnClick_Close", "click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_Single",
 				"wait 5", "click DH_Mode_Single.Handler_OnClick_SingleStart", "wait 3");
 			g.UntilLive("DH_AutoQuestion");
-			g.Run("click DH_AutoQuestion.Handler_OnClick_Start");
+			g.Run("click DH_AutoQuestion.Handler_OnToggle_Auto", "click DH_AutoQuestion.Handler_OnClick_Start");
 			g.UntilLog("GameStart_Ack");
 			Assert.Contains("Result : 0", g.Log);
+			// auto-skill chosen: the battle starts on auto-play, and once walked in, the actor fights the spawned
+			// monsters by itself with its skills (SkillSet.UseAutoSkill)
+			g.Until(() => GM.core.mapLoader.state == ED.LoadingState.Done, "map loaded", 6000);
+			Assert.True(GM.core.isAutoSkill);
+			Assert.True(UH_Battle.GetInstance().ct_Control.tg_AutoSkill.value);
+			g.Run("wait 60", "axis Vertical 1", "wait 60", "axis Vertical 0");
+			Actor me = ActorMgr.GetMyActor();
+			g.Until(() => me.ai.currentState.stateType == ED.StateType.Skill01, "a skill used by auto-skill", 3000);
 		}
 	}
 

@@ -481,8 +481,10 @@ namespace Servers
 			InvenItem i = s.character.FindItem(itemID);
 			if (i == null)
 				return true;
-			if (i.m_count > count)
-				i.m_count -= count;
+			// one a use: the client (Item_Potion.Use) takes one from its own count and sends its kind
+			// (ED.ItemType.Equip) where the protocol names a count
+			if (i.m_count > 1)
+				i.m_count -= 1;
 			else
 				s.character.inventory.Remove(i);
 			return true;
