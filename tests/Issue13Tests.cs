@@ -466,6 +466,37 @@ public class Issue13Tests : IDisposable
 		Assert.Equal(250, (int)weak.status.curHP);
 	}
 
+	// The damage rules a battle's hits rest on (Calculator.Calc_Damage's result flags): an immune defender takes
+	// nothing (4); a sure hit lands normal (1) or, with the critical rate full, critical (8) and harder; a knockback
+	// skill adds 0x10 unless the defender is immune to knockback.
+	[Fact]
+	public void DamageIsImmuneNormalCriticalAndKnocksBack()
+	{
+		core.isTutorialMode = false;
+		Actor attacker = Fighter("attacker", 1000);
+		attacker.status.crd = 2000;
+		Skill hit = new Skill { damageType = ElementType.Physic };
+		hit.effects[EffectType.Sed] = 100;
+		SecureInt damage, reflect;
+
+		Actor immune = Fighter("immune", 1000);
+		immune.condiSet.SetCondition(ConditionType.DamageImmune, 3f);
+		Assert.Equal(4, Calculator.Calc_Damage(attacker, immune, hit, out damage, out reflect));
+		Assert.Equal(0, (int)damage);
+
+		Assert.Equal(1, Calculator.Calc_Damage(attacker, Fighter("plain", 1000), hit, out damage, out reflect));
+		int normal = damage;
+		attacker.status.cri = 1000;
+		Assert.Equal(8, Calculator.Calc_Damage(attacker, Fighter("plain2", 1000), hit, out damage, out reflect));
+		Assert.True((int)damage > normal, "a critical hit does more");
+
+		hit.effects[EffectType.Knb] = 1;
+		Assert.Equal(8 | 0x10, Calculator.Calc_Damage(attacker, Fighter("pushed", 1000), hit, out damage, out reflect));
+		Actor rooted = Fighter("rooted", 1000);
+		rooted.status.immuneType = ImmuneType.KnockBack;
+		Assert.Equal(8, Calculator.Calc_Damage(attacker, rooted, hit, out damage, out reflect));
+	}
+
 	// ---------------- Android callbacks ----------------
 
 	// The device calls back by method name on the object AndroidInitializer registered (UnityToAndroid.setUnityListerner):
