@@ -204,18 +204,9 @@ namespace Servers
 			b.owner = members[0];
 			b.started = true;
 
-			List_BattleUserSimpleInfo users = new List_BattleUserSimpleInfo();
-			Dictionary<int, ClientStateData> status = new Dictionary<int, ClientStateData>();
-			for (int i = 0; i < b.players.Count; ++i)
-			{
-				Session p = b.players[i];
-				BattleUserSimpleInfo u = BattleUser(p);
-				u.m_teamindex = (byte)(b.battleType == (byte)ED.DungeonType.PVP ? i % 2 : 0);
-				users.Add(u);
-				ClientStateData sd = new ClientStateData();
-				sd.Status_level = u.m_level;
-				status[(int)p.dediHost] = sd;
-			}
+			List_BattleUserSimpleInfo users;
+			Dictionary<int, ClientStateData> status;
+			StartInfo(b, out users, out status);
 			HostID[] to = members.ToArray();
 			if (b.battleType == (byte)ED.DungeonType.PVP)
 			{
@@ -228,18 +219,31 @@ namespace Servers
 			Log("battle " + b.battleID + " started: P2P group " + (int)b.group + ", owner " + (int)b.owner);
 		}
 
+		// The battle's start as its players are told it: each player (PVP: teams alternate) and its level by host.
+		void StartInfo(Battle b, out List_BattleUserSimpleInfo users, out Dictionary<int, ClientStateData> status)
+		{
+			users = new List_BattleUserSimpleInfo();
+			status = new Dictionary<int, ClientStateData>();
+			for (int i = 0; i < b.players.Count; ++i)
+			{
+				Session p = b.players[i];
+				BattleUserSimpleInfo u = BattleUser(p);
+				u.m_teamindex = (byte)(b.battleType == (byte)ED.DungeonType.PVP ? i % 2 : 0);
+				users.Add(u);
+				ClientStateData sd = new ClientStateData();
+				sd.Status_level = u.m_level;
+				status[(int)p.dediHost] = sd;
+			}
+		}
+
 		// A newcomer in an open free zone: into its P2P group, the zone's start with everyone in it (the owner
 		// stays), and the others get GameJoin_Noti (FreeZoneMgr.User_Join puts its actor in their zone).
 		void JoinZone(Battle b, Session s)
 		{
 			server.JoinP2PGroup(s.dediHost, b.group);
-			List_BattleUserSimpleInfo users = new List_BattleUserSimpleInfo();
-			Dictionary<int, ClientStateData> status = new Dictionary<int, ClientStateData>();
-			foreach (Session p in b.players)
-			{
-				users.Add(BattleUser(p));
-				status[(int)p.dediHost] = new ClientStateData { Status_level = users[users.Count - 1].m_level };
-			}
+			List_BattleUserSimpleInfo users;
+			Dictionary<int, ClientStateData> status;
+			StartInfo(b, out users, out status);
 			m_proxy.PVEGameStart_Req(s.dediHost, RmiContext.ReliableSend, b.mapIndex, (uint)b.owner, users, status, b.autoSkill);
 			List<HostID> others = new List<HostID>(Hosts(b));
 			others.Remove(s.dediHost);

@@ -546,7 +546,17 @@ namespace Servers
 		static ushort EpicMapFor(int level)
 		{
 			ushort best = 0;
-			List<int> chapters = new List<int> { 0 };	// the PVP maps stand in chapter 0, which the chapter table has not
+			foreach (Map m in AllMaps())
+				if (m.mapType == ED.DungeonType.Epic && (best == 0 || (int)m.levelMin <= level))
+					best = (ushort)(int)m.mapIndex;
+			return best;
+		}
+
+		// Every map of the Map table, chapter by chapter: chapter 0 first (the PVP maps stand there, which the
+		// chapter table has not), then the chapter table's.
+		static IEnumerable<Map> AllMaps()
+		{
+			List<int> chapters = new List<int> { 0 };
 			foreach (Chapter ch in MapMgr.GetChapterList() ?? new Chapter[0])
 				chapters.Add((int)ch.chapterIndex);
 			foreach (int chapter in chapters)
@@ -556,10 +566,8 @@ namespace Servers
 					continue;
 				foreach (List<Map> l in maps.Values)
 					foreach (Map m in l)
-						if (m.mapType == ED.DungeonType.Epic && (best == 0 || (int)m.levelMin <= level))
-							best = (ushort)(int)m.mapIndex;
+						yield return m;
 			}
-			return best;
 		}
 
 		bool OnEpicGameStart(HostID remote, RmiContext ctx, List_Int buffs, bool autoSkill)
@@ -656,23 +664,13 @@ namespace Servers
 		// A PVP map for the mode (the Map table's PVP rows), 0 if the tables have none.
 		static ushort PVPMapFor(byte mode)
 		{
-			List<int> chapters = new List<int> { 0 };	// the PVP maps stand in chapter 0, which the chapter table has not
-			foreach (Chapter ch in MapMgr.GetChapterList() ?? new Chapter[0])
-				chapters.Add((int)ch.chapterIndex);
-			foreach (int chapter in chapters)
-			{
-				SortedDictionary<int, List<Map>> maps = MapMgr.GetMapListByChapter(chapter);
-				if (maps == null)
-					continue;
-				foreach (List<Map> l in maps.Values)
-					foreach (Map m in l)
-						if (m.mapType == ED.DungeonType.PVP)
-						{
-							PVPMap pm = MapMgr.GetPVPMap((int)m.mapIndex);
-							if (pm == null || pm.userCount == 0 || pm.userCount == (mode == (byte)NetEnum.PVPMatchingMode._2v2 ? 4 : 2))
-								return (ushort)(int)m.mapIndex;
-						}
-			}
+			foreach (Map m in AllMaps())
+				if (m.mapType == ED.DungeonType.PVP)
+				{
+					PVPMap pm = MapMgr.GetPVPMap((int)m.mapIndex);
+					if (pm == null || pm.userCount == 0 || pm.userCount == (mode == (byte)NetEnum.PVPMatchingMode._2v2 ? 4 : 2))
+						return (ushort)(int)m.mapIndex;
+				}
 			return 0;
 		}
 
