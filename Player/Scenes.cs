@@ -301,6 +301,8 @@ static class SceneList
 		core.status_Templar.GetComponent<Status_Player>().playerClass = ED.PlayerClass.Templar;
 		core.status_NatureForce.GetComponent<Status_Player>().playerClass = ED.PlayerClass.NatureForce;
 		core.status_ForceHunter.GetComponent<Status_Player>().playerClass = ED.PlayerClass.ForceHunter;
+		core.status_Shadow.GetComponent<Status_Player>().playerClass = ED.PlayerClass.DarkHunter;
+		SetDialogLayers(coreGo);   // GameCore's system dialogs over the title's and Select's
 
 		GameObject ui = UIRoot();
 		SH_AppEntry entry = Add<SH_AppEntry>(ui, "AppEntry");
@@ -317,9 +319,17 @@ static class SceneList
 		Placeholders.Fill(select);
 		for (int i = 0; i < select.characterList.Count; i++) select.characterList[i].slotIndex = i;
 		// the countdown label sits in the slot's delete-wait panel (shown and hidden with it)
-		foreach (LI_Character slot in select.characterList) slot.lb_DueDate.transform.parent = slot.go_DeleteWait.transform;
-		// the job list of the create panel: one row a class, as the scene lays them out
-		ED.PlayerClass[] jobs = { ED.PlayerClass.Templar, ED.PlayerClass.NatureForce, ED.PlayerClass.ForceHunter, ED.PlayerClass.DarkWarrior, ED.PlayerClass.DarkForce };
+		foreach (LI_Character slot in select.characterList)
+		{
+			slot.lb_DueDate.transform.parent = slot.go_DeleteWait.transform;
+			// a slot is its own toggle, the slots one group, its onChange its handler (SH_Select selects by turning it on)
+			Object.DestroyImmediate(slot.tg_This.gameObject);
+			slot.tg_This = slot.gameObject.AddComponent<UIToggle>();
+			slot.tg_This.group = 4;
+			slot.tg_This.onChange.Add(new EventDelegate(slot, "Handler_OnToggle"));
+		}
+		// the job list of the create panel: one row a class, as the scene lays them out; the Templar's row starts on
+		ED.PlayerClass[] jobs = { ED.PlayerClass.Templar, ED.PlayerClass.NatureForce, ED.PlayerClass.ForceHunter, ED.PlayerClass.DarkWarrior, ED.PlayerClass.DarkForce, ED.PlayerClass.DarkHunter };
 		foreach (ED.PlayerClass job in jobs)
 		{
 			LI_Job row = Add<LI_Job>(select.scv_JobList.gameObject, "job_" + job);
@@ -327,8 +337,10 @@ static class SceneList
 			row.difficulty = 3;
 			row.tg_This = row.gameObject.AddComponent<UIToggle>();
 			row.tg_This.group = 3;
+			row.tg_This.onChange.Add(new EventDelegate(row, "Handler_OnToggle"));
 			if (job == ED.PlayerClass.Templar) select.tg_DefaultJob = row.tg_This;
 		}
+		select.tg_DefaultJob.startsActive = true;
 		ui.SetActive(true);
 	}
 

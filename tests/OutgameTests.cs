@@ -124,9 +124,9 @@ public class OutgameTests
 			g.Create(second, 1, 1);
 			g.UntilLog("[NetChar] : " + second);
 			g.UntilScreen("characterList1/lb_Name: \"" + second + "\"");
-			g.SelectSlot(1);                                                   // preview: the slot's model and name
-			g.Until(() => SH_Select.GetInstance().selectedActor != null && SH_Select.GetInstance().selectedActor.gameObject.activeSelf, "preview");
-			Assert.Equal(second, SH_Select.GetInstance().lb_Name.text);
+			SH_Select select = SH_Select.GetInstance();                         // the new slot alone selected, no tap: its model and name
+			g.Until(() => select.selectedActor != null && select.selectedActor.gameObject.activeSelf && select.lb_Name.text == second, "preview");
+			Assert.False(select.characterList[0].tg_This.value);
 			Character[] slots = servers.host.state.FindAccount(id).slots;
 			Assert.Equal((byte)NetCommon.PlayerClass.Templar, slots[0].job);
 			Assert.Equal((byte)NetCommon.PlayerClass.NatureForce, slots[1].job);
@@ -170,7 +170,15 @@ public class OutgameTests
 	{
 		using (GameSession g = new GameSession(servers))
 		{
-			string name = g.ToLobby();
+			g.ToSelect();
+			string name = "Dh" + GameSession.Unique();
+			g.Create(name, 5);                                                 // the DarkHunter row
+			g.Until(() => SH_Select.GetInstance().go_EnterBtn.activeSelf, "the new character selected");
+			g.Run("click SH_Select.Handler_OnClick_Enter");                    // no tap on the slot
+			g.UntilScene("Lobby");
+			g.Run("wait 10");
+			Assert.Equal((byte)NetCommon.PlayerClass.DarkHunter, servers.host.state.FindCharacterByName(name).job);
+			Assert.Equal(ED.PlayerClass.DarkHunter, ((Status_Player)GM.core.currentActor.status).playerClass);   // its class's skills
 			foreach (string step in new[] { "SelectCharacter_Ack : 0", "UserDataLoadComplate_Ack : 0", "SkillList_Ack : 0", "> scene Lobby" })
 				Assert.Contains(step, g.Log);
 			Assert.NotNull(g.Live<SH_Lobby>());
@@ -185,10 +193,16 @@ public class OutgameTests
 		using (GameSession g = new GameSession(servers))
 		{
 			g.ToSelect();
-			g.Create("B" + GameSession.Unique());
-			g.UntilLog("[NetChar] : B");
-			g.SelectSlot(0);
-			g.Run("click SH_Select.Handler_OnClick_Delete");
+			SH_Select select = SH_Select.GetInstance();
+			string name = "B" + GameSession.Unique();
+			g.Until(() => select.go_CreatePanel.activeSelf && !select.sc_Darken.enabled && !select.sc_Brighten.enabled, "create panel");
+			g.Run("type SH_Select.tf_NickName " + name, "click SH_Select.Handler_OnClick_CharacterCreate");   // no job tapped
+			g.Until(() => select.go_DeleteBtn.activeSelf, "the new character selected");
+			Assert.Equal((byte)NetCommon.PlayerClass.Templar, servers.host.state.FindCharacterByName(name).job);
+			g.Run("click SH_Select.Handler_OnClick_Delete", "type DH_Character_Del.tf_NickName x" + name, "click DH_Character_Del.Handler_OnClick_Yes");
+			Assert.Contains(Text(UIDefines.TextID.Notice_Delete_ChracterName_Fault), g.Screen());   // the wrong name's message over the dialog
+			g.Run("key Escape");
+			Assert.False(g.IsLive("DH_Simple_OK"));
 			Assert.True(g.IsLive("DH_Character_Del"));
 			g.Run("key Escape");
 			Assert.False(g.IsLive("DH_Character_Del"));
