@@ -36,6 +36,7 @@ static class SceneList
 		"LIH_DR_Detail: go_Cannot",
 		"LIH_DR_Simple: go_Cannot",
 		"LIH_MP_Chapter: go_Lock go_NonSelect",
+		"LIH_MP_Map: go_Select_Hard go_Select_Normal",
 		"LIH_PT_Member: go_Master",
 		"LIH_PVP_Result: go_Me",
 		"LIH_PW_Member: go_Exit go_Master go_Ready go_UserIn go_Wait",
@@ -153,7 +154,7 @@ static class SceneList
 		{ "LH_BT_Dice.go_GoldDice", "" },
 		{ "LH_BT_Dice.go_Shadow", "" },
 		{ "LH_BT_Dice.go_SilverDice", "" },
-		{ "UH_Make.go_Make_Item", "LI_Make_Item UIDragScrollView LoCenterOn" },
+		{ "UH_Make.go_Make_Item", "LI_Make_Item UIDragScrollView LoCenterOn UIWidget" },   // a widget LoCenterOn measures
 				{ "UH_Post.go_Mail", "LIH_PS_Mail" },
 		{ "UH_Quest.go_QuestContainer_Main", "LIH_QT_Normal UIToggle" },
 		{ "UH_Channel.go_Channel", "LI_Channel" },
@@ -201,12 +202,12 @@ static class SceneList
 		{ "UH_Post.li_PresentData", 3 },
 		{ "IH_Skill_Info.OptionList", 12 }, { "IH_Skill_Info.talentList", 5 },   // a skill's info lines; its talent slots
 		{ "UH_Quest.li_Reword_Item", 6 },
-		{ "DH_Mode_Single.chapterList", 1 },                                     // a row per chapter of chapterinfo.csv (one)
 		{ "DH_Skill_Learn.currentOptionList", 8 }, { "DH_Skill_Learn.nextOptionList", 8 },   // a skill's lines now and at the next level                                        // a quest's rewards: gold, K, TP, exp, items
 		{ "UH_Skill._activeSkillList", 4 }, { "UH_Skill._passiveSkillList", 2 },   // a class's active skill slots (1-4), passive (6-7)
 		{ "UH_Shop.li_grList", 5 },                                              // a list per Merchandise.Type 1..5
 		{ "UH_Make.li_grList", 10 },                                             // a list per UH_Make.MakeKind (Weapon..Etc)
 		{ "UH_Make.li_NeedItem", 3 }, { "UH_Make.li_DetailInfo", 10 },           // a recipe's 3 materials; its detail lines                                         // a mail's gold, K-points and item                                       // the detail's buttons by fixed index 0..6
+		{ "DH_MAKE_RET.li_ItemDtailInfo", 12 }, { "DH_MAKE_RET.li_Socket", 3 },  // the made item's lines: name, grade, kind, 2 limits (or a potion's 3), a gap, up to 5 options, a gap; its sockets
 		{ "DH_Point_Block.block_List", 3 },                                      // BlockType: Focus, Screen_Detector, Whole_Block
 		{ "CT_MiniMap.minimapPlayerIconList", 3 },                               // an icon for each of up to 3 party members
 		{ "CT_Control.partyInfoList", 2 },                                      // the other party members (up to 3 players)
@@ -337,6 +338,19 @@ static class SceneList
 		GameObject ui = UIRoot();
 		SH_Lobby lobby = Add<SH_Lobby>(ui, "Lobby");
 		lobby.uiRoot = ui;      // the dialogs' GetInstance put their clones under it
+		// the map choice's rows: one per chapter (chapterinfo), one per map pair (normal, hard) of the longest chapter,
+		// an icon per item a map gives (the Map table's getitem)
+		int pairs = 0, items = 0;
+		foreach (Chapter c in MapMgr.GetChapterList())
+		{
+			SortedDictionary<int, List<Map>> byPair = MapMgr.GetMapListByChapter(c.chapterIndex);
+			pairs = Mathf.Max(pairs, byPair.Count);
+			foreach (List<Map> pair in byPair.Values)
+				foreach (Map m in pair) items = Mathf.Max(items, m.getItemList.Count);
+		}
+		Counts["DH_Mode_Single.chapterList"] = MapMgr.GetChapterList().Length;
+		Counts["DH_Mode_Single.mapList"] = pairs;
+		Counts["DH_Mode_Single.getItemList"] = items;
 		Placeholders.Fill(lobby);
 		// UH_Dungeon (the old dungeon window: nothing opens it) stands in the lobby scene saved inactive, so it never
 		// wakes: its GetInstance stays null and SH_Lobby's refreshes of it skip
@@ -357,23 +371,26 @@ static class SceneList
 
 	/// The dialogs' layers as their prefabs hold them (Dlg_Base.dlgLayer): a dialog hides the one open on its
 	/// own layer (DlgEnter) and the back key closes the top one first. The lobby's windows on 1, what they open
-	/// on 2 and 3, results on 4, GameCore's system dialogs on 5.
+	/// on 2 and 3 (the K-point charges over the shop, the mode menus' parties and questions over their dialog), a
+	/// player's details (over the PVP ranking, the party room, the chat) and the results on 4, GameCore's system
+	/// dialogs on 5.
 	static readonly Dictionary<string, int> DialogLayers = new Dictionary<string, int>
 	{
 		{ "UH_Inven", 1 }, { "UH_Stash", 1 }, { "UH_Shop", 1 }, { "UH_Make", 1 }, { "UH_Post", 1 }, { "UH_Quest", 1 },
 		{ "UH_Skill", 1 }, { "UH_Status", 1 }, { "UH_Setting", 1 }, { "UH_ModeSelect", 1 }, { "UH_Chat", 1 },
-		{ "UH_KCharge", 1 }, { "UH_KChargeDC", 1 }, { "UH_Daily", 1 }, { "DH_Coupon", 1 },
+		{ "UH_KCharge", 2 }, { "UH_KChargeDC", 2 }, { "UH_Daily", 1 }, { "DH_Coupon", 1 },
 		{ "UH_Channel", 2 }, { "DH_Mode_Single", 2 }, { "DH_Mode_Epic", 2 }, { "DH_Mode_PVP", 2 }, { "DH_Mode_Defense", 2 },
 		{ "DH_Mode_Raid", 2 }, { "DH_Item_Enchant", 2 }, { "DH_Item_Socket", 2 }, { "DH_Item_UseOrBreak", 2 },
 		{ "DH_Item_Trade_Multy", 2 }, { "DH_Item_Trade_Single", 2 }, { "DH_Skill_Learn", 2 }, { "DH_Skill_Quick", 2 },
-		{ "DH_DetailInfo", 2 }, { "DH_DCChance", 2 }, { "DH_ConvertAccount", 2 }, { "DH_GuestAlert", 2 },
+		{ "DH_DCChance", 2 }, { "DH_ConvertAccount", 2 }, { "DH_GuestAlert", 2 },
 		{ "UH_Dungeon", 3 }, { "DH_PartyList", 3 }, { "DH_PartyWait", 3 }, { "DH_AutoQuestion", 3 }, { "DH_PVP_Week_Reward", 3 },
+		{ "DH_MatchResult", 3 }, { "DH_DetailInfo", 4 },
 		{ "DH_Item_UB_RET", 4 }, { "DH_MAKE_RET", 4 }, { "DH_Simple_Ret", 4 }, { "DH_Use_Item", 4 }, { "DH_Enchanting", 4 },
 		{ "DH_Go_Shop_Msg", 4 },
 		{ "DH_Simple_OK", 5 }, { "DH_Simple_YN", 5 }, { "DH_Use_KTP", 5 },
 	};
 
-	/// The lobby's lists as their prefabs lay them out: each list's grid in a scroll view (its parent, which the
+	/// The lobby's lists and toggles as their prefabs lay them out: each list's grid in a scroll view (its parent, which the
 	/// code asks for its UIScrollView) on a page (the parent's parent, shown per tab), and the tab toggles
 	/// (TG_InvenSort, each calling its dialog's sort or category handler) of the shop, the workshop, the
 	/// inventory and the stash.
@@ -401,13 +418,61 @@ static class SceneList
 			a.gameObject.AddComponent<UIToggle>().group = (int)UIDefines.UIButtonID.UI_SkillList_Toggle_Active;
 		foreach (LIH_SK_Passive p in skill._passiveSkillList)
 			p.gameObject.AddComponent<UIToggle>().group = (int)UIDefines.UIButtonID.UI_SkillList_Toggle_Passive;
-		// a chapter row of the map choice is a widget and a toggle the list centres on (DH_Mode_Single's sort_InitInfo/sort_Again)
-		foreach (LIH_MP_Chapter ch in lobby.dlg_Mode_Single.GetComponent<DH_Mode_Single>().chapterList)
+		// a chapter row of the map choice is a widget and a toggle of one group the list centres on (DH_Mode_Single's
+		// sort_InitInfo/sort_Again), its change showing the chapter's maps; a map row a widget the list centres on, with a
+		// collider (LIH_MP_Map.colThis) and its normal and hard buttons, toggles of one group
+		DH_Mode_Single single = lobby.dlg_Mode_Single.GetComponent<DH_Mode_Single>();
+		int chapters = ++s_tabGroups, maps = ++s_tabGroups;
+		foreach (LIH_MP_Chapter ch in single.chapterList)
 		{
 			ch.gameObject.AddComponent<UIWidget>();
-			ch.gameObject.AddComponent<UIToggle>();
+			Toggle(ch.gameObject.AddComponent<UIToggle>(), chapters, ch, "Handler_OnToggle_ValueChange");
 			ch.gameObject.AddComponent<LoCenterOn>();
 		}
+		foreach (LIH_MP_Map m in single.mapList)
+		{
+			m.gameObject.AddComponent<UIWidget>();
+			m.gameObject.AddComponent<BoxCollider>();
+			m.gameObject.AddComponent<LoCenterOn>();
+			Button(m.tg_Normal, maps, m, "Handler_OnClick_Normal");
+			Button(m.tg_Hard, maps, m, "Handler_OnClick_Hard");
+		}
+		foreach (GameObject icon in single.getItemList)
+		{
+			icon.AddComponent<UISprite>();
+			icon.transform.parent = single.tb_GetItem.transform;
+		}
+		// a recipe row's toggle, one of a group, selects it (UH_Make.DefaultItemSelect turns it on)
+		LI_Make_Item recipe = make.go_Make_Item.GetComponent<LI_Make_Item>();
+		Toggle(recipe.toggleTarget, ++s_tabGroups, recipe, "Toggle");
+		DH_MAKE_RET made = lobby.dlg_Make_Ret.GetComponent<DH_MAKE_RET>();
+		made.li_Socket[0].transform.parent.parent = made.go_root_Socket.transform;   // the made item's sockets show in its socket panel
+		// the settings: sound, half frame rate and the quality (one group) run their handlers on a change, push on its tap
+		UH_Setting setting = lobby.dlg_Setting.GetComponent<UH_Setting>();
+		Toggle(setting.tg_Sound, 0, setting, "Handler_OnToggle_Sound");
+		Toggle(setting.tg_HalfFrame, 0, setting, "Handler_OnToggle_HalfFrame");
+		Button(setting.tg_Push, 0, setting, "Handler_OnClick_PushSet");
+		int quality = ++s_tabGroups;
+		for (int i = 0; i < setting.qualityList.Count; i++)
+			Toggle(setting.qualityList[i], quality, setting, "Handler_OnToggle_Quality_" + (i + 1));
+		// a party room's slot: the member's face, labels and marks stand in its go_UserIn (SetEmpty hides it)
+		foreach (LIH_PW_Member m in lobby.dlg_PartyWait.GetComponent<DH_PartyWait>().memberList)
+			foreach (Component c in new Component[] { m.sp_Face, m.lb_Level, m.lb_Name, m.go_Master.transform, m.go_Ready.transform, m.go_Exit.transform })
+				c.transform.parent = m.go_UserIn.transform;
+	}
+
+	/// A toggle of the group whose change calls the script's handler (onChange).
+	static void Toggle(UIToggle toggle, int group, MonoBehaviour script, string handler)
+	{
+		toggle.group = group;
+		toggle.onChange.Add(new EventDelegate(script, handler));
+	}
+
+	/// A toggle of the group whose tap (a UIButton's onClick on it) calls the script's handler.
+	static void Button(UIToggle toggle, int group, MonoBehaviour script, string handler)
+	{
+		toggle.group = group;
+		(toggle.GetComponent<UIButton>() ?? toggle.gameObject.AddComponent<UIButton>()).onClick.Add(new EventDelegate(script, handler));
 	}
 
 	static void WrapInScrollView(UIGrid grid)

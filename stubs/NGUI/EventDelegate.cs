@@ -24,6 +24,10 @@ public class EventDelegate
 		m_methodName = methodName;
 	}
 
+	/// The script and the method it calls (null for a plain callback), as NGUI's EventDelegate shows them.
+	public MonoBehaviour target { get { return m_target; } }
+	public string methodName { get { return m_methodName; } }
+
 	// Makes the call; false when there is nothing to call.
 	public bool Execute()
 	{
