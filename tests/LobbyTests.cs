@@ -226,6 +226,51 @@ public class LobbyTests
 		}
 	}
 
+	/// The workshop opens on a recipe it can make (the potion's: too little ore for the others), Make crafts it
+	/// (MakeItem_Req), DH_MAKE_RET shows the made item and its lines, the gold shown drops, no time-out error follows.
+	[Fact]
+	public void Craft_DefaultRecipeMade_ResultShown()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			Character c = ToLobby(g, level: 10, before: x => x.inventory.First(i => i.m_itemRefID == 242001).m_count = 2);
+			CloseEntryDialogs(g);
+			g.Run("click SH_Lobby.Handler_OnClick_Make", "wait 10");
+			Recipe recipe = g.Live<UH_Make>().curretSelectedItem.recipe;
+			Assert.Equal(UH_Make.MakeKind.Potion, g.Live<UH_Make>().GetMakeKind_By_ItemType(recipe.targetItem.itemType));
+			long gold = c.gold;
+			g.Run("click UH_Make.Handler_OnClick_Make");
+			g.UntilLive("DH_MAKE_RET");
+			Assert.Equal(gold - recipe.costGold, c.gold);
+			Assert.Contains(TextMgr.GetText(recipe.targetItem.nameIndex), g.Live<DH_MAKE_RET>().li_ItemDtailInfo[0].text);
+			g.UntilScreen("lb_Top_Money: \"" + c.gold.ToString("n0"));
+			g.Run("wait 700");                                                      // past the request's 20 s time-out check
+			Assert.Null(SimpleOK());
+			Assert.DoesNotContain("Exception", g.Log);
+		}
+	}
+
+	/// The single-play map choice: the chapter's rows, the first map's hard one chosen, then the second map (played
+	/// before), which starts (GameStart_Req with its index).
+	[Fact]
+	public void MapChoice_HardThenSecondMapStarts()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			ToLobby(g, level: 10, before: x => x.playMaps.Add(3));
+			CloseEntryDialogs(g);
+			g.Run("click SH_Lobby.Handler_OnClick_Adventure", "click UH_ModeSelect.Handler_OnClick_Single", "wait 10",
+				"click LIH_MP_Chapter.Handler_OnToggle_ValueChange", "click LIH_MP_Map.0.Handler_OnClick_Hard");
+			Assert.Equal(2, Commands.Live("LIH_MP_Map").Count);
+			Assert.Equal(2, (int)g.Live<DH_Mode_Single>().currentSelectedMap.mapIndex);
+			g.Run("click LIH_MP_Map.1.Handler_OnClick_Normal", "click DH_Mode_Single.Handler_OnClick_SingleStart", "wait 3");
+			g.UntilLive("DH_AutoQuestion");
+			g.Run("click DH_AutoQuestion.Handler_OnClick_Start");
+			g.UntilLog("GameStart_Ack : (mapindex) - 3,");
+			Assert.DoesNotContain("Exception", g.Log);
+		}
+	}
+
 	[Fact]
 	public void Craft_LevelTooLow_QuestListCompleteAndQuickStart()
 	{
@@ -376,14 +421,10 @@ public class LobbyTests
 				g.EnterGame(0);
 				g.UntilLive("UH_Daily");
 				CloseEntryDialogs(g);
-				// sound off, push off, low quality, half frame rate: what the window's toggles do, saved on closing
-				g.Run("click SH_Lobby.Handler_OnClick_Setting");
-				UH_Setting set = g.Live<UH_Setting>();
-				set.tg_Sound.value = false; set.Handler_OnToggle_Sound();
-				set.tg_Push.value = false; set.Handler_OnClick_PushSet();
-				set.qualityList[1].value = true; set.Handler_OnToggle_Quality_2();
-				set.tg_HalfFrame.value = true; set.Handler_OnToggle_HalfFrame();
-				g.Run("click UH_Setting.Handler_OnClick_Close");
+				// sound off, push off, low quality, half frame rate: taps on the window's toggles, saved on closing
+				g.Run("click SH_Lobby.Handler_OnClick_Setting", "click UH_Setting.Handler_OnToggle_Sound", "click UH_Setting.Handler_OnClick_PushSet",
+					"click UH_Setting.Handler_OnToggle_Quality_2", "click UH_Setting.Handler_OnToggle_HalfFrame", "click UH_Setting.Handler_OnClick_Close");
+				UH_Setting set = UH_Setting.GetInstance();
 				Assert.Equal("0.0", FileMgr.Read("volume.dat"));
 				Assert.Equal("x", FileMgr.Read("push.dat"));
 				Assert.Equal("1", FileMgr.Read("quality.dat"));
@@ -391,6 +432,8 @@ public class LobbyTests
 				// reopened, the window shows what was saved
 				g.Run("click SH_Lobby.Handler_OnClick_Setting");
 				Assert.False(set.tg_Sound.value);
+				Assert.False(set.tg_Push.value);
+				Assert.True(set.qualityList[1].value);
 				Assert.True(set.tg_HalfFrame.value);
 				// the guest's conversion: sign in to the Facebook stand-in, then convert
 				g.Run("click UH_Setting.Handler_OnClick_ConvertGuestAccount", "click DH_ConvertAccount.Handler_OnClick_Facebook", "wait 3",
@@ -444,9 +487,11 @@ public class LobbyTests
 			g.UntilLive("DH_DetailInfo");
 			g.UntilLog("UserSearchDetailInfo_Ack : " + other);
 			g.UntilScreen(other);
+			Assert.True(g.IsLive("DH_Mode_PVP"));                               // the details stand over the ranking
 			// my status
-			g.Run("click DH_DetailInfo.Handler_OnClick_Close", "click DH_Mode_PVP.Handler_OnClick_Close", "click UH_ModeSelect.Handler_OnClick_Close",
-				"click SH_Lobby.Handler_OnClick_MyInfo");
+			g.Run("click DH_DetailInfo.Handler_OnClick_Close");
+			Assert.True(g.IsLive("DH_Mode_PVP"));
+			g.Run("click DH_Mode_PVP.Handler_OnClick_Close", "click UH_ModeSelect.Handler_OnClick_Close", "click SH_Lobby.Handler_OnClick_MyInfo");
 			g.UntilLive("UH_Status");
 			Assert.Contains(c.nickName, g.Screen());
 			// a K-point charge: the server's receipt agreement, then the store (absent): no K-points
@@ -595,6 +640,9 @@ public class LobbyTests
 			int mark = b.Log.Length;
 			g.Run("wait 5", "click DH_PartyWait.Handler_OnClick_Exit", "click DH_Simple_YN.Handler_OnClick_Yes");
 			b.Until("PartyUserLeave", mark);
+			mark = b.Log.Length;                                                 // the emptied slot shows no name
+			b.Run("memberList2", "wait 5", "screen");
+			Assert.DoesNotContain(b.Log.Substring(mark).Split('\n'), l => l.Contains("memberList") && l.Contains(c.nickName));
 			b.Run("PartyQuit_Ack", "wait 5", "click DH_PartyWait.Handler_OnClick_Exit", "click DH_Simple_YN.Handler_OnClick_Yes");
 			Assert.DoesNotContain(p, state.parties);
 			// the PVP ranking and the one-on-one queue: matched, both are sent to the battle
