@@ -12,12 +12,13 @@ public class BattleTests
 	readonly ServersFixture servers;
 	public BattleTests(ServersFixture servers) { this.servers = servers; }
 
-	/// Launch to the lobby with a new Templar who has done the tutorial (the server's record): the name.
-	static string ToLobbyVeteran(GameSession g, int level = 1)
+	/// Launch to the lobby with a new character (a Templar, or the class of the create panel's row) who has done the
+	/// tutorial (the server's record): the name.
+	static string ToLobbyVeteran(GameSession g, int level = 1, int jobRow = 0)
 	{
 		g.ToSelect("bt");
 		string name = "K" + GameSession.Unique();
-		g.Create(name);
+		g.Create(name, jobRow);
 		g.UntilLog("[NetChar] : " + name);
 		Servers.Character c = g.servers.host.state.FindCharacterByName(name);
 		for (int t = (int)ED.TutorialType_New.MainLobby; t <= (int)ED.TutorialType_New.BaseFrame; t++)
@@ -115,7 +116,7 @@ public class BattleTests
 		g.UntilScene("Lobby", 1500);
 	}
 
-	// Death and revive, then leaving early: a wounded player walks into the first monsters and falls; the death
+	// Death and revive, then leaving early: a new player walks into the first monsters and falls to their blows; the death
 	// panel's revive, asked and answered yes, pays K-points on the dedicated server and brings the actor back with
 	// full HP. Then the back key opens the exit question; yes leaves the battle and the lobby comes back.
 	[Fact]
@@ -128,9 +129,8 @@ public class BattleTests
 			account.kpoint = 100;
 			EnterDungeon(g);
 			Actor me = ActorMgr.GetMyActor();
-			me.status.curHP = 1;	// (wounded: a veteran's HP outlasts the first monsters' minimum hits)
 			WalkTo(g, new Vector3(0f, 0f, 12f), 0.5f);
-			g.UntilLive("LH_BT_Die", 3000);
+			g.UntilLive("LH_BT_Die", 6000);
 			g.Run("click LH_BT_Die.Handler_OnClick_Revive", "click DH_Simple_YN.Handler_OnClick_Yes");
 			g.UntilLog("UserRevive_Ack");
 			g.Until(() => me.status.curHP == me.status.maxHP, "revived with full HP", 300);
@@ -238,16 +238,17 @@ public class BattleTests
 			Actor rival = null;
 			foreach (Actor a in MapMgr.mapData.players.Values)
 				if (a != mine) rival = a;
-			for (int i = 0; i < 30 && !g.Log.Contains("UserDie_Noti"); i++)
+			for (int i = 0; i < 150 && !g.Log.Contains("UserDie_Noti"); i++)	// its 7160 HP: some 55 blows
 			{
 				WalkTo(g, rival.transform.position, 1.8f, 60);
 				Vector3 d = rival.transform.position - mine.transform.position;
 				mine.transform.LookAt(mine.transform.position + new Vector3(d.x, 0f, d.z));
-				rival.status.curHP = 5;	// (wounded, as this program knows it until the rival's next life sync: 7150 HP take ~700 blows)
 				g.Run("key Space", "wait 20");
 			}
 			g.UntilLog("KillUser_Req");
 			other.Until("UserDie_Noti", 0, 900);
+			g.Until(() => UH_Battle.GetInstance().ct_PVPScore.lb_LTeamScore.text == "1", "the kill on both players' scores", 300);
+			other.Run("lb_LTeamScore: \"1\"", "screen");
 			g.UntilLog("PVPBattleEnd_Noti", 600);
 			Assert.Equal(1, b.teamScore[0]);
 			g.UntilLive("LH_PVP_Result", 600);

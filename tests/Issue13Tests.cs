@@ -467,16 +467,20 @@ public class Issue13Tests : IDisposable
 	}
 
 	// The damage rules a battle's hits rest on (Calculator.Calc_Damage's result flags): an immune defender takes
-	// nothing (4); a sure hit lands normal (1) or, with the critical rate full, critical (8) and harder; a knockback
-	// skill adds 0x10 unless the defender is immune to knockback.
+	// nothing (4); a sure hit lands normal (1) or, with the critical rate full, critical (8); each does the attacker's
+	// final attack times the Skill table's multiplier (Sed: the normal attack 100, Holy Strike 135) and the critical
+	// damage (crd 2000: twice), give or take 10 (50 from 500 up); a knockback skill adds 0x10 unless the defender is
+	// immune to knockback.
 	[Fact]
 	public void DamageIsImmuneNormalCriticalAndKnocksBack()
 	{
 		core.isTutorialMode = false;
+		SkillMgr.Init();
+		Stream table = new MemoryStream(File.ReadAllBytes(FindUp(Path.Combine("data", "Tables", "Skill.csv"))));
+		Assert.True(CsvParser.ParserSkillTable(ref table));
 		Actor attacker = Fighter("attacker", 1000);
 		attacker.status.crd = 2000;
-		Skill hit = new Skill { damageType = ElementType.Physic };
-		hit.effects[EffectType.Sed] = 100;
+		Skill hit = SkillMgr.GetPlayerSkill(100100).Clone();	// te_attack1_s
 		SecureInt damage, reflect;
 
 		Actor immune = Fighter("immune", 1000);
@@ -485,10 +489,12 @@ public class Issue13Tests : IDisposable
 		Assert.Equal(0, (int)damage);
 
 		Assert.Equal(1, Calculator.Calc_Damage(attacker, Fighter("plain", 1000), hit, out damage, out reflect));
-		int normal = damage;
+		Assert.InRange((int)damage, 390, 410);
+		Calculator.Calc_Damage(attacker, Fighter("plain1", 1000), SkillMgr.GetPlayerSkill(101101), out damage, out reflect);	// te_holystrike_s
+		Assert.InRange((int)damage, 490, 590);
 		attacker.status.cri = 1000;
 		Assert.Equal(8, Calculator.Calc_Damage(attacker, Fighter("plain2", 1000), hit, out damage, out reflect));
-		Assert.True((int)damage > normal, "a critical hit does more");
+		Assert.InRange((int)damage, 750, 850);
 
 		hit.effects[EffectType.Knb] = 1;
 		Assert.Equal(8 | 0x10, Calculator.Calc_Damage(attacker, Fighter("pushed", 1000), hit, out damage, out reflect));
