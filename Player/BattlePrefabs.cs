@@ -79,7 +79,8 @@ static class BattlePrefabs
 		return go;
 	}
 
-	/// A projectile: a trigger sphere that hits what it touches during its life (melee: a short one in front).
+	/// A projectile: a trigger sphere that hits what it touches during its life (melee: a short one in front;
+	/// a named one flies ahead, past the reach the ranged classes' auto-play attacks from).
 	static GameObject ProjectilePrefab(string name)
 	{
 		GameObject go = new GameObject(name.Length == 0 ? "prj_melee" : name);
@@ -91,6 +92,7 @@ static class BattlePrefabs
 		p.hitType = HitType.Once;
 		p.hitTargetCount = HitTargetCount.All;
 		p.destroyWhen = ProjectileTriggerType.EndOfLifetime;
+		if (name.Length > 0) go.AddComponent<Flight>();
 		return go;
 	}
 
@@ -295,4 +297,10 @@ static class BattlePrefabs
 		else { Debug.LogWarning("Player: field " + key + " of type " + t.Name + " not read"); return; }
 		f.SetValue(c, v);
 	}
+}
+
+/// A ranged projectile's flight (the motion its prefab had in the editor): straight ahead, 8 units in its half second.
+public class Flight : MonoBehaviour
+{
+	void Update() { transform.position += transform.forward * (16f * Time.deltaTime); }
 }

@@ -206,6 +206,25 @@ public class BattleTests
 		}
 	}
 
+	// A NatureForce's auto-play (the keyboard's interpreter): it attacks the first wave from its range (its orb flies
+	// there) and the wave falls with no key pressed; its battle start throws nothing.
+	[Fact]
+	public void NatureForceAutoPlayFightsAWave()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			ToLobbyVeteran(g, 1, 1);
+			int logFrom = g.Log.Length;
+			EnterDungeon(g);
+			Assert.Equal(ED.PlayerClass.NatureForce, ((Status_Player)ActorMgr.GetMyActor().status).playerClass);
+			WalkTo(g, new Vector3(0f, 0f, 8f), 0.5f);
+			g.UntilLog("Monster Spanw", 600);
+			g.Run("click CT_Control.Handler_OnToggle_AutoPlay");
+			g.UntilLog("WaveEnd_Req 0", 3000);
+			Assert.DoesNotContain("[exception]", g.Log.Substring(logFrom));
+		}
+	}
+
 	// A PVP match between two players, this one and the Player program in a second process (a returning
 	// player): both join the one-on-one queue from the lobby's PVP menu, the game server's start reply sends
 	// both to the dedicated server, PVPLoader loads the map with each on its team's spawn, this one walks over

@@ -719,7 +719,7 @@ InputMgr
 					_currentChargingKey.currentState = ED.ChargingState.Fire;
 				}
 				
-				if(_currentChargingKey.currentState == ED.ChargingState.Unknown) {
+				if(_currentChargingKey.currentState == ED.ChargingState.Begin) {
 					_currentChargingKey.currentState = ED.ChargingState.Charging;
 					if(_currentChargingKey.pressedKey == ED.BattleInputKeyType.Attack) {
 					}
