@@ -506,6 +506,7 @@ public class LobbyTests
 			SH_Lobby.LobbyBuf slot = SH_Lobby.GetInstance().bufA;
 			Assert.Equal(item.bufIndex, slot.currentBuf.tableIndex);
 			Assert.Equal(IconMgr.GetResourceName(item.iconIndex), slot.sp_Icon.spriteName);
+			Assert.Equal("00:29", slot.lb_Time.text);	// the tonic's text: 30 minutes (the Buf table's seconds)
 		}
 	}
 
