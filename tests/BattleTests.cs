@@ -117,7 +117,8 @@ public class BattleTests
 
 	// Death and revive, then leaving early: a wounded player walks into the first monsters and falls; the death
 	// panel's revive, asked and answered yes, pays K-points on the dedicated server and brings the actor back with
-	// full HP. Then the back key opens the exit question; yes leaves the battle and the lobby comes back.
+	// full HP. Then the back key opens the exit question; yes leaves the battle and the lobby comes back; a second
+	// battle then connects and loads.
 	[Fact]
 	public void DeathAndRevive_ThenLeavingEarlyReturnsToTheLobby()
 	{
@@ -142,6 +143,9 @@ public class BattleTests
 			g.UntilLog("BattleLeave_Ack");
 			g.UntilScene("Lobby", 1500);
 			Assert.Null(servers.host.state.FindSessionByName(name).battle);
+			// the dedicated server closed the connection of the battle it left: the next battle connects
+			g.UntilLog("Leave - DediServer");
+			EnterDungeon(g);
 		}
 	}
 
@@ -249,6 +253,7 @@ public class BattleTests
 			g.UntilLog("KillUser_Req");
 			other.Until("UserDie_Noti", 0, 900);
 			g.UntilLog("PVPBattleEnd_Noti", 600);
+			g.UntilLog("Leave - DediServer");	// the match over, the dedicated server closes its connections
 			Assert.Equal(1, b.teamScore[0]);
 			g.UntilLive("LH_PVP_Result", 600);
 			Assert.True(g.Live<LH_PVP_Result>().go_Win.activeSelf, "this player's team won");

@@ -110,6 +110,20 @@ namespace Nettention.Proud
 			}
 		}
 
+		// Closes a client's connection (ProudNet's CloseConnection): it hears the server leave; its leave
+		// (ClientLeaveHandler, its groups' P2PLeave) follows as when it goes by itself.
+		public bool CloseConnection(HostID clientHostID)
+		{
+			FrameConnection c;
+			lock (m_lock)
+			{
+				if (!m_clients.TryGetValue(clientHostID, out c))
+					return false;
+			}
+			c.Close();
+			return true;
+		}
+
 		// Makes a P2P group of the connected clients named; each member is told of every member
 		// (itself included) through its P2PMemberJoinHandler. HostID_None when none is connected.
 		public HostID CreateP2PGroup(HostID[] members)

@@ -389,6 +389,8 @@ namespace Servers
 				}
 				m_proxy.PVPBattleEnd_Noti(p.dediHost, RmiContext.ReliableSend, draw, winKills, loseKills, winDeaths, loseDeaths, before, rank, gold, tp);
 			}
+			foreach (Session p in b.players.ToArray())
+				Leave(p, false);	// the match is over: each connection closes (the result needs no more of it)
 		}
 
 		bool OnWaveStart(HostID remote, RmiContext ctx, byte waveID)
@@ -523,7 +525,10 @@ namespace Servers
 			b.loaded.Remove(left);
 			s.battle = null;
 			if (left != HostID.HostID_None)
+			{
 				m_byDediHost.Remove(left);
+				server.CloseConnection(left);	// its battle is over for it: the client may connect for the next
+			}
 			s.dediHost = HostID.HostID_None;
 			if (b.players.Count == 0)
 			{
