@@ -187,6 +187,14 @@ public class LobbyTests
 			g.Run("click LI_ShopItem." + Index<LI_ShopItem>(x => x._mercItem != null && x._mercItem.tableIndex == 4) + ".Toggle",
 				"click UH_Shop.Handler_OnClick_Buy", "click DH_Item_Trade_Single.Handler_OnClick_Yes");
 			g.Until(() => c.account.kpoint == k - 100, "bought with K-points");
+			// the Equipment Box, priced by the level (ShopMgr.GetBoxAutoPrice): charged the price its row shows
+			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Shop.Handler_OnToggle_Cube", "wait 5");
+			int box = Index<LI_ShopItem>(x => x._mercItem != null && x._mercItem.isAutoPrice);
+			long shown = long.Parse(((LI_ShopItem)Commands.Live("LI_ShopItem")[box]).lb_Gold_Price.text.Replace(",", ""));
+			gold = c.gold;
+			g.Run("click LI_ShopItem." + box + ".Toggle", "click UH_Shop.Handler_OnClick_Buy", "click DH_Item_Trade_Single.Handler_OnClick_Yes");
+			g.Until(() => c.gold != gold, "box bought");
+			Assert.Equal(gold - shown, c.gold);
 			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Shop.Handler_OnClick_Close");
 			// a coupon: none typed, then a good one, then the same again
 			g.Run("click SH_Lobby.Handler_OnClick_Coupon", "click DH_Coupon.Handler_On_Button_Check");

@@ -738,6 +738,8 @@ namespace Servers
 			}
 			int n = Math.Max(1, (int)count);
 			int unit = useCash ? m.buyKPrice : m.buyGoldPrice;
+			if (m.isAutoPrice)
+				unit = ShopMgr.GetBoxAutoPrice(Tables.Level(c.exp));	// a box priced by level, as LI_ShopItem shows it
 			if (m.discount > 0)
 				unit = unit * (100 - Math.Min(100, m.discount)) / 100;
 			long price = (long)unit * n;
