@@ -246,7 +246,16 @@ public class LobbyTests
 				"click LI_Make_Item.0.Toggle", "click UH_Make.Handler_OnClick_Make");
 			g.Until(() => SimpleOK() != null, "craft refused");
 			Assert.Equal(TextMgr.GetText(UIDefines.TextID.Notice_NotEnoughLevel), SimpleOK());      // the recipe asks level 3
-			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Make.Handler_OnClick_Close", "click SH_Lobby.Handler_OnClick_Quest");
+			// the potion recipe: UH_Make names its result "Elixir xN", and N are made (the result dialog's count)
+			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Make.Handler_OnToggle_Potion", "wait 5", "click LI_Make_Item.0.Toggle");
+			string shown = UH_Make.GetInstance().li_DetailInfo[0].text;
+			int target = UH_Make.GetInstance().curretSelectedItem.recipe.targetItemID, before = c.inventory.Where(i => i.m_itemRefID == target).Sum(i => i.m_count);
+			g.Run("click UH_Make.Handler_OnClick_Make");
+			g.UntilLive("DH_MAKE_RET");
+			int made = c.inventory.Where(i => i.m_itemRefID == target).Sum(i => i.m_count) - before;
+			Assert.EndsWith(" x" + made, shown);
+			Assert.Equal(made.ToString(), DH_MAKE_RET.GetInstance().lb_Count.text);
+			g.Run("click DH_MAKE_RET.Close", "click UH_Make.Handler_OnClick_Close", "click SH_Lobby.Handler_OnClick_Quest");
 			g.UntilScreen("Gather Ore");
 			Assert.True(Commands.Live("LIH_QT_Normal").Count >= 2);
 			long gold = c.gold;

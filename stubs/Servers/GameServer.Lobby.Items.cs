@@ -4,6 +4,7 @@
 // and recipes come from the project's registries (ItemMgr, ShopMgr, MakeMgr, ItemCalculator).
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Nettention.Proud;
 using NetCommon;
 
@@ -839,6 +840,15 @@ namespace Servers
 
 		//================================================ craft
 
+		// How many a recipe makes: a potion recipe UH_Make's own count (its detail shows "xN" for potions), else one.
+		static int MakeCount(Recipe r)
+		{
+			ED.ItemType t = ItemMgr.GetItem(r.targetItemID).itemType;
+			if (t < ED.ItemType.Potion_HP || t > ED.ItemType.Potion_EX)
+				return 1;
+			return (int)typeof(UH_Make).GetField("_potion_GetCnt", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		}
+
 		bool OnMakeItem(HostID remote, RmiContext ctx, int recipeID, bool useCash)
 		{
 			Character c = LobbyCharacter(remote);
@@ -862,7 +872,7 @@ namespace Servers
 				foreach (KeyValuePair<int, short> need in r.needItems)
 					if (HaveCount(c, need.Key) < need.Value)
 						result = MakeItemError.NotItem;
-				if (result == MakeItemError.None && !CanTake(c, r.targetItemID, 1))
+				if (result == MakeItemError.None && !CanTake(c, r.targetItemID, MakeCount(r)))
 					result = MakeItemError.InvenFull;
 			}
 			if (result == MakeItemError.None)
@@ -877,7 +887,7 @@ namespace Servers
 				int roll = chance > 100 ? state.random.Next(10000) : state.random.Next(100);
 				if (roll < chance)
 				{
-					foreach (InvenItem n in GiveItem(c, r.targetItemID, 1))
+					foreach (InvenItem n in GiveItem(c, r.targetItemID, MakeCount(r)))
 					{
 						if (n.m_isEquipItem)
 						{
