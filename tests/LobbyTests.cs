@@ -483,7 +483,7 @@ public class LobbyTests
 	}
 
 	/// A loot box (the starter's Gold Pouch: a cash item the table marks for use): the Use button opens DH_Use_Item,
-	/// whose Use opens the box (LootBoxItem_Req): one box less, a new piece in the bag, the result dialog.
+	/// whose Use opens the box (LootBoxItem_Req): one box less, what its text says (10,000 gold), the result dialog.
 	[Fact]
 	public void LootBox_OpenedFromTheInventory()
 	{
@@ -492,14 +492,18 @@ public class LobbyTests
 			Character c = ToLobby(g);
 			CloseEntryDialogs(g);
 			InvenItem box = c.inventory.First(i => ItemMgr.GetItem(i.m_itemRefID) is Item_Cash && ItemMgr.GetItem(i.m_itemRefID).methodType == ED.UseMethod.Use);
+			Assert.Equal("Gives 10,000 gold.", TextMgr.GetText(ItemMgr.GetItem(box.m_itemRefID).explainIndex));
 			int count = box.m_count, items = c.inventory.Count;
+			long gold = c.gold;
 			g.Run("click SH_Lobby.Handler_OnClick_Inventory", "wait 5");
 			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == box.m_id) + ".Handler_OnToggle");
 			Assert.True(g.Live<UH_Inven>().Li_BTN_Function[2].isEnabled);           // the Use button
 			g.Run("click UH_Inven.Handler_OnClick_Use", "click DH_Use_Item.Handler_OnClick_Use");
 			g.Until(() => box.m_count == count - 1, "box opened");
 			g.UntilLive("DH_Item_UB_RET");
-			Assert.Equal(items + 1, c.inventory.Count);
+			Assert.Equal(gold + 10000, c.gold);
+			Assert.Equal(items, c.inventory.Count);
+			Assert.Contains("\"10,000\"", g.Screen());
 		}
 	}
 

@@ -4,6 +4,7 @@
 // and recipes come from the project's registries (ItemMgr, ShopMgr, MakeMgr, ItemCalculator).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Nettention.Proud;
 using NetCommon;
@@ -548,8 +549,9 @@ namespace Servers
 			return 0;
 		}
 
-		// A loot box (a cash-kind item that is neither a buff nor a stone) gives a piece of the owner's class
-		// (random kind and grade) and gold of ten times its own sell price (100 if none).
+		// A loot box gives what its row of the Item table names, as its text tells (columns only the server
+		// reads): box_gold gold, box_items "refID[:count];..." all of them, or box_pick of them at random; an
+		// equipment piece among them only of the owner's class, at the owner's level and of a random grade.
 		bool OnLootBoxItem(HostID remote, RmiContext ctx, int itemID)
 		{
 			Character c = LobbyCharacter(remote);
@@ -558,42 +560,92 @@ namespace Servers
 			InvenItem i = c != null ? c.FindItem(itemID) : null;
 			Item it = i != null ? ItemMgr.GetItem(i.m_itemRefID) : null;
 			LootBoxItemError result = LootBoxItemError.None;
+			Dictionary<string, string> box = it != null ? BoxRow(it.tableIndex) : null;
+			List<KeyValuePair<int, int>> contents = box != null ? BoxContents(box, (ED.PlayerClass)c.job) : null;
 			if (i == null)
 				result = LootBoxItemError.NotFoundItem;
-			else if (!IsLootBox(it))
+			else if (!IsLootBox(it) || box == null)
 				result = LootBoxItemError.NotExtraItemType;
-			else if (UsedSlots(c.inventory) >= c.inventoryCount && i.m_count > 1)
+			else if (contents.Sum(x => SlotsNeeded(c.inventory, x.Key, x.Value)) > c.inventoryCount - UsedSlots(c.inventory) + (i.m_count == 1 ? 1 : 0))
 				result = LootBoxItemError.InvenFull;
 			InvenItem used = i ?? new InvenItem();
 			if (result == LootBoxItemError.None)
 			{
-				List<Item> pieces = new List<Item>();
-				for (ED.ItemType t = ED.ItemType.Weapon; t <= ED.ItemType.Ring; t++)
-					foreach (Item e in ItemsOf(t))
-					{
-						Item_Equip eq = e as Item_Equip;
-						if (eq != null && (eq.equipClass == (ED.PlayerClass)c.job || eq.equipClass == ED.PlayerClass.All))
-							pieces.Add(e);
-					}
 				used = UseOne(c.inventory, i);
-				int gold = (it.sellPrice > 0 ? it.sellPrice : 10) * 10;
+				int gold;
+				int.TryParse(Cell(box, "box_gold"), out gold);
 				c.gold += gold;
-				if (pieces.Count > 0)
+				foreach (KeyValuePair<int, int> x in contents)
 				{
-					Item pick = pieces[state.random.Next(pieces.Count)];
-					InvenItem n = NewItem(pick.tableIndex, 1);
-					n.m_grade = (byte)state.random.Next(0, 4);
-					n.m_ItemLevel = (short)LevelOf(c);
-					n.m_equipLevel = (short)LevelOf(c);
-					c.inventory.Add(n);
-					got.Add(n);
-					noti[pick.tableIndex] = 1;
+					foreach (InvenItem n in GiveItem(c, x.Key, x.Value))
+					{
+						if (n.m_isEquipItem)
+						{
+							n.m_grade = (byte)state.random.Next(0, 4);
+							n.m_ItemLevel = (short)LevelOf(c);
+							n.m_equipLevel = (short)LevelOf(c);
+						}
+						if (!got.Contains(n))
+							got.Add(n);
+					}
+					noti[x.Key] = (noti.ContainsKey(x.Key) ? noti[x.Key] : 0) + x.Value;
 				}
 			}
 			Log("LootBoxItem_Req item " + itemID + " -> " + result + ", " + got.Count + " item(s)");
 			proxy.LootBoxItem_Ack(remote, Reliable, (byte)result, got, noti, used, c != null ? c.gold : 0,
 				c != null ? c.account.kpoint : 0, c != null ? c.tp : 0, c != null ? c.sp : 0);
 			return true;
+		}
+
+		// The Item table's row of a loot box (null when it names nothing to give).
+		static Dictionary<string, string> BoxRow(int refID)
+		{
+			if (s_boxes == null)
+			{
+				s_boxes = new Dictionary<int, Dictionary<string, string>>();
+				foreach (Dictionary<string, string> row in Tables.Rows("Item"))
+				{
+					int index;
+					if (int.TryParse(Cell(row, "index"), out index) && (Cell(row, "box_gold") != "" || Cell(row, "box_items") != ""))
+						s_boxes[index] = row;
+				}
+			}
+			Dictionary<string, string> box;
+			return s_boxes.TryGetValue(refID, out box) ? box : null;
+		}
+		static Dictionary<int, Dictionary<string, string>> s_boxes;
+
+		static string Cell(Dictionary<string, string> row, string column)
+		{
+			string cell;
+			return row.TryGetValue(column, out cell) ? cell : "";
+		}
+
+		// What a box gives this time: (refID, count) of box_items, all or box_pick of those the class may have.
+		List<KeyValuePair<int, int>> BoxContents(Dictionary<string, string> box, ED.PlayerClass job)
+		{
+			List<KeyValuePair<int, int>> list = new List<KeyValuePair<int, int>>();
+			foreach (string entry in Cell(box, "box_items").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] part = entry.Split(':');
+				int refID, count = 1;
+				if (!int.TryParse(part[0], out refID) || (part.Length > 1 && !int.TryParse(part[1], out count)))
+					continue;
+				Item_Equip eq = ItemMgr.GetItem(refID) as Item_Equip;
+				if (ItemMgr.GetItem(refID) != null && (eq == null || eq.equipClass == job || eq.equipClass == ED.PlayerClass.All || eq.equipClass == ED.PlayerClass.None))
+					list.Add(new KeyValuePair<int, int>(refID, count));
+			}
+			int pick;
+			if (!int.TryParse(Cell(box, "box_pick"), out pick) || pick <= 0)
+				return list;
+			List<KeyValuePair<int, int>> picked = new List<KeyValuePair<int, int>>();
+			while (picked.Count < pick && list.Count > 0)
+			{
+				int k = state.random.Next(list.Count);
+				picked.Add(list[k]);
+				list.RemoveAt(k);
+			}
+			return picked;
 		}
 
 		//================================================ enchant, sockets

@@ -2,7 +2,7 @@
 // with skill points, set a quick slot, and the talent slots of an active skill (open with TP, refresh the
 // last with TP, reset all with K-points; costs are ShopMgr's static values 104, 105, 103 as DH_Use_KTP
 // shows them). Skill levels and level limits come from SkillMgr (the Skill table), talents from the
-// Talent table's ts_index column (Tables.Read).
+// Talent table's ts_index column (Tables.Rows).
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
@@ -97,18 +97,11 @@ namespace Servers
 			if (s_talents != null)
 				return s_talents;
 			s_talents = new List<int>();
-			byte[] text = Tables.Read("Talent");
-			if (text == null)
-				return s_talents;
-			string[] lines = System.Text.Encoding.UTF8.GetString(text).Split('\n');
-			if (lines.Length == 0)
-				return s_talents;
-			int col = Array.FindIndex(lines[0].Trim('\uFEFF').Split(','), h => h.Trim().Equals("ts_index", StringComparison.OrdinalIgnoreCase));
-			for (int k = 1; k < lines.Length && col >= 0; k++)
+			foreach (Dictionary<string, string> row in Tables.Rows("Talent"))
 			{
-				string[] cells = lines[k].Split(',');
+				string cell;
 				int index;
-				if (cells.Length > col && int.TryParse(cells[col].Trim(), out index) && SkillMgr.GetTalent(index) != null)
+				if (row.TryGetValue("ts_index", out cell) && int.TryParse(cell, out index) && SkillMgr.GetTalent(index) != null)
 					s_talents.Add(index);
 			}
 			return s_talents;

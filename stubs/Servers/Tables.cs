@@ -108,6 +108,27 @@ namespace Servers
 			return Encryptor.DecryptByteArray(data);
 		}
 
+		// A table file's rows as column (lower case) -> cell, for the columns only the servers read (the
+		// Item table's box_ columns, the Talent table's ts_index); empty when the table is missing.
+		public static List<Dictionary<string, string>> Rows(string name)
+		{
+			List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
+			byte[] text = Read(name);
+			if (text == null)
+				return rows;
+			string[] lines = System.Text.Encoding.UTF8.GetString(text).Trim('\uFEFF').Split('\n');
+			string[] columns = lines[0].Split(',');
+			for (int k = 1; k < lines.Length; k++)
+			{
+				string[] cells = lines[k].Split(',');
+				Dictionary<string, string> row = new Dictionary<string, string>();
+				for (int c = 0; c < columns.Length && c < cells.Length; c++)
+					row[columns[c].Trim().ToLower()] = cells[c].Trim();
+				rows.Add(row);
+			}
+			return rows;
+		}
+
 		// Level of a total exp (1 when the Exp table is missing).
 		public static int Level(long exp)
 		{
