@@ -507,6 +507,31 @@ public class LobbyTests
 		}
 	}
 
+	/// A returning player (a seeded account, veteran4, a Templar): its starting set held once (one of each piece, one
+	/// piece a slot equipped, its mails once), and the talent points of its play: a talent slot opens.
+	[Fact]
+	public void ReturningPlayer_OneStarterSet_OpensATalentSlot()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			Character c = servers.host.state.FindAccount("veteran4").slots[0];
+			g.ToTitle();
+			g.Login("veteran4", "pw1234");
+			g.SelectShard();
+			g.EnterGame(0);
+			List<InvenItem> pieces = c.inventory.Where(i => i.m_isEquipItem).ToList();
+			Assert.Equal(pieces.Count, pieces.Select(i => i.m_itemRefID).Distinct().Count());
+			Assert.Equal(c.Equipped().Count(), c.Equipped().Select(i => i.m_equipSlotID).Distinct().Count());
+			Assert.Equal(c.mail.Count, c.mail.Select(m => m.title).Distinct().Count());
+			g.UntilLive("UH_Daily");
+			CloseEntryDialogs(g);
+			SkillSlotInfo first = c.skills.First(x => x.m_skillType == (byte)ED.SkillType.Active && x.m_skillSlot == 1);
+			g.Run("click SH_Lobby.Handler_OnClick_Skill", "wait 5", "click LIH_SK_Active.0.Handler_OnToggle_Select",
+				"click UH_Skill.Handler_OnClick_OpenNewSlot", "click DH_Use_KTP.Handler_OnClick_Yes");
+			g.Until(() => first.m_skillOptions.Count == 1, "talent slot opened");
+		}
+	}
+
 	/// A buff item (the starter's Attack Tonic, its buff from the Item table): Use, its question's yes
 	/// (UseLobbyItem_Req): the buff runs on the server and shows in the lobby's first buff slot.
 	[Fact]

@@ -51,8 +51,9 @@ namespace Servers
 
 		// Players the server already holds when it starts, as a live server's database does: accounts
 		// "veteran1".."veteran9" (password pw1234), each with one character "Veteran1".. (the classes in
-		// turn) at level 10, past the tutorial, with gold, K-points, a 60-slot bag, the starting set and ten of
-		// each material its class's recipes need: the lobby as a returning player sees it.
+		// turn) at level 10, past the tutorial, with gold, K-points, the talent points of its play, a 60-slot bag,
+		// the starting set (given once, as to any new character) and ten of each material its class's recipes
+		// need: the lobby as a returning player sees it.
 		public const int ReturningPlayers = 9;
 
 		void AddReturningPlayers()
@@ -75,11 +76,10 @@ namespace Servers
 				c.exp = exp;
 				c.gold = 200000;
 				c.sp = 5;
-				c.tp = 5;
+				c.tp = (int)(exp / (10 * 10));		// as if its exp came from waves on maps of level 10 (DediServer.OnWaveEnd: 10 exp a map level and 1 TP a wave)
 				c.inventoryCount = 60;				// bag expansions bought
 				foreach (ED.TutorialType_New t in Enum.GetValues(typeof(ED.TutorialType_New)))
 					c.clearTutorials.Add((int)t);
-				GiveStarter(c);
 				HashSet<int> materials = new HashSet<int>();	// materials enough for a recipe of its class
 				foreach (Recipe r in MakeMgr.GetRecipeListFromCharacterClass((ED.PlayerClass)c.job) ?? new List<Recipe>())
 					foreach (KeyValuePair<int, short> need in r.needItems)
