@@ -19,6 +19,7 @@ public class OutgameTests
 		{
 			string id = GameSession.NewAccount();
 			g.ToTitle();
+			Assert.Equal("v1.0.0", SH_AppEntry.GetInstance().lb_Version.text);   // the app's version, the one data/CDN/CDNVersionInfo.csv lists
 			Assert.False(SH_AppEntry.GetInstance().go_Login.activeSelf);
 			g.Run("click SH_AppEntry.Handler_OnClick_Screen");                  // the title's tap opens the login panel
 			Assert.True(SH_AppEntry.GetInstance().go_Login.activeSelf);

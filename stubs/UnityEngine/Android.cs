@@ -3,8 +3,11 @@
 // (com.melmevex.lomonline.UnityPlugin) answers as a Google Play build whose store takes no payment:
 // getStoreType is GOOGLE (5), setUnityListerner keeps the listener's name; BillingStart answers the
 // listener with SendBillingReady "!" (no purchase left unconsumed) and BillingBuyItem with SendBillingFail
-// (the purchase not made), at once, as the plug-in's UnitySendMessage does.
+// (the purchase not made), at once, as the plug-in's UnitySendMessage does. GetPackageVersion answers the
+// installed app's version: the setting APP_PACKAGE_VERSION, by default the first version the CDN's version
+// list names (data/CDN/CDNVersionInfo.csv), the version this data was made for.
 using System;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -42,8 +45,18 @@ namespace UnityEngine
 				case "setUnityListerner": s_listener = args[0] as string; return null;
 				case "BillingStart": Answer("SendBillingReady", "!"); return null;
 				case "BillingBuyItem": Answer("SendBillingFail", args[0] as string); return null;
+				case "GetPackageVersion": return PackageVersion();
 			}
 			return null;
+		}
+
+		static string PackageVersion()
+		{
+			string v = Environment.GetEnvironmentVariable("APP_PACKAGE_VERSION");
+			if (!string.IsNullOrEmpty(v)) return v;
+			string file = System.IO.Path.Combine(DataFolder.Path, "CDN", "CDNVersionInfo.csv");
+			string[] lines = File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+			return lines.Length > 1 ? lines[1].Split(',')[0].Trim() : string.Empty;
 		}
 
 		static void Answer(string method, string arg)
