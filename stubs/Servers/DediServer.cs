@@ -4,7 +4,8 @@
 // NetServer relays the group's messages) and PVEGameStart_Req / PVPGameStart_Req names the players by
 // their host ids here and the owner (the first player, who hosts monsters and triggers). A free zone already
 // open on the map takes a newcomer in: it joins the P2P group and the others hear GameJoin_Noti. Then: resource
-// load complete, wave rewards, revive, game end (the game server's dice and GameEnd_Ack), leaving.
+// load complete, wave rewards, revive, game end (the game server's dice and GameEnd_Ack), leaving. A player who
+// leaves its battle (or whose PVP match ends) has its connection closed, as the client expects of a battle's end.
 // PVP: the start positions (team spawn index), the match timer, kills counted per team (UserDie_Noti) up to
 // the map's win score, the PVP items at their spawner, and the end (PVPBattleEnd_Noti) when a team reaches
 // the score or the time is up, with the rank score, gold and TP of each side.
