@@ -187,6 +187,14 @@ public class LobbyTests
 			g.Run("click LI_ShopItem." + Index<LI_ShopItem>(x => x._mercItem != null && x._mercItem.tableIndex == 4) + ".Toggle",
 				"click UH_Shop.Handler_OnClick_Buy", "click DH_Item_Trade_Single.Handler_OnClick_Yes");
 			g.Until(() => c.account.kpoint == k - 100, "bought with K-points");
+			// the Equipment Box, priced by the level (ShopMgr.GetBoxAutoPrice): charged the price its row shows
+			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Shop.Handler_OnToggle_Cube", "wait 5");
+			int box = Index<LI_ShopItem>(x => x._mercItem != null && x._mercItem.isAutoPrice);
+			long shown = long.Parse(((LI_ShopItem)Commands.Live("LI_ShopItem")[box]).lb_Gold_Price.text.Replace(",", ""));
+			gold = c.gold;
+			g.Run("click LI_ShopItem." + box + ".Toggle", "click UH_Shop.Handler_OnClick_Buy", "click DH_Item_Trade_Single.Handler_OnClick_Yes");
+			g.Until(() => c.gold != gold, "box bought");
+			Assert.Equal(gold - shown, c.gold);
 			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Shop.Handler_OnClick_Close");
 			// a coupon: none typed, then a good one, then the same again
 			g.Run("click SH_Lobby.Handler_OnClick_Coupon", "click DH_Coupon.Handler_On_Button_Check");
@@ -283,7 +291,16 @@ public class LobbyTests
 				"click LI_Make_Item.0.Toggle", "click UH_Make.Handler_OnClick_Make");
 			g.Until(() => SimpleOK() != null, "craft refused");
 			Assert.Equal(TextMgr.GetText(UIDefines.TextID.Notice_NotEnoughLevel), SimpleOK());      // the recipe asks level 3
-			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Make.Handler_OnClick_Close", "click SH_Lobby.Handler_OnClick_Quest");
+			// the potion recipe: UH_Make names its result "Elixir xN", and N are made (the result dialog's count)
+			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Make.Handler_OnToggle_Potion", "wait 5", "click LI_Make_Item.0.Toggle");
+			string shown = UH_Make.GetInstance().li_DetailInfo[0].text;
+			int target = UH_Make.GetInstance().curretSelectedItem.recipe.targetItemID, before = c.inventory.Where(i => i.m_itemRefID == target).Sum(i => i.m_count);
+			g.Run("click UH_Make.Handler_OnClick_Make");
+			g.UntilLive("DH_MAKE_RET");
+			int made = c.inventory.Where(i => i.m_itemRefID == target).Sum(i => i.m_count) - before;
+			Assert.EndsWith(" x" + made, shown);
+			Assert.Equal(made.ToString(), DH_MAKE_RET.GetInstance().lb_Count.text);
+			g.Run("click DH_MAKE_RET.Close", "click UH_Make.Handler_OnClick_Close", "click SH_Lobby.Handler_OnClick_Quest");
 			g.UntilScreen("Gather Ore");
 			Assert.True(Commands.Live("LIH_QT_Normal").Count >= 2);
 			long gold = c.gold;
@@ -511,7 +528,7 @@ public class LobbyTests
 	}
 
 	/// A loot box (the starter's Gold Pouch: a cash item the table marks for use): the Use button opens DH_Use_Item,
-	/// whose Use opens the box (LootBoxItem_Req): one box less, a new piece in the bag, the result dialog.
+	/// whose Use opens the box (LootBoxItem_Req): one box less, what its text says (10,000 gold), the result dialog.
 	[Fact]
 	public void LootBox_OpenedFromTheInventory()
 	{
@@ -520,14 +537,43 @@ public class LobbyTests
 			Character c = ToLobby(g);
 			CloseEntryDialogs(g);
 			InvenItem box = c.inventory.First(i => ItemMgr.GetItem(i.m_itemRefID) is Item_Cash && ItemMgr.GetItem(i.m_itemRefID).methodType == ED.UseMethod.Use);
+			Assert.Equal("Gives 10,000 gold.", TextMgr.GetText(ItemMgr.GetItem(box.m_itemRefID).explainIndex));
 			int count = box.m_count, items = c.inventory.Count;
+			long gold = c.gold;
 			g.Run("click SH_Lobby.Handler_OnClick_Inventory", "wait 5");
 			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == box.m_id) + ".Handler_OnToggle");
 			Assert.True(g.Live<UH_Inven>().Li_BTN_Function[2].isEnabled);           // the Use button
 			g.Run("click UH_Inven.Handler_OnClick_Use", "click DH_Use_Item.Handler_OnClick_Use");
 			g.Until(() => box.m_count == count - 1, "box opened");
 			g.UntilLive("DH_Item_UB_RET");
-			Assert.Equal(items + 1, c.inventory.Count);
+			Assert.Equal(gold + 10000, c.gold);
+			Assert.Equal(items, c.inventory.Count);
+			Assert.Contains("\"10,000\"", g.Screen());
+		}
+	}
+
+	/// A returning player (a seeded account, veteran4, a Templar): its starting set held once (one of each piece, one
+	/// piece a slot equipped, its mails once), and the talent points of its play: a talent slot opens.
+	[Fact]
+	public void ReturningPlayer_OneStarterSet_OpensATalentSlot()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			Character c = servers.host.state.FindAccount("veteran4").slots[0];
+			g.ToTitle();
+			g.Login("veteran4", "pw1234");
+			g.SelectShard();
+			g.EnterGame(0);
+			List<InvenItem> pieces = c.inventory.Where(i => i.m_isEquipItem).ToList();
+			Assert.Equal(pieces.Count, pieces.Select(i => i.m_itemRefID).Distinct().Count());
+			Assert.Equal(c.Equipped().Count(), c.Equipped().Select(i => i.m_equipSlotID).Distinct().Count());
+			Assert.Equal(c.mail.Count, c.mail.Select(m => m.title).Distinct().Count());
+			g.UntilLive("UH_Daily");
+			CloseEntryDialogs(g);
+			SkillSlotInfo first = c.skills.First(x => x.m_skillType == (byte)ED.SkillType.Active && x.m_skillSlot == 1);
+			g.Run("click SH_Lobby.Handler_OnClick_Skill", "wait 5", "click LIH_SK_Active.0.Handler_OnToggle_Select",
+				"click UH_Skill.Handler_OnClick_OpenNewSlot", "click DH_Use_KTP.Handler_OnClick_Yes");
+			g.Until(() => first.m_skillOptions.Count == 1, "talent slot opened");
 		}
 	}
 
