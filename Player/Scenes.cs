@@ -206,7 +206,6 @@ static class SceneList
 		{ "UH_Skill._activeSkillList", 4 }, { "UH_Skill._passiveSkillList", 2 },   // a class's active skill slots (1-4), passive (6-7)
 		{ "UH_Shop.li_grList", 5 },                                              // a list per Merchandise.Type 1..5
 		{ "UH_Make.li_grList", 10 },                                             // a list per UH_Make.MakeKind (Weapon..Etc)
-		{ "DH_MAKE_RET.li_ItemDtailInfo", 12 },                                 // a made item's lines: name, grade, kind, 2-3 of its kind, 5 options, 2 gaps
 		{ "UH_Make.li_NeedItem", 3 }, { "UH_Make.li_DetailInfo", 10 },           // a recipe's 3 materials; its detail lines                                         // a mail's gold, K-points and item                                       // the detail's buttons by fixed index 0..6
 		{ "DH_MAKE_RET.li_ItemDtailInfo", 12 }, { "DH_MAKE_RET.li_Socket", 3 },  // the made item's lines: name, grade, kind, 2 limits (or a potion's 3), a gap, up to 5 options, a gap; its sockets
 		{ "DH_Point_Block.block_List", 3 },                                      // BlockType: Focus, Screen_Detector, Whole_Block
