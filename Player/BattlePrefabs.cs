@@ -189,10 +189,12 @@ static class BattlePrefabs
 		Transition_ChaseEnd chaseEnd = Transition<Transition_ChaseEnd>(chase, null);
 		chaseEnd.targetClip = chaseClip;
 		chaseEnd.affectOwnerScale = false;
+		chaseEnd.toleranceMax = 0.5f;	// the chase ends within the blow's reach (its 1.5 sphere a unit ahead)
 		chaseClip.targetTransition = chaseEnd;
 		for (int i = 0; i < skills.Length; i++)
 		{
 			State attack = Attack(ai, StateType.Attack01 + i, "_as_attack_0" + (i + 1), rest, LinkedSkill.SettingInfo, skills[i]);
+			Clip<ActionClip_ChangeViewDirection>(ActionOf(attack), "look", 0f).isPreProcessClip = true;	// faces its target as it strikes
 			chaseClip.attackList.Add(new ActionClip_Chase.ChaseKind { attack = attack, rate = 100 / skills.Length, distance = 1f });
 		}
 		foreach (StateType hit in new[] { StateType.Hit01, StateType.CriHit01, StateType.KnockBack01, StateType.Stun01 })

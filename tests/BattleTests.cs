@@ -54,15 +54,17 @@ public class BattleTests
 		}
 	}
 
-	/// Holds the stick toward the point until the actor is within reach (typed `axis` input).
+	/// Holds the stick toward the point until the actor is within reach or has stepped past it (typed `axis` input).
 	static void WalkTo(GameSession g, Vector3 target, float reach = 1.5f, int maxFrames = 900)
 	{
 		Actor me = ActorMgr.GetMyActor();
+		Vector3 last = Vector3.zero;
 		for (int i = 0; i < maxFrames; i++)
 		{
 			Vector3 d = target - me.transform.position;
 			d.y = 0f;
-			if (d.magnitude <= reach) break;
+			if (d.magnitude <= reach || Vector3.Dot(d, last) < 0f) break;	// there, or a step past it
+			last = d;
 			d = d.normalized;
 			g.Run("axis Horizontal " + d.x.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture),
 				"axis Vertical " + d.z.ToString("0.###", System.Globalization.CultureInfo.InvariantCulture));
