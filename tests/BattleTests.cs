@@ -25,7 +25,7 @@ public class BattleTests
 			c.clearTutorials.Add(t);
 		foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
 			if (level > 1 && l.level == level)
-				c.exp = l.totalExp;
+				c.exp = l.totalExp - l.nextExp + 1;
 		g.EnterGame(0);
 		return name;
 	}
@@ -198,6 +198,7 @@ public class BattleTests
 
 			Assert.True(FightUntilClear(g) > 0, "the attacks hurt the monsters");
 			g.UntilLog("WaveEnd_Req 0", 600);
+			Assert.Equal(1, ExpCalculator.GetLevelFromExp(c.exp));	// the wave's exp, short of the 100 that level 2 takes
 			WalkTo(g, new Vector3(0f, 0f, 24f), 0.5f);
 			g.UntilLog("Activated - Spawn2", 600);
 			// the second wave by auto-play (its toggle): the actor walks to the nearest monster and attacks on its own

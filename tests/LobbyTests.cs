@@ -32,7 +32,7 @@ public class LobbyTests
 		c.account.kpoint = kpoint;
 		foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
 			if (l.level == level)
-				c.exp = l.totalExp;
+				c.exp = l.totalExp - l.nextExp + 1;
 		c.sp = c.tp = points;
 		if (before != null) before(c);
 		g.EnterGame(0);

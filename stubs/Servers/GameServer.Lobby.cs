@@ -62,7 +62,7 @@ namespace Servers
 			long exp = 0;
 			foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
 				if (l.level == 10)
-					exp = l.totalExp;
+					exp = l.totalExp - l.nextExp + 1;	// the first exp of level 10
 			for (int n = 1; n <= ReturningPlayers; n++)
 			{
 				Account a = new Account();
