@@ -631,8 +631,9 @@ namespace Servers
 				int refID, count = 1;
 				if (!int.TryParse(part[0], out refID) || (part.Length > 1 && !int.TryParse(part[1], out count)))
 					continue;
-				Item_Equip eq = ItemMgr.GetItem(refID) as Item_Equip;
-				if (ItemMgr.GetItem(refID) != null && (eq == null || eq.equipClass == job || eq.equipClass == ED.PlayerClass.All || eq.equipClass == ED.PlayerClass.None))
+				Item item = ItemMgr.GetItem(refID);
+				Item_Equip eq = item as Item_Equip;
+				if (item != null && (eq == null || eq.equipClass == job || eq.equipClass == ED.PlayerClass.All || eq.equipClass == ED.PlayerClass.None))
 					list.Add(new KeyValuePair<int, int>(refID, count));
 			}
 			int pick;
@@ -792,7 +793,7 @@ namespace Servers
 			int n = Math.Max(1, (int)count);
 			int unit = useCash ? m.buyKPrice : m.buyGoldPrice;
 			if (m.isAutoPrice)
-				unit = ShopMgr.GetBoxAutoPrice(Tables.Level(c.exp));	// a box priced by level, as LI_ShopItem shows it
+				unit = ShopMgr.GetBoxAutoPrice(LevelOf(c));	// a box priced by level, as LI_ShopItem shows it
 			if (m.discount > 0)
 				unit = unit * (100 - Math.Min(100, m.discount)) / 100;
 			long price = (long)unit * n;

@@ -99,9 +99,8 @@ namespace Servers
 			s_talents = new List<int>();
 			foreach (Dictionary<string, string> row in Tables.Rows("Talent"))
 			{
-				string cell;
 				int index;
-				if (row.TryGetValue("ts_index", out cell) && int.TryParse(cell, out index) && SkillMgr.GetTalent(index) != null)
+				if (int.TryParse(Cell(row, "ts_index"), out index) && SkillMgr.GetTalent(index) != null)
 					s_talents.Add(index);
 			}
 			return s_talents;

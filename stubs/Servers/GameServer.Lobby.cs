@@ -117,8 +117,7 @@ namespace Servers
 		// The level of a character from its exp (the project's Exp table); 1 without the table.
 		public static int LevelOf(Character c)
 		{
-			int level = ExpCalculator.GetLevelFromExp(c.exp);
-			return level < 1 ? 1 : level;
+			return Tables.Level(c.exp);
 		}
 
 		// The CharaterInfo the lobby replies carry (S1's CharacterInfo).
