@@ -39,18 +39,32 @@ public class BattleTests
 		g.Until(() => GM.core.mapLoader.state == ED.LoadingState.Done, "map loaded", 6000);
 	}
 
+	// A DarkHunter's first battle (its normal attacks are the Skill table's sh_ rows): the map loads with its actor, and
+	// its normal attack (Space) hits the first wave's monster.
 	[Fact]
 	public void DungeonLoadsWithThePlayersActor()
 	{
 		using (GameSession g = new GameSession(servers))
 		{
-			string name = ToLobbyVeteran(g);
+			string name = ToLobbyVeteran(g, 1, 5);
 			EnterDungeon(g);
 			Actor me = ActorMgr.GetMyActor();
 			Assert.NotNull(me);
 			Assert.Equal(name, me.status.actorName);
+			Assert.Equal(ED.PlayerClass.DarkHunter, ((Status_Player)me.status).playerClass);
 			Assert.NotNull(UH_Battle.GetInstance());
 			Assert.Contains("ResourceLoadComplate_Req", g.Log);
+			WalkTo(g, new Vector3(0f, 0f, 8f), 0.5f);
+			g.UntilLog("Monster Spanw", 600);
+			Actor enemy = ActorMgr.FindNearestEnemy(me);
+			int hp = enemy.status.curHP;
+			for (int i = 0; i < 20 && enemy.status.curHP >= hp; i++)
+			{
+				WalkTo(g, enemy.transform.position, 1.8f, 60);
+				me.transform.LookAt(new Vector3(enemy.transform.position.x, me.transform.position.y, enemy.transform.position.z));
+				g.Run("key Space", "wait 25");
+			}
+			Assert.True(enemy.status.curHP < hp, "the DarkHunter's normal attack hurts the monster");
 		}
 	}
 

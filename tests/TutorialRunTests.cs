@@ -22,19 +22,19 @@ public class TutorialRunTests
 		return t != null && t.SceneNum == card && t.Touch_Block.block_List[Focus(card) ? 0 : 1].activeSelf;
 	}
 
-	/// Waits until the card waits for its tap, checks its text and target, and taps.
+	/// Waits until the card waits for its tap, checks its text (the DarkHunter's: SH_Tutorial adds 300 to its index) and target, and taps.
 	static void Tap(GameSession g, int card, int maxFrames = 900)
 	{
 		TutorialMgr.QueueCard c = TutorialMgr.dic_Tutorial_Q_Card[card];
 		g.Until(() => Waiting(card), "card " + card + " waiting for a tap", maxFrames);
 		if (c.texttype == 1)
-			Assert.Equal(TextMgr.GetText(c.textindex), SH_Tutorial._instance.lbl_MainText.text);
+			Assert.Equal(TextMgr.GetText(c.textindex + 300), SH_Tutorial._instance.lbl_MainText.text);
 		if (Focus(card))
 			Assert.NotNull(c.focusTarget);
 		g.Run(Focus(card) ? "click SH_Tutorial.Handler_OnClick_Fucus_Button" : "click DH_Point_Block.Handler_Touch_Screen");
 	}
 
-	/// Into the lobby with a new Templar; the daily reward
+	/// Into the lobby with a new DarkHunter (the create panel's row 5); the daily reward
 	/// taken and its result closed: the lobby is ready and the tutorial starts.
 	static string ToLobby(GameSession g)
 	{
@@ -43,7 +43,7 @@ public class TutorialRunTests
 		TutorialMgr.Init_Tutorial_Queue_Card();
 		g.ToSelect("tu");
 		string name = "K" + GameSession.Unique();
-		g.Create(name);
+		g.Create(name, 5);
 		g.UntilLog("[NetChar] : " + name);
 		g.EnterGame(0);
 		g.UntilLive("UH_Daily");
