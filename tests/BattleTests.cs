@@ -234,9 +234,10 @@ public class BattleTests
 
 	// A PVP match between two players, this one and the Player program in a second process (a returning
 	// player): both join the one-on-one queue from the lobby's PVP menu, the game server's start reply sends
-	// both to the dedicated server, PVPLoader loads the map with each on its team's spawn, this one walks over
-	// and attacks the other until it dies (KillUser_Req, UserDie_Noti on both; the dedicated server's win score
-	// set to one kill here), and both get the result (PVPBattleEnd_Noti, LH_PVP_Result) and return to the lobby.
+	// both to the dedicated server, PVPLoader loads the map with each on its team's spawn, the other steps out,
+	// this one walks over and attacks it until it dies (KillUser_Req, UserDie_Noti on both), it comes back on its
+	// team's spawn with full HP after the map's respawn delay (UserRevibe_Noti), and at the time's end (set to then
+	// here) both get the result (PVPBattleEnd_Noti, LH_PVP_Result) and return to the lobby.
 	[Fact]
 	public void PvpMatchBetweenTwoPlayersEndsWithAResult()
 	{
@@ -259,11 +260,12 @@ public class BattleTests
 			other.Until("PVPGameTimerStart_Noti", 0, 900);
 			Actor mine = ActorMgr.GetMyActor();
 			Assert.Equal(-20f, mine.transform.position.x, 1);	// team A's spawn
-			b.winScore = 1;
 
 			Actor rival = null;
 			foreach (Actor a in MapMgr.mapData.players.Values)
 				if (a != mine) rival = a;
+			other.Run(null, "axis Horizontal -1", "wait 60", "axis Horizontal 0");
+			g.Until(() => rival.transform.position.x < 15f, "the other off its spawn", 900);
 			for (int i = 0; i < 150 && !g.Log.Contains("UserDie_Noti"); i++)	// its 7160 HP: some 55 blows
 			{
 				WalkTo(g, rival.transform.position, 1.8f, 60);
@@ -275,6 +277,10 @@ public class BattleTests
 			other.Until("UserDie_Noti", 0, 900);
 			g.Until(() => UH_Battle.GetInstance().ct_PVPScore.lb_LTeamScore.text == "1", "the kill on both players' scores", 300);
 			other.Run("lb_LTeamScore: \"1\"", "screen");
+			g.UntilLog("UserRevibe_Noti", 600);
+			Assert.Equal(20f, rival.transform.position.x, 1);	// team B's spawn
+			Assert.True(rival.status.curHP == rival.status.maxHP, "revived with full HP");
+			b.pvpEnd = System.DateTime.Now;
 			g.UntilLog("PVPBattleEnd_Noti", 600);
 			g.UntilLog("Leave - DediServer");	// the match over, the dedicated server closes its connections
 			Assert.Equal(1, b.teamScore[0]);

@@ -7,8 +7,9 @@
 // load complete, wave rewards, revive, game end (the game server's dice and GameEnd_Ack), leaving. A player who
 // leaves its battle (or whose PVP match ends) has its connection closed, as the client expects of a battle's end.
 // PVP: the start positions (team spawn index), the match timer, kills counted per team (UserDie_Noti) up to
-// the map's win score, the PVP items at their spawner, and the end (PVPBattleEnd_Noti) when a team reaches
-// the score or the time is up, with the rank score, gold and TP of each side.
+// the map's win score, the killed back on their team's spawn after the map's respawn delay (UserRevibe_Noti),
+// the PVP items at their spawner, and the end (PVPBattleEnd_Noti) when a team reaches the score or the time
+// is up, with the rank score, gold and TP of each side.
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
@@ -38,6 +39,7 @@ namespace Servers
 		public DateTime pvpEnd = DateTime.MaxValue;
 		public int winScore;
 		public readonly Dictionary<int, int> items = new Dictionary<int, int>();
+		public readonly Dictionary<HostID, DateTime> revives = new Dictionary<HostID, DateTime>();	// the killed, when each comes back
 
 		public int TeamOf(HostID host)
 		{
@@ -114,8 +116,13 @@ namespace Servers
 		{
 			server.FrameMove();
 			foreach (Battle b in m_battles.ToArray())
+			{
+				foreach (KeyValuePair<HostID, DateTime> r in new List<KeyValuePair<HostID, DateTime>>(b.revives))
+					if (!b.ended && DateTime.Now >= r.Value && b.revives.Remove(r.Key))	// back on its team's spawn (the start position's index)
+						m_proxy.UserRevibe_Noti(Hosts(b), RmiContext.ReliableSend, (int)r.Key, b.TeamOf(r.Key));
 				if (b.started && !b.ended && DateTime.Now >= b.pvpEnd)
 					EndPVP(b);
+			}
 		}
 
 		// A battle for these players on that map; each player gets a token for Connection_Req.
@@ -332,6 +339,8 @@ namespace Servers
 			b.deaths[(int)dieUser] = (short)(Count(b.deaths, (int)dieUser) + 1);
 			Log("KillUser_Req " + (int)remote + " killed " + (int)dieUser + ": " + b.teamScore[0] + ":" + b.teamScore[1]);
 			m_proxy.UserDie_Noti(Hosts(b), RmiContext.ReliableSend, (int)remote, (int)dieUser, b.teamScore[0], b.teamScore[1]);
+			PVPMap pm = MapMgr.GetPVPMap(b.mapIndex);
+			b.revives[dieUser] = DateTime.Now.AddSeconds(pm != null ? pm.userRespawnDelay : 0);	// revived after the map's respawn delay
 			if (b.teamScore[team] >= b.winScore)
 				EndPVP(b);
 			return true;
@@ -446,19 +455,24 @@ namespace Servers
 				return true;
 			b.ended = true;
 			Log("GameEnd_Req in battle " + b.battleID);
+			Map map = Tables.Map(b.mapIndex);
+			List<Map> next;
+			if (map == null || !MapMgr.GetMapListByChapter(map.chapterIndex).TryGetValue(map.parentIndex + 1, out next))
+				next = new List<Map>();
 			foreach (Session p in b.players)
 			{
 				Reward r = b.rewards[p];
 				r.cube = GameServer.FirstThrow[m_state.random.Next(GameServer.FirstThrow.Length)];
-				if (p.character != null && !p.character.playMaps.Contains((ushort)(b.mapIndex + 1)))
-					p.character.playMaps.Add((ushort)(b.mapIndex + 1));	// the next map opens
+				foreach (Map m in next)
+					if (p.character != null && !p.character.playMaps.Contains((ushort)m.mapIndex))
+						p.character.playMaps.Add((ushort)m.mapIndex);	// the next pair of its chapter opens (normal and hard)
 				if (game != null)
 					game.proxy.InitItemCube_Req(p.host, RmiContext.ReliableSend, r.cube);
 			}
 			return true;
 		}
 
-		// Revive in place costs K-points (1 per level, at least 1).
+		// Revive in place costs the K-points LH_BT_Die shows (ShopMgr's static value 109).
 		bool OnUserRevive(HostID remote, RmiContext ctx)
 		{
 			Session s = SessionOf(remote);
@@ -468,7 +482,7 @@ namespace Servers
 				return true;
 			}
 			Account a = s.account;
-			int cost = Math.Max(1, Tables.Level(s.character.exp));
+			int cost = ShopMgr.GetStaticValue(109);
 			if (a.kpoint < cost)
 			{
 				Log("UserRevive_Req '" + Name(s) + "': not enough K-points");

@@ -930,16 +930,16 @@ namespace Servers
 			}
 			if (result == MakeItemError.None)
 			{
-				if (useCash)
-					c.account.kpoint -= r.costK;
-				else
-					c.gold -= r.costGold;
-				foreach (KeyValuePair<int, short> need in r.needItems)
-					TakeItems(c, need.Key, need.Value, used);
 				int chance = r.successChance <= 0 ? 100 : r.successChance;
 				int roll = chance > 100 ? state.random.Next(10000) : state.random.Next(100);
-				if (roll < chance)
+				if (roll < chance)	// a failed roll takes nothing: the client's MakeFail keeps its gold and items
 				{
+					if (useCash)
+						c.account.kpoint -= r.costK;
+					else
+						c.gold -= r.costGold;
+					foreach (KeyValuePair<int, short> need in r.needItems)
+						TakeItems(c, need.Key, need.Value, used);
 					foreach (InvenItem n in GiveItem(c, r.targetItemID, MakeCount(r)))
 					{
 						if (n.m_isEquipItem)

@@ -12,7 +12,7 @@ namespace Servers
 {
 	public partial class GameServer
 	{
-		public const int MaxTalentSlots = 3;
+		public const int MaxTalentSlots = 5;	// IH_Skill_Info's five talent rows
 		public const byte NoQuickSlot = 255;
 
 		static List<int> s_talents;
