@@ -37,7 +37,7 @@ static class Placeholders
 				if (SceneList.LeftBlank.Contains(key)) continue;
 				Type ft = f.FieldType;
 				int count;
-				if (SceneList.Counts.TryGetValue(key, out count)) { FillSlots(target, f, owner, count, depth); continue; }
+				if (SceneList.Counts.TryGetValue(key, out count)) { FillSlots(target, f, owner, count, SceneList.Rows.Contains(key), depth); continue; }
 				object value = f.GetValue(target);
 				if (IsPlainSerializable(ft))
 				{
@@ -135,8 +135,9 @@ static class Placeholders
 		return Prefabs.Make(name, go => AddScripts(go, scripts, depth));
 	}
 
-	/// A list or array the scripts index by fixed slots: that many children (or strings) named after the field.
-	static void FillSlots(object target, FieldInfo f, GameObject owner, int count, int depth)
+	/// A list or array the scripts index by fixed slots: that many children (or strings) named after the field;
+	/// with rows, each child in a row object of its own (the element's parent, by which the scripts show and hide it).
+	static void FillSlots(object target, FieldInfo f, GameObject owner, int count, bool rows, int depth)
 	{
 		Type ft = f.FieldType;
 		Type et = ft.IsArray ? ft.GetElementType() : ft.IsGenericType ? ft.GetGenericArguments()[0] : null;
@@ -146,11 +147,12 @@ static class Placeholders
 		for (int i = 0; i < count; i++)
 		{
 			object item = null;
+			GameObject parent = rows ? NewChild(group, "row" + i, true) : group;
 			if (et == typeof(string)) item = f.Name + i;
-			else if (et == typeof(GameObject)) item = NewChild(group, f.Name + i, true);
+			else if (et == typeof(GameObject)) item = NewChild(parent, f.Name + i, true);
 			else if (typeof(Component).IsAssignableFrom(et))
 			{
-				GameObject go = NewChild(group, f.Name + i, true);
+				GameObject go = NewChild(parent, f.Name + i, true);
 				Component c = go.AddComponent(et);
 				Fill(c, depth + 1);
 				item = c;
@@ -160,11 +162,28 @@ static class Placeholders
 				// a [Serializable] class per slot, its own fields filled under a child named after the slot
 				item = Activator.CreateInstance(et);
 				if (depth < MaxDepth) FillObject(item, et, NewChild(group, f.Name + i, true), depth + 1);
+				HoldUnderRow(item, et);
 			}
 			if (ft.IsArray) items[i] = item; else items.Add(item);
 		}
 		f.SetValue(target, items);
 	}
+
+	/// A slot class whose first field is its row (go_Root, btn_Root, wd_root, go_This: what the scripts show and hide
+	/// the slot by) has its other objects under that row, as the prefab's row held them.
+	static void HoldUnderRow(object item, Type et)
+	{
+		FieldInfo[] fields = et.GetFields(Fields);
+		if (fields.Length == 0 || !(fields[0].Name.EndsWith("root", StringComparison.OrdinalIgnoreCase) || fields[0].Name == "go_This")) return;
+		Transform row = TransformOf(fields[0].GetValue(item));
+		for (int k = 1; k < fields.Length && row != null; k++)
+		{
+			Transform t = TransformOf(fields[k].GetValue(item));
+			if (t != null) t.parent = row;
+		}
+	}
+
+	static Transform TransformOf(object v) { return v is GameObject go ? go.transform : v is Component c && c != null ? c.transform : null; }
 
 	static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
 	/// A component class by name: the game's scripts, NGUI or the engine.

@@ -225,8 +225,12 @@ static class SceneList
 		{ "SH_Lobby.eventList", 6 },                                            // a badge per NetCommon.GameEventValueType (eventType set below)
 		{ "DH_MatchResult.teamLeft", 2 },                                       // PVP: up to 2 a team (2v2)
 		{ "DH_MatchResult.teamRight", 2 },
+		{ "LH_PVP_Result.winTeamList", 2 }, { "LH_PVP_Result.loseTeamList", 2 },   // PVP: a row per player of a team, up to 2 (a map's usercount: 2 for 1v1, 4 for 2v2)
 		{ "GameCore.enEffList_TE", 15 }, { "GameCore.enEffList_NF", 15 }, { "GameCore.enEffList_FH", 15 }, { "GameCore.enEffList_SH", 15 },   // an enchant effect per level 1..15 (GetEnchantEffect)
 	};
+
+	/// Lists whose elements the scripts show and hide through their parent (element.transform.parent): a row object each.
+	public static readonly HashSet<string> Rows = new HashSet<string> { "UH_Inven.Li_OptionInfo", "UH_Stash.Li_OptionInfo", "DH_DetailInfo.li_ItemOption" };
 
 	/// Bundle prefabs by name (regex) -> components the code looks up on their clone.
 	public static readonly Dictionary<string, string> BundlePrefabs = new Dictionary<string, string>
@@ -330,6 +334,7 @@ static class SceneList
 			slot.tg_This.onChange.Add(new EventDelegate(slot, "Handler_OnToggle"));
 		}
 		// the job list of the create panel: one row a class, as the scene lays them out; the Templar's row starts on
+		Object.DestroyImmediate(select.tg_DefaultJob.gameObject);   // the default is the Templar's row, not a toggle of its own
 		ED.PlayerClass[] jobs = { ED.PlayerClass.Templar, ED.PlayerClass.NatureForce, ED.PlayerClass.ForceHunter, ED.PlayerClass.DarkWarrior, ED.PlayerClass.DarkForce, ED.PlayerClass.DarkHunter };
 		foreach (ED.PlayerClass job in jobs)
 		{

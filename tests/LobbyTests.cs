@@ -101,6 +101,13 @@ public class LobbyTests
 			InvenItem weapon = c.inventory.First(i => i.m_equipSlotID == (byte)ED.EquipSlot.Weapon);
 			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == weapon.m_id) + ".Handler_OnToggle", "click UH_Inven.Handler_OnClick_UnEquip");
 			g.Until(() => weapon.m_equipSlotID == 0, "weapon off");
+			// one detail after another: the Elixir's after the weapon's shows its own line and none of the weapon's sockets
+			UH_Inven inven = g.Live<UH_Inven>();
+			Assert.Contains(inven.Li_SocketInfo, s => s.lb_Option.gameObject.activeInHierarchy);
+			InvenItem elixir = c.inventory.First(i => ItemMgr.GetItem(i.m_itemRefID).itemType == ED.ItemType.Potion_EX);
+			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == elixir.m_id) + ".Handler_OnToggle");
+			Assert.Equal(new[] { inven.Li_OptionInfo[0].text }, inven.Li_OptionInfo.Where(l => l.gameObject.activeInHierarchy).Select(l => l.text));
+			Assert.DoesNotContain(inven.Li_SocketInfo, s => s.lb_Option.gameObject.activeInHierarchy);
 			// to the stash and back
 			g.Run("wait 5", "click LI_InvenItem." + Item(x => x.netItemInfo.m_id == weapon.m_id) + ".Handler_OnToggle", "click UH_Inven.Handler_OnClick_ToStash");
 			g.Until(() => c.account.stash.Any(i => i.m_id == weapon.m_id), "weapon in the stash");
