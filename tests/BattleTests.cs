@@ -23,9 +23,8 @@ public class BattleTests
 		Servers.Character c = g.servers.host.state.FindCharacterByName(name);
 		for (int t = (int)ED.TutorialType_New.MainLobby; t <= (int)ED.TutorialType_New.BaseFrame; t++)
 			c.clearTutorials.Add(t);
-		foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
-			if (level > 1 && l.level == level)
-				c.exp = l.totalExp - l.nextExp + 1;
+		if (level > 1)
+			c.exp = Servers.Tables.FirstExp(level);
 		g.EnterGame(0);
 		return name;
 	}

@@ -30,9 +30,7 @@ public class LobbyTests
 			c.clearTutorials.Add((int)t);
 		c.gold = gold;
 		c.account.kpoint = kpoint;
-		foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
-			if (l.level == level)
-				c.exp = l.totalExp - l.nextExp + 1;
+		c.exp = Tables.FirstExp(level);
 		c.sp = c.tp = points;
 		if (before != null) before(c);
 		g.EnterGame(0);

@@ -59,10 +59,7 @@ namespace Servers
 		void AddReturningPlayers()
 		{
 			ED.PlayerClass[] jobs = { ED.PlayerClass.Templar, ED.PlayerClass.NatureForce, ED.PlayerClass.ForceHunter };
-			long exp = 0;
-			foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
-				if (l.level == 10)
-					exp = l.totalExp - l.nextExp + 1;	// the first exp of level 10
+			long exp = Tables.FirstExp(10);
 			for (int n = 1; n <= ReturningPlayers; n++)
 			{
 				Account a = new Account();

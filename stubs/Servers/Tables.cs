@@ -136,6 +136,16 @@ namespace Servers
 			return level > 0 ? level : 1;
 		}
 
+		// The first total exp of a level (the one after the last of the level below, as GetLevelFromExp reads the
+		// Exp table); 0 when the table lacks the level.
+		public static long FirstExp(int level)
+		{
+			foreach (ExpCalculator.LevelExpInfo l in ExpCalculator.container)
+				if (l.level == level)
+					return l.totalExp - l.nextExp + 1;
+			return 0;
+		}
+
 		public static Map Map(int mapIndex)
 		{
 			return MapMgr.GetMapByMapIndex(mapIndex);
