@@ -155,6 +155,7 @@ static class Placeholders
 				GameObject go = NewChild(parent, f.Name + i, true);
 				Component c = go.AddComponent(et);
 				Fill(c, depth + 1);
+				HoldUnderRow(c, et);
 				item = c;
 			}
 			else if (IsPlainSerializable(et) && et.GetConstructor(Type.EmptyTypes) != null)
@@ -169,8 +170,8 @@ static class Placeholders
 		f.SetValue(target, items);
 	}
 
-	/// A slot class whose first field is its row (go_Root, btn_Root, wd_root, go_This: what the scripts show and hide
-	/// the slot by) has its other objects under that row, as the prefab's row held them.
+	/// A slot class or script whose first field is its row (go_Root, btn_Root, wd_root, go_This: what the scripts show and
+	/// hide the slot by) has its other objects under that row, as the prefab's row held them.
 	static void HoldUnderRow(object item, Type et)
 	{
 		FieldInfo[] fields = et.GetFields(Fields);

@@ -226,6 +226,10 @@ static class SceneList
 		{ "DH_MatchResult.teamLeft", 2 },                                       // PVP: up to 2 a team (2v2)
 		{ "DH_MatchResult.teamRight", 2 },
 		{ "LH_PVP_Result.winTeamList", 2 }, { "LH_PVP_Result.loseTeamList", 2 },   // PVP: a row per player of a team, up to 2 (a map's usercount: 2 for 1v1, 4 for 2v2)
+		{ "UH_Shop.li_DetailInfo", 10 }, { "UH_Shop.li_Avatar_DetailInfo", 10 },   // a product's lines: name, price, explain (a potion's heal; a costume's period and options)
+		{ "LH_BT_Result.itemIconList", 6 }, { "LH_BT_Result.itemCountList", 6 },   // the items won (the dice's, the extra items), an icon and a count each
+		{ "DH_Skill_Quick.slotIconList", 6 }, { "DH_Skill_Quick.slotSelectedList", 6 },   // the quick slots 0..5 (battle Slot1..Slot6)
+		{ "CT_PlayerHUD.bufList", 5 }, { "CT_MonsterHUD.bufList", 5 },          // a HUD's buff icons, under its grid (LI_Buf finds it in its parents)
 		{ "GameCore.enEffList_TE", 15 }, { "GameCore.enEffList_NF", 15 }, { "GameCore.enEffList_FH", 15 }, { "GameCore.enEffList_SH", 15 },   // an enchant effect per level 1..15 (GetEnchantEffect)
 	};
 
@@ -308,6 +312,9 @@ static class SceneList
 		core.status_ForceHunter.GetComponent<Status_Player>().playerClass = ED.PlayerClass.ForceHunter;
 		core.status_Shadow.GetComponent<Status_Player>().playerClass = ED.PlayerClass.DarkHunter;
 		SetDialogLayers(coreGo);   // GameCore's system dialogs over the title's and Select's
+		UH_Battle battleUI = core.go_BattleUI.GetComponent<UH_Battle>();   // a HUD's buff icons sit in its grid
+		battleUI.ct_PlayerHUD.bufList[0].transform.parent.parent = battleUI.ct_PlayerHUD.gd_Buf.transform;
+		battleUI.ct_MonsterHUD.bufList[0].transform.parent.parent = battleUI.ct_MonsterHUD.gd_Buf.transform;
 
 		GameObject ui = UIRoot();
 		SH_AppEntry entry = Add<SH_AppEntry>(ui, "AppEntry");
@@ -429,6 +436,15 @@ static class SceneList
 		// a quest row is its own toggle
 		LIH_QT_Normal questRow = lobby.dlg_Quest.GetComponent<UH_Quest>().go_QuestContainer_Main.GetComponent<LIH_QT_Normal>();
 		questRow.thisToggle = questRow.GetComponent<UIToggle>();
+		// the quest rows, the mails, the inventory's and the stash's item rows: each list's toggles one group (a tap selects
+		// one; an item row's change runs its handler, which hides its mark when it turns off)
+		questRow.thisToggle.group = ++s_tabGroups;
+		lobby.dlg_Post.GetComponent<UH_Post>().go_Mail.GetComponent<LIH_PS_Mail>().toggleTarget.group = ++s_tabGroups;
+		foreach (GameObject container in new[] { lobby.dlg_Inventory.GetComponent<UH_Inven>().itemContainer, lobby.dlg_Stash.GetComponent<UH_Stash>().itemContainer })
+		{
+			LI_InvenItem item = container.GetComponent<LI_InvenItem>();
+			Toggle(item.toggleTarget, ++s_tabGroups, item, "Handler_OnToggle");
+		}
 		// the skill rows are toggles of their list's group (LIH_SK_*.Awake takes its UIToggle, UH_Skill finds the one on)
 		UH_Skill skill = lobby.dlg_Skill.GetComponent<UH_Skill>();
 		foreach (LIH_SK_Active a in skill._activeSkillList)
@@ -464,6 +480,16 @@ static class SceneList
 		Toggle(recipe.toggleTarget, ++s_tabGroups, recipe, "Toggle");
 		DH_MAKE_RET made = lobby.dlg_Make_Ret.GetComponent<DH_MAKE_RET>();
 		made.li_Socket[0].transform.parent.parent = made.go_root_Socket.transform;   // the made item's sockets show in its socket panel
+		// a product's detail lines show in the panel of its kind (a costume's or another's)
+		shop.li_DetailInfo[0].transform.parent.parent = shop.go_root_Other_DetailInfo.transform;
+		shop.li_Avatar_DetailInfo[0].transform.parent.parent = shop.go_root_Avatar_DetailInfo.transform;
+		// a player's item popup holds the item's widgets (CloseItemPopup hides them with it)
+		DH_DetailInfo detail = lobby.dlg_UserDetailInfo.GetComponent<DH_DetailInfo>();
+		foreach (Component c in new Component[] { detail.go_Stars.transform, detail.sp_ItemDetail_Icon, detail.sp_ItemDetail_Grade,
+			detail.sp_ItemDetail_Icon_Frame, detail.sp_ItemDetail_Frame, detail.lb_ItemDetail_Name, detail.lb_ItemDetail_Division,
+			detail.lb_ItemDetail_Grade, detail.lb_ItemDetail_JobLimit, detail.lb_ItemDetail_LevelLimit, detail.li_Grade_Star[0].transform.parent,
+			detail.li_ItemOption[0].transform.parent.parent, detail.li_Item_Socket[0].go_Root.transform.parent.parent })
+			c.transform.parent = detail.go_rootItemPopup.transform;
 		// the settings: sound, half frame rate and the quality (one group) run their handlers on a change, push on its tap
 		UH_Setting setting = lobby.dlg_Setting.GetComponent<UH_Setting>();
 		Toggle(setting.tg_Sound, 0, setting, "Handler_OnToggle_Sound");

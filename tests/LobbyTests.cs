@@ -106,6 +106,11 @@ public class LobbyTests
 			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == elixir.m_id) + ".Handler_OnToggle");
 			Assert.Equal(new[] { inven.Li_OptionInfo[0].text }, inven.Li_OptionInfo.Where(l => l.gameObject.activeInHierarchy).Select(l => l.text));
 			Assert.DoesNotContain(inven.Li_SocketInfo, s => s.lb_Option.gameObject.activeInHierarchy);
+			// the rows are one selection: the last tapped (the weapon, after the Elixir) is the one selected on a reopen
+			g.Run("click LI_InvenItem." + Item(x => x.netItemInfo.m_id == weapon.m_id) + ".Handler_OnToggle", "click UH_Inven.Handler_OnClick_Close",
+				"wait 3", "click SH_Lobby.Handler_OnClick_Inventory", "wait 5");
+			Assert.Equal(weapon.m_id, g.Live<UH_Inven>().li_inven_CurrentSelectItem.itemId);
+			Assert.Single(Commands.Live("LI_InvenItem"), x => ((LI_InvenItem)x).toggleTarget.value);
 			// to the stash and back
 			g.Run("wait 5", "click LI_InvenItem." + Item(x => x.netItemInfo.m_id == weapon.m_id) + ".Handler_OnToggle", "click UH_Inven.Handler_OnClick_ToStash");
 			g.Until(() => c.account.stash.Any(i => i.m_id == weapon.m_id), "weapon in the stash");
@@ -197,7 +202,14 @@ public class LobbyTests
 			int box = Index<LI_ShopItem>(x => x._mercItem != null && x._mercItem.isAutoPrice);
 			long shown = long.Parse(((LI_ShopItem)Commands.Live("LI_ShopItem")[box]).lb_Gold_Price.text.Replace(",", ""));
 			gold = c.gold;
-			g.Run("click LI_ShopItem." + box + ".Toggle", "click UH_Shop.Handler_OnClick_Buy", "click DH_Item_Trade_Single.Handler_OnClick_Yes");
+			g.Run("click LI_ShopItem." + box + ".Toggle");
+			// its detail: the name, the price, the explain
+			string[] lines = g.Live<UH_Shop>().li_DetailInfo.Where(l => l.gameObject.activeInHierarchy).Select(l => l.text).ToArray();
+			Assert.Equal(3, lines.Length);
+			Assert.Contains("Equipment Box", lines[0]);
+			Assert.EndsWith(shown.ToString("n0") + " " + TextMgr.GetText(UIDefines.TextID.Tag_G), lines[1]);
+			Assert.StartsWith(string.Format(TextMgr.GetText(UIDefines.TextID.Explain), ""), lines[2]);
+			g.Run("click UH_Shop.Handler_OnClick_Buy", "click DH_Item_Trade_Single.Handler_OnClick_Yes");
 			g.Until(() => c.gold != gold, "box bought");
 			Assert.Equal(gold - shown, c.gold);
 			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Shop.Handler_OnClick_Close");
