@@ -117,9 +117,10 @@ namespace Servers
 			server.FrameMove();
 			foreach (Battle b in m_battles.ToArray())
 			{
-				foreach (KeyValuePair<HostID, DateTime> r in new List<KeyValuePair<HostID, DateTime>>(b.revives))
-					if (!b.ended && DateTime.Now >= r.Value && b.revives.Remove(r.Key))	// back on its team's spawn (the start position's index)
-						m_proxy.UserRevibe_Noti(Hosts(b), RmiContext.ReliableSend, (int)r.Key, b.TeamOf(r.Key));
+				if (!b.ended && b.revives.Count > 0)	// the copy only while someone waits (a frame's work for every battle)
+					foreach (KeyValuePair<HostID, DateTime> r in new List<KeyValuePair<HostID, DateTime>>(b.revives))
+						if (DateTime.Now >= r.Value && b.revives.Remove(r.Key))	// back on its team's spawn (the start position's index)
+							m_proxy.UserRevibe_Noti(Hosts(b), RmiContext.ReliableSend, (int)r.Key, b.TeamOf(r.Key));
 				if (b.started && !b.ended && DateTime.Now >= b.pvpEnd)
 					EndPVP(b);
 			}
