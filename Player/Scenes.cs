@@ -167,7 +167,7 @@ static class SceneList
 		{ "UH_Chat.go_li_system_chat", "LIH_CHAT_List" },
 		{ "UH_Daily.go_Daily_Item", "LI_Daily_Reward" },
 		{ "UH_Inven.itemContainer", "LI_InvenItem UIWidget" },
-		{ "UH_Shop.go_ItemContainer", "LI_ShopItem UIDragScrollView" },
+		{ "UH_Shop.go_ItemContainer", "LI_ShopItem UIDragScrollView LoCenterOn UIWidget" },
 		{ "UH_Stash.itemContainer", "LI_InvenItem UIWidget" },
 	};
 
@@ -478,6 +478,9 @@ static class SceneList
 		// a recipe row's toggle, one of a group, selects it (UH_Make.DefaultItemSelect turns it on)
 		LI_Make_Item recipe = make.go_Make_Item.GetComponent<LI_Make_Item>();
 		Toggle(recipe.toggleTarget, ++s_tabGroups, recipe, "Toggle");
+		// so does a product row's (UH_Shop.DefaultItemSelect turns its tg_toggleTarget on)
+		LI_ShopItem product = shop.go_ItemContainer.GetComponent<LI_ShopItem>();
+		Toggle(product.tg_toggleTarget, ++s_tabGroups, product, "Toggle");
 		DH_MAKE_RET made = lobby.dlg_Make_Ret.GetComponent<DH_MAKE_RET>();
 		made.li_Socket[0].transform.parent.parent = made.go_root_Socket.transform;   // the made item's sockets show in its socket panel
 		// a product's detail lines show in the panel of its kind (a costume's or another's)

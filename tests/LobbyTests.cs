@@ -190,20 +190,14 @@ public class LobbyTests
 			Assert.Equal(gold + 1000, c.gold);                // day 1: gold (DailyEvent.csv)
 			g.UntilLive("DH_Item_UB_RET");
 			g.Run("click DH_Item_UB_RET.Close", "click DH_DCChance.Handler_OnClick_Close");
-			// the shop's first list: the bag expansion for 100 K-points
+			// the shop opens on its first product, the Equipment Box, priced by the level (ShopMgr.GetBoxAutoPrice): its
+			// detail shows with no tap (the name, the price, the explain), and Buy at once charges the price its row shows
 			g.Run("click SH_Lobby.Handler_OnClick_Shop");
-			g.UntilScreen("Bag Expansion");
-			int k = c.account.kpoint;
-			g.Run("click LI_ShopItem." + Index<LI_ShopItem>(x => x._mercItem != null && x._mercItem.tableIndex == 4) + ".Toggle",
-				"click UH_Shop.Handler_OnClick_Buy", "click DH_Item_Trade_Single.Handler_OnClick_Yes");
-			g.Until(() => c.account.kpoint == k - 100, "bought with K-points");
-			// the Equipment Box, priced by the level (ShopMgr.GetBoxAutoPrice): charged the price its row shows
-			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Shop.Handler_OnToggle_Cube", "wait 5");
+			g.UntilScreen("Equipment Box");
+			g.Run("wait 5");
 			int box = Index<LI_ShopItem>(x => x._mercItem != null && x._mercItem.isAutoPrice);
 			long shown = long.Parse(((LI_ShopItem)Commands.Live("LI_ShopItem")[box]).lb_Gold_Price.text.Replace(",", ""));
 			gold = c.gold;
-			g.Run("click LI_ShopItem." + box + ".Toggle");
-			// its detail: the name, the price, the explain
 			string[] lines = g.Live<UH_Shop>().li_DetailInfo.Where(l => l.gameObject.activeInHierarchy).Select(l => l.text).ToArray();
 			Assert.Equal(3, lines.Length);
 			Assert.Contains("Equipment Box", lines[0]);
@@ -212,7 +206,18 @@ public class LobbyTests
 			g.Run("click UH_Shop.Handler_OnClick_Buy", "click DH_Item_Trade_Single.Handler_OnClick_Yes");
 			g.Until(() => c.gold != gold, "box bought");
 			Assert.Equal(gold - shown, c.gold);
-			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Shop.Handler_OnClick_Close");
+			// the public list's bag expansion for 100 K-points
+			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Shop.Handler_OnToggle_Public", "wait 5");
+			int k = c.account.kpoint;
+			g.Run("click LI_ShopItem." + Index<LI_ShopItem>(x => x._mercItem != null && x._mercItem.tableIndex == 4) + ".Toggle",
+				"click UH_Shop.Handler_OnClick_Buy", "click DH_Item_Trade_Single.Handler_OnClick_Yes");
+			g.Until(() => c.account.kpoint == k - 100, "bought with K-points");
+			// a product another screen asks for (the stash's expansion): the shop opens on it, its detail shown
+			g.Run("click DH_Simple_OK.Handler_OnClick_OK", "click UH_Shop.Handler_OnClick_Close", "click SH_Lobby.Handler_OnClick_Stash", "wait 5",
+				"click UH_Stash.Handler_OnClick_StashExpand", "click DH_Go_Shop_Msg.Handler_OnClick_GoShop", "wait 10");
+			Assert.Contains("Stash Expansion", g.Live<UH_Shop>().li_DetailInfo[0].text);
+			Assert.DoesNotContain("[exception]", g.Log);                        // centred on it (LoCenterOn)
+			g.Run("click UH_Shop.Handler_OnClick_Close");
 			// a coupon: none typed, then a good one, then the same again
 			g.Run("click SH_Lobby.Handler_OnClick_Coupon", "click DH_Coupon.Handler_On_Button_Check");
 			Assert.Equal(TextMgr.GetText(UIDefines.TextID.Notice_Coupon_Number_None), SimpleOK());
