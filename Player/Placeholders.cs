@@ -84,7 +84,7 @@ static class Placeholders
 		if (type.IsAbstract || type == typeof(Component) || type == typeof(Behaviour) || type == typeof(MonoBehaviour)) return null;
 		string prefabScript;
 		if (SceneList.Prefabs.TryGetValue(key, out prefabScript))
-			return MakePrefab(name, type.Name, depth).GetComponent(type);
+			return MakePrefab(name, type.Name + " " + prefabScript, depth).GetComponent(type);
 		bool hidden = typeof(Dlg_Base).IsAssignableFrom(type) || SceneList.Hidden.Contains(key);
 		GameObject go = NewChild(owner, name, !hidden);
 		if (type == typeof(Transform)) return go.transform;
