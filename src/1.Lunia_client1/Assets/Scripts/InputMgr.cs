@@ -1465,13 +1465,13 @@ InputMgr
 					_currentChargingKey.currentState = ED.ChargingState.Fire;
 				}
 				
-				if(_currentChargingKey.currentState == ED.ChargingState.Unknown) {
+				if(_currentChargingKey.currentState == ED.ChargingState.Begin) {
 					_currentChargingKey.currentState = ED.ChargingState.Charging;
 					if(_currentChargingKey.pressedKey == ED.BattleInputKeyType.Attack) {
 					}
 					else {
 						_tmpSkill	= currentActor.GetSkill(SkillSet.ActiveType.Active, GM.core.quickSlotList[_currentChargingKey.pressedKey]);
-						if(_tmpSkill.isReady) {
+						if(_tmpSkill != null && _tmpSkill.isReady) {
 							currentActor.ai.ChangeState(_tmpSkill.castState, false);
 							_doSomeAction	= doAction;
 						}
@@ -1568,13 +1568,13 @@ InputMgr
 					_currentChargingKey.currentState = ED.ChargingState.Fire;
 				}
 				
-				if(_currentChargingKey.currentState == ED.ChargingState.Unknown) {
+				if(_currentChargingKey.currentState == ED.ChargingState.Begin) {
 					_currentChargingKey.currentState = ED.ChargingState.Charging;
 					if(_currentChargingKey.pressedKey == ED.BattleInputKeyType.Attack) {
 					}
 					else {
 						_tmpSkill	= currentActor.GetSkill(SkillSet.ActiveType.Active, GM.core.quickSlotList[_currentChargingKey.pressedKey]);
-						if(_tmpSkill.isReady) {
+						if(_tmpSkill != null && _tmpSkill.isReady) {
 							currentActor.ai.ChangeState(_tmpSkill.castState, false);
 							_doSomeAction	= doAction;
 						}
