@@ -76,7 +76,9 @@ public class LIH_DR_Detail : MonoBehaviour {
 
 		if ( clientItem != null ) {
 			clientItem = clientItem.Clone();
-		} // end if
+		} else {
+			return;
+		} // end else
 
 		Debug.Log( "[ClientItem] : " + clientItem + ", " + TextMgr.GetText( clientItem.nameIndex ) );
 		// -----------------------------------------------------
