@@ -289,6 +289,7 @@ public class UH_Shop : Dlg_Base {
 		yield return null;
 		AvatarPreviewInit();
 		GridListHide();		
+		if(!dic_grList.ContainsKey(_type)) yield break;
 		dic_grList[_type].transform.parent.parent.gameObject.SetActive(true);
 		dic_grList[_type].transform.parent.GetComponent<UIScrollView>().ResetPosition();
 		yield return null;
@@ -763,7 +764,7 @@ public class UH_Shop : Dlg_Base {
 				}
 			}
 		}
-		else
+		else if(dic_grList[_type].GetChildList().Count > 0)
 		{
 			_shopItem = dic_grList[_type].GetChild(0).GetComponent<LI_ShopItem>();
 
