@@ -54,6 +54,8 @@ public class Projectile : MonoBehaviour
 
     protected SecureFloat _elapsedTime = 0f;
 
+    protected float _prevSettingTime = float.NegativeInfinity;
+
     protected SecureFloat _timeDelta = 0f;
 
     protected SecureInt _timesHit = 0;
@@ -234,7 +236,7 @@ public class Projectile : MonoBehaviour
             {
                 if (childData.when == ED.ProjectileTriggerType.SettingTime)
                 {
-                    if (childData.bombTime <= _time)
+                    if (childData.bombTime <= _time && childData.bombTime > _prevSettingTime)
                     {
                         GameObject newProjectileObj = Instantiate(childData.projectile.gameObject, gameObject.transform.position, gameObject.transform.rotation) as GameObject;
                         newProjectileObj.SetActive(true);
@@ -245,6 +247,8 @@ public class Projectile : MonoBehaviour
                 }
             }
         }
+
+        _prevSettingTime = _time;
     }
 
     protected virtual void processDeadActorRemove()
@@ -342,7 +346,10 @@ public class Projectile : MonoBehaviour
     {
         foreach (ProjectileData childData in childProjectiles)
         {
-            Destroy(childData.projectile.gameObject, delay);
+            if (childData != null && childData.projectile != null)
+            {
+                Destroy(childData.projectile.gameObject, delay);
+            }
         }
 
         _stayList.Clear();
@@ -446,7 +453,7 @@ public class Projectile : MonoBehaviour
 
                 if (_owner != null && _owner.netUnit.isHost)
                 {
-                    HitReactor.HitDot(_owner, target, _skill, checkMoveVector(_target), this);
+                    HitReactor.HitDot(_owner, target, _skill, checkMoveVector(target), this);
                 }
             }
         }
