@@ -250,7 +250,7 @@ public class Projectile_CL : Projectile
 
                 if (_owner.netUnit.isHost)
                 {
-                    HitReactor.HitDot(_owner, target, _skill, checkMoveVector(_target), this);
+                    HitReactor.HitDot(_owner, target, _skill, checkMoveVector(target), this);
                 }
             }
         }
