@@ -342,6 +342,7 @@ public class UH_Skill : Dlg_Base
         }
         go_Passive.SetActive(false);
         go_Active.SetActive(true);
+        Refresh_NetDataAll();
         UIToggle a = UIToggle.GetActiveToggle((int)UIDefines.UIButtonID.UI_SkillList_Toggle_Active);
         if (a != null)
         {
@@ -370,6 +371,7 @@ public class UH_Skill : Dlg_Base
         }
         go_Active.SetActive(false);
         go_Passive.SetActive(true);
+        Refresh_NetDataAll();
         UIToggle a = UIToggle.GetActiveToggle((int)UIDefines.UIButtonID.UI_SkillList_Toggle_Passive);
         if (a != null)
         {
