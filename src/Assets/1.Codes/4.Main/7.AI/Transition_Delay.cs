@@ -5,6 +5,7 @@ public class Transition_Delay : Transition
 	public float minDelay = 0f;
 	public float maxDelay = 0f;
 	private float _tmpFlt;
+	private float _delayEnterTime = float.NaN;
 
 	public override State UpdateTransition( Actor _owner )
 	{
@@ -14,7 +15,11 @@ public class Transition_Delay : Transition
 
 		if( _owner.netUnit.isHost )
 		{
-			_tmpFlt = Random.Range( minDelay, maxDelay );
+			if( _delayEnterTime != _owner.ai.stateEnterTime )
+			{
+				_delayEnterTime = _owner.ai.stateEnterTime;
+				_tmpFlt = Random.Range( minDelay, maxDelay );
+			}
 			if( _tmpFlt <= Time.time - _owner.ai.stateEnterTime )
 			{
 				return nextState;
