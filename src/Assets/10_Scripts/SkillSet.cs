@@ -34,21 +34,21 @@ public class SkillSet
 	{
 		if (_type == SkillType.Normal)
 		{
-			foreach (KeyValuePair <SkillSlot, Skill> _kv in container [ActiveType.Normal])
+			foreach (KeyValuePair <SkillSlot, Skill> _kv in new List<KeyValuePair<SkillSlot, Skill>> (container [ActiveType.Normal]))
             {
 				if (_kv.Value != null) container [ActiveType.Normal][_kv.Key] = SkillMgr.GetPlayerSkill(((Status_Player)_owner.status).playerClass, _kv.Value.skillType, _kv.Value.skillSlot, (int)_kv.Value.skillIndex).Clone();
 			}
 		}
 		else if (_type == SkillType.Active || _type == SkillType.Buff)
 		{
-			foreach (KeyValuePair <SkillSlot, Skill> _kv in container [ActiveType.Active])
+			foreach (KeyValuePair <SkillSlot, Skill> _kv in new List<KeyValuePair<SkillSlot, Skill>> (container [ActiveType.Active]))
 			{
 				if (_kv.Value != null) container [ActiveType.Active][_kv.Key] = SkillMgr.GetPlayerSkill(((Status_Player)_owner.status).playerClass, _kv.Value.skillType, _kv.Value.skillSlot, (int)_kv.Value.skillIndex).Clone();
 			}
 		}
 		else if (_type == SkillType.Passive)
 		{
-			foreach (KeyValuePair <SkillSlot, Skill> _kv in container [ActiveType.Passive])
+			foreach (KeyValuePair <SkillSlot, Skill> _kv in new List<KeyValuePair<SkillSlot, Skill>> (container [ActiveType.Passive]))
 			{
 				if (_kv.Value != null) container [ActiveType.Passive][_kv.Key] = SkillMgr.GetPlayerSkill(((Status_Player)_owner.status).playerClass, _kv.Value.skillType, _kv.Value.skillSlot, (int)_kv.Value.skillIndex).Clone();
 			}
