@@ -185,6 +185,7 @@ public class LobbyTests
 		{
 			Character c = ToLobby(g);
 			long gold = c.gold;
+			Assert.Contains(Commands.Live("LI_Daily_Reward"), r => ((LI_Daily_Reward)r).lb_Reward_Value.text.Contains("1,000"));	// day 1's amount shows
 			g.Run("click UH_Daily.Handler_OnClick_Get_Reward");
 			g.Until(() => c.dailyDay == 1, "day 1 taken");
 			Assert.Equal(gold + 1000, c.gold);                // day 1: gold (DailyEvent.csv)

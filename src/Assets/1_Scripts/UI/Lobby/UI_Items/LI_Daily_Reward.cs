@@ -63,6 +63,7 @@ public class LI_Daily_Reward : MonoBehaviour
                     _reward.rewardValue.ToString("n0"),
                     TextMgr.GetText(UIDefines.TextID.Tag_G)
                     );
+                lb_Reward_Value.text = UIDefines.msg.ToString();
                 break;
             case ED.RewardItemType.Cash:
                 sp_Board.color = UIDefines.UnityColor_Cash_Bot;
@@ -73,6 +74,7 @@ public class LI_Daily_Reward : MonoBehaviour
                     _reward.rewardValue.ToString("n0"),
                     TextMgr.GetText(UIDefines.TextID.Tag_K)
                     );
+                lb_Reward_Value.text = UIDefines.msg.ToString();
                 break;
             case ED.RewardItemType.TP:
                 sp_Board.color = UIDefines.UnityColor_TP;
