@@ -60,12 +60,13 @@ public class LI_UB_Item : MonoBehaviour
             return;
         }
 
-        _tmpItem = ItemMgr.GetItem(_item.m_itemRefID).Clone();
+        _tmpItem = ItemMgr.GetItem(_item.m_itemRefID);
         if (_tmpItem == null)
         {
             Debug.Log("Item Not Find");
             return;
         }
+        _tmpItem = _tmpItem.Clone();
         UIDefines.msg.Remove(0, UIDefines.msg.Length);
         UIDefines.msg.AppendFormat(UIDefines.format_CN,
             UIDefines.GetGradeColor(_item.m_grade),
@@ -94,12 +95,13 @@ public class LI_UB_Item : MonoBehaviour
             return;
         }
 
-        _tmpItem = ItemMgr.GetItem(_item.m_itemRefID).Clone();
+        _tmpItem = ItemMgr.GetItem(_item.m_itemRefID);
         if (_tmpItem == null)
         {
             Debug.Log("Item Not Find");
             return;
         }
+        _tmpItem = _tmpItem.Clone();
         UIDefines.msg.Remove(0, UIDefines.msg.Length);
         UIDefines.msg.AppendFormat(UIDefines.format_CN,
             UIDefines.GetGradeColor(_item.m_grade),
