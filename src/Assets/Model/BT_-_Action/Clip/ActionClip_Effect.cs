@@ -169,7 +169,7 @@ public class ActionClip_Effect : ActionClip {
                     
                     Vector3 tmpVec4;
                     tmpVec4 = new Vector3();
-                    tmpVec4.y = _owner.navAgent.height;
+                    tmpVec4.y = target.navAgent.height;
 
                     clone.transform.localPosition = tmpVec4; 
                     clone.transform.localRotation = Quaternion.Euler(rotation);
