@@ -88,7 +88,7 @@ public class LAction : MonoBehaviour {
     }
 
 	public void ForceCleanup(Actor owner, GameObject mother) {
-		for (int x = 0; x < currentIndex; x++) {
+		for (int x = 0; x <= currentIndex; x++) {
 			clipList[x].ForceCleanup(owner, mother);
 		}
 	}
