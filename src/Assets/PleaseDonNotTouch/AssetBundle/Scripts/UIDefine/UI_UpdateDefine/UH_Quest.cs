@@ -172,9 +172,10 @@ public class UH_Quest : Dlg_Base {
         {
             Debug.Log("클라이언트가 갖고있는 퀘스트 갯수가 서버 보다 많다.");
 
-            for ( int i = 0; i < gap; ++i)
+            for ( int i = li_MainQuest.Count - 1; i >= NetworkMgr.stubGS2C.mainQuestList.Count; --i)
             {
                 GameObject.Destroy(li_MainQuest[i].gameObject);
+                li_MainQuest.RemoveAt(i);
             }
 
             //클라이언트에서 많음.
@@ -481,11 +482,12 @@ public class UH_Quest : Dlg_Base {
 
             if (tempItem != null)
             {
+                li_Reword_Item[i].go_root.SetActive(true);
                 li_Reword_Item[i].sp_Item_Icon.spriteName = IconMgr.GetResourceName(tempItem.iconIndex);
 
                 UIDefines.msg.Remove(0, UIDefines.msg.Length);
                 UIDefines.msg.AppendFormat(UIDefines.format_CMNO, UIDefines.GetGradeColor(_quest.clientQuest.reward_ItemGrade), string.Empty,
-                    TextMgr.GetText(tempItem.nameIndex), UIDefines.msg2.ToString());
+                    TextMgr.GetText(tempItem.nameIndex), string.Empty);
                 li_Reword_Item[i].lb_Item_Name.text = UIDefines.msg.ToString();
 
                 i++;
