@@ -253,10 +253,12 @@ public class DH_Item_Enchant : Dlg_Base
             // [ Cost Gold ]
             enchant_Cost_Gold = ItemCalculator.Calc_Enchant_Cost_Gold(_currentItem.m_ItemLevel, (short)(_currentItem.m_buildupCount + 1));
             lb_CostGold.text = enchant_Cost_Gold.ToString("n0");
+            _needGold = enchant_Cost_Gold;
 
             // [ Cost Cash ]
             enchant_Cost_Cash = ShopMgr.GetStaticValue(108);
             lb_CostCash.text = enchant_Cost_Cash.ToString("n0");
+            _needCash = enchant_Cost_Cash;
 
             // [ Need Stone ]
             _needEnchansStone_Ref_List = ItemMgr.GetEnchantRefID_Dic((byte)(_currentItem.m_buildupCount + 1));
