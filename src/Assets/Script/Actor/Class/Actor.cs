@@ -699,10 +699,10 @@ public class Actor : MonoBehaviour
 			case Direction.Backward:				dashInfo.moveVec = -gameObject.transform.forward;		break;
 			case Direction.Left:					dashInfo.moveVec = -gameObject.transform.right;		break;
 			case Direction.Right:					dashInfo.moveVec = gameObject.transform.right;		break;
-			case Direction.Destination:				dashInfo.moveVec = destination;							break;
-			case Direction.Inverse_Destination:		dashInfo.moveVec = -destination;						break;
+			case Direction.Destination:				dashInfo.moveVec = destination - gameObject.transform.position;	break;
+			case Direction.Inverse_Destination:		dashInfo.moveVec = gameObject.transform.position - destination;	break;
 			case Direction.Target:					dashInfo.moveVec = gameObject.transform.forward;		break;
-			case Direction.Inverse_Target:			dashInfo.moveVec = gameObject.transform.forward;		break;
+			case Direction.Inverse_Target:			dashInfo.moveVec = -gameObject.transform.forward;		break;
 			case Direction.HitDirection:			dashInfo.moveVec = hitDirection;						break;
 			case Direction.Inverse_HitDirection:	dashInfo.moveVec = -hitDirection;						break;
 		}
@@ -875,7 +875,7 @@ public class Actor : MonoBehaviour
 
 	public void RemoveAggroActor(Actor _actor)
 	{
-		if (_actor == null)
+		if (ReferenceEquals(_actor, null))
 			return;
 		_aggroList.Remove(_actor);
 	}
@@ -894,6 +894,14 @@ public class Actor : MonoBehaviour
 			case RenderQuality.VeryHigh:	// 그림자가생기고 여러가지효과가 사용된다.
 			case RenderQuality.High:		// 도트 그림자
 			case RenderQuality.Medium:		// 도트 그림자
+			if (_shaderEffectInfo.active)
+			{
+				foreach (var pairMat in _shaderEffectInfo.backupMatList)
+				{
+					if (pairMat.Value != null)
+						pairMat.Key.material = pairMat.Value;
+				}
+			}
 			_shaderEffectInfo.active = true;
 			_shaderEffectInfo.duration = _duration;
 			_shaderEffectInfo.shader = _shader;
@@ -1010,7 +1018,8 @@ public class Actor : MonoBehaviour
 
 		if (((Item_Potion)equipSet.container[_slot]).isReady == false)
 		{
-			CT_Control.GetInstance().Show_Commentry_Label(FunctionActionResult.Skill_NotEnoughMana, (Item_Potion)equipSet.container[_slot] );
+			if (CT_Control.GetInstance() != null)
+				CT_Control.GetInstance().Show_Commentry_Label(FunctionActionResult.Skill_NotEnoughMana, (Item_Potion)equipSet.container[_slot] );
 			return 0;
 		}
 		short r = equipSet.UsePotion(this, _slot);
