@@ -121,7 +121,7 @@ public class SH_Tutorial : MonoBehaviour {
 
         TutorialMgr.Set_Lobby_Focus_Widget();
 
-        StartCoroutine( Tutorial_Process() );
+        StartCoroutine( "Tutorial_Process" );
     }
 
     public void SetCamMoveDone()
@@ -233,7 +233,8 @@ public class SH_Tutorial : MonoBehaviour {
     {
         StopAllCoroutines();
         SceneNum = _scenenum;
-        StartCoroutine( Tutorial_Process() );
+        isCurrentSceneEnd = true;
+        StartCoroutine( "Tutorial_Process" );
     }
 
     public void Force_Scene_RollBack( int _rollbackvalue = 1 )
@@ -254,7 +255,7 @@ public class SH_Tutorial : MonoBehaviour {
         TutorialMgr.dic_Tutorial_Q_Card[ SceneNum ]._start_Trigger = true;
         this.isTutorialStarter = true;
         _isRollBack = true;
-        StartCoroutine( Tutorial_Process() );
+        StartCoroutine( "Tutorial_Process" );
     }
     /// <summary>
     /// Call Point : LobbyPopupMsgMgr.cs -> Get_Queued_Popup.
@@ -395,7 +396,7 @@ public class SH_Tutorial : MonoBehaviour {
 
         bool isDone = false;
         _label.text = string.Empty;
-        StartCoroutine( Bubble_Position_Update() );
+        StartCoroutine( "Bubble_Position_Update" );
 
         while( !isDone ) {
             sp_Bubble_Frame.alpha += 1f / ( sec * GetFrame( Time.deltaTime ) );
