@@ -910,7 +910,7 @@ public class CT_Control : MonoBehaviour
 	{
 		float curCamDist = this.sl_CamDist.value;
 		this.StopCoroutine("_CamDisChange_Smooth");
-		this.StartCoroutine(_CamDisChange_Smooth(_value));
+		this.StartCoroutine("_CamDisChange_Smooth", _value);
 		return curCamDist;
 	}
 
