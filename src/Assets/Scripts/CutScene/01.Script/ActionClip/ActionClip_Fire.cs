@@ -195,7 +195,7 @@ public class ActionClip_Fire : ActionClip
 
 					this.clone.transform.parent = this.target.gameObject.transform;
 					Vector3 targetHeadPos = new Vector3();
-					targetHeadPos.y = _owner.navAgent.height;
+					targetHeadPos.y = this.target.navAgent.height;
 					this.clone.transform.localPosition = targetHeadPos;
 
 					this.clone.transform.localRotation = Quaternion.Euler(this.rotation);
