@@ -30,14 +30,14 @@ public class ActionClip_MoveTo : ActionClip
                 case ED.MoveToType.Patrol:
                     if (_owner.patrolArea != null)
                     {
-                        tmpPos3 = this.transform.lossyScale * 0.5f;
+                        tmpPos3 = _owner.patrolArea.transform.lossyScale * 0.5f;
                         tmpPos2 = -tmpPos3;
 
                         tmpPos1.x = Random.Range(tmpPos2.x, tmpPos3.x);
                         tmpPos1.z = Random.Range(tmpPos2.z, tmpPos3.z);
                         tmpPos1.y = 0.0f;
-                        tmpPos1 = this.transform.rotation * tmpPos1;
-                        tmpPos1 = this.transform.position + tmpPos1;
+                        tmpPos1 = _owner.patrolArea.transform.rotation * tmpPos1;
+                        tmpPos1 = _owner.patrolArea.transform.position + tmpPos1;
                         tmpPos1.y = _owner.transform.position.y;
                     }
                     else
