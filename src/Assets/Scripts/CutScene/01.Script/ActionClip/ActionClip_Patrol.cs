@@ -12,18 +12,18 @@ public class ActionClip_Patrol : ActionClip
 	public override void Preprocess (Actor _owner) {
         if (_owner.netUnit.isHost && _owner.patrolArea != null)
         {
-            tmpPos3 = this.transform.lossyScale * 0.5f;
+            tmpPos3 = _owner.patrolArea.transform.lossyScale * 0.5f;
             tmpPos2 = -tmpPos3;
 
             tmpPos1.x = Random.Range(tmpPos2.x, tmpPos3.x);
             tmpPos1.z = Random.Range(tmpPos2.z, tmpPos3.z);
             tmpPos1.y = 0.0f;
-            tmpPos1 = this.transform.rotation * tmpPos1;
-            tmpPos1 = this.transform.position + tmpPos1;
+            tmpPos1 = _owner.patrolArea.transform.rotation * tmpPos1;
+            tmpPos1 = _owner.patrolArea.transform.position + tmpPos1;
             tmpPos1.y = _owner.transform.position.y;
 
-            NavMesh.SamplePosition(tmpPos1, out navHit, -100, _owner.navAgent.walkableMask);
-            tmpPos1 = navHit.position;
+            if (NavMesh.SamplePosition(tmpPos1, out navHit, 100, _owner.navAgent.walkableMask))
+                tmpPos1 = navHit.position;
 
             _owner.ai.prepAnimName = this.patrolAnimName;
             _owner.ai.prepLookAtPos = tmpPos1;
