@@ -141,7 +141,7 @@ public class LH_BT_Dice : Dlg_Base {
 		RefreshStateUI(0);
 		CheckGrade(0);
 		
-		StartCoroutine(startGage(_value));
+		StartCoroutine("startGage", _value);
 	}
 	
 	//숨기기.
@@ -187,7 +187,7 @@ public class LH_BT_Dice : Dlg_Base {
 		_diceTmp.transform.GetChild(0).gameObject.animation.Play(animation_name);
 		
 		StopCoroutine("startGage");
-		StartCoroutine(startGage(_value));
+		StartCoroutine("startGage", _value);
 	}
 	
 	IEnumerator startGage(int _value) {
@@ -276,7 +276,7 @@ public class LH_BT_Dice : Dlg_Base {
 	
 	public void ResumeTimer() {
 		_break = false;
-		StartCoroutine(startTimer());
+		StartCoroutine("startTimer");
 	}
 	
 	public void RestartTimer() {
@@ -292,7 +292,7 @@ public class LH_BT_Dice : Dlg_Base {
 		
 		_break = false;
 		_currentTime = _maxTime;
-		StartCoroutine(startTimer());
+		StartCoroutine("startTimer");
 	}
 	
 	public int CompareCurrentGrade(int _prevValue, int _currentValue) {
