@@ -56,7 +56,7 @@ public class UILabel_Currency : MonoBehaviour
                     targetLabel.text = japanMoney.Replace('\\', '¥');
                 break;
             default:
-                    double moneyEn = Convert.ToDouble(TextMgr.GetText(textID));
+                    double moneyEn = Convert.ToDouble(TextMgr.GetText(textID), CultureInfo.InvariantCulture);
                     string enMoney = moneyEn.ToString("C", CultureInfo.CreateSpecificCulture("en-US"));
                     targetLabel.text = enMoney;
                 break;
