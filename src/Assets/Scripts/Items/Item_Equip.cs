@@ -48,6 +48,9 @@ public class Item_Equip : Item
 		
 		clone.equipClass = this.equipClass;
 		clone.lookType = this.lookType;
+		clone.lookGroup = this.lookGroup;
+		clone.baseValue = this.baseValue;
+		clone.enEffectNameList = this.enEffectNameList != null ? (string[])this.enEffectNameList.Clone() : null;
 		
 		clone.slot = this.slot;
 		
@@ -85,6 +88,12 @@ public class Item_Equip : Item
 		if(this.resource2 != null) Object.Destroy(this.resource2);
 		if(this.enEffect != null) Object.Destroy(this.enEffect);
 		if(this.enEffect2 != null) Object.Destroy(this.enEffect2);
+		
+		foreach(var elem in this.ceffList)
+		{
+			if(elem.Key != null) Object.Destroy(elem.Key.gameObject);
+		}
+		this.ceffList.Clear();
 
 		this.resourceName = null;
 		this.resource = null;
