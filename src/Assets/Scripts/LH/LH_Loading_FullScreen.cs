@@ -94,6 +94,7 @@ public class LH_Loading_FullScreen : MonoBehaviour
         {
             if(!this.currentSceneName.Equals(Application.loadedLevelName))
             {
+                this.isAutoDestroy = false;
                 this.End_Loading();
             }
         }
