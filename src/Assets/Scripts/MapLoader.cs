@@ -203,7 +203,7 @@ public class MapLoader : MonoBehaviour {
 
 		PrepareResourceLoadingComplete();
 
-		StartCoroutine( LoadMap( mapFileName ) );
+		StartCoroutine( "LoadMap", mapFileName );
 	}
 
 	private void PrepareResourceLoadingComplete() {
@@ -258,6 +258,7 @@ public class MapLoader : MonoBehaviour {
 
 		if ( T2DLoader.CheckState() == ED.LoadingState.Error ) {
 			Debug.Log( "Fail : MapLoader.LoadMap() : " + PathTool.MakeFullPath_T2D( "/T2D/Map/", _mapT2DFileName ) );
+			BattleExit();
 			yield break;
 		}
 
@@ -265,6 +266,7 @@ public class MapLoader : MonoBehaviour {
 			if ( !XmlParser.ParseMapT2D( T2DLoader.GetXml(), out MapMgr.mapData.mapDPFileName, out MapMgr.mapData.minimapDPFileName, out MapMgr.mapData.triggerDPFileName, out bgmFileName ) ) {
 				Debug.Log( "Fail : MapLoader.LoadMap() : XmlParser.ParseMap()" );
 				T2DLoader.Clear();
+				BattleExit();
 				yield break;
 			}
 		}
@@ -323,6 +325,7 @@ public class MapLoader : MonoBehaviour {
 		if ( DPLoader.CheckState() == ED.LoadingState.Error ) {
 			Debug.Log( "Fail : MapLoader.LoadMap() : " + PathTool.MakeFullPath_DP( "/DP/MiniMap/", MapMgr.mapData.minimapDPFileName ) );
 			DPLoader.Clear();
+			BattleExit();
 			yield break;
 		}
 
@@ -350,6 +353,7 @@ public class MapLoader : MonoBehaviour {
 		if ( DPLoader.CheckState() == ED.LoadingState.Error ) {
 			Debug.Log( "Fail : MapLoader.LoadMap() : " + PathTool.MakeFullPath_DP( "/DP/Trigger/", MapMgr.mapData.triggerDPFileName ) );
 			DPLoader.Clear();
+			BattleExit();
 			yield break;
 		}
 
@@ -671,6 +675,7 @@ public class MapLoader : MonoBehaviour {
 						monsterGO.transform.localScale = Vector3.one * monsterData.size;
 
 						var rndrs = monsterGO.GetComponentsInChildren<Renderer>( true );
+						if ( monsterData.palette >= 0 )
 						foreach ( var rndr in rndrs ) {
 							rndr.material = Instantiate( rndr.material ) as Material;
 							rndr.material.SetColor( "_EmissionColor", GM.core.colorPalette.colorList[monsterData.palette].baseColor );
