@@ -91,6 +91,7 @@ public class CT_Drop : MonoBehaviour
     public void StopAll()
     {
         StopAllCoroutines();
+        _isProcessing = false;
         go_This.SetActive(false);
 
         itemList.Clear();
@@ -119,7 +120,10 @@ public class CT_Drop : MonoBehaviour
                 case ItemType.PP: sp_Icon.spriteName = "IC_Shop_08"; break;
                 case ItemType.Item_Simple:
                     _item = ItemMgr.GetItem(itemList[0].value1);
-                    sp_Icon.spriteName = IconMgr.GetResourceName(_item.iconIndex);
+                    if (_item != null)
+                    {
+                        sp_Icon.spriteName = IconMgr.GetResourceName(_item.iconIndex);
+                    }
                     break;
                 case ItemType.Item_Detail: break;
             }
