@@ -177,7 +177,7 @@ public class PVPLoader : MonoBehaviour
 		
 		PrepareResourceLoadingComplete();
 
-		StartCoroutine(LoadMap(mapFileName));
+		StartCoroutine("LoadMap", mapFileName);
 	}
 	
 	private void PrepareResourceLoadingComplete()
@@ -230,6 +230,7 @@ public class PVPLoader : MonoBehaviour
 		if (T2DLoader.CheckState() == LoadingState.Error)
 		{
 			Debug.Log("Fail : MapLoader.LoadMap() : " + PathTool.MakeFullPath_T2D("/T2D/Map/", _mapT2DFileName));
+			BattleExit();
 			yield break;
 		}
 
@@ -243,6 +244,7 @@ public class PVPLoader : MonoBehaviour
 			{
 				Debug.Log("Fail : MapLoader.LoadMap() : XmlParser.ParseMap()");
 				T2DLoader.Clear();
+				BattleExit();
 				yield break;
 			}
 		}
@@ -302,6 +304,7 @@ public class PVPLoader : MonoBehaviour
 		{
 			Debug.Log("Fail : MapLoader.LoadMap() : " + PathTool.MakeFullPath_DP("/DP/MiniMap/", MapMgr.mapData.minimapDPFileName));
 			DPLoader.Clear();
+			BattleExit();
 			yield break;
 		}
 		
@@ -330,6 +333,7 @@ public class PVPLoader : MonoBehaviour
 		{
 			Debug.Log("Fail : MapLoader.LoadMap() : " + PathTool.MakeFullPath_DP("/DP/Trigger/", MapMgr.mapData.triggerDPFileName));
 			DPLoader.Clear();
+			BattleExit();
 			yield break;
 		}
 		
@@ -1056,6 +1060,8 @@ public class PVPLoader : MonoBehaviour
 		while (startPosList.Count <= 0)
 		{
 			yield return new WaitForSeconds(0.1f);
+			if (state == LoadingState.Stop)
+				yield break;
 		}
 		
 		foreach (KeyValuePair<uint, Actor> pair in MapMgr.mapData.players)
