@@ -204,9 +204,12 @@ public class Stub_DS2C : Client2Dedi_S2C.Stub
 						Actor monster = monsterEntry.Value.GetComponent<Actor>();
 						if (monster != null)
 						{
-							Debug.Log("---------- : 3 + " + MapMgr.mapData.players[LeaveUserID]);
 							monster.netUnit.isHost = true;
-							monster.RemoveAggroActor(MapMgr.mapData.players[LeaveUserID]);
+							if (MapMgr.mapData.players.ContainsKey(LeaveUserID))
+							{
+								Debug.Log("---------- : 3 + " + MapMgr.mapData.players[LeaveUserID]);
+								monster.RemoveAggroActor(MapMgr.mapData.players[LeaveUserID]);
+							}
 						}
 					}
 				}
@@ -217,13 +220,14 @@ public class Stub_DS2C : Client2Dedi_S2C.Stub
 			if (!(monsterEntry.Value == null))
 			{
 				Actor monster = monsterEntry.Value.GetComponent<Actor>();
-				if (monster != null)
+				if (monster != null && MapMgr.mapData.players.ContainsKey(LeaveUserID))
 				{
 					Debug.Log("---------- : 3 + " + MapMgr.mapData.players[LeaveUserID]);
 					monster.RemoveAggroActor(MapMgr.mapData.players[LeaveUserID]);
 				}
 			}
 		}
+		if (battleUserList != null)
 		foreach (BattleUserSimpleInfo battleUser in battleUserList)
 		{
 			if (battleUser.m_id == LeaveUserID)
