@@ -72,6 +72,7 @@ public class LIH_DG_SmallItem : MonoBehaviour {
 
     public void SetNetData_TP(int _tp) {
 
+        lb_Name.text = _tp.ToString("n0");
         lb_Count.text = string.Empty;
         sp_Grade.spriteName = UIDefines.GetGradeSpriteName(0);
         sp_Icon.spriteName = UIDefines.atlas_TP;
