@@ -346,6 +346,8 @@ public class UH_Dungeon : Dlg_Base
 	{
 		if (_minLevel == 1 && _maxLevel == 60)
 		{
+			ly_Normal.minLevel = _minLevel;
+			ly_Normal.maxLevel = _maxLevel;
 			ly_Normal.lb_LvLimit.text = string.Empty;
 			ly_Normal.tg_LvLimit.value = false;
 			return;
