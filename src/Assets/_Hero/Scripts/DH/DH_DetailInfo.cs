@@ -429,6 +429,12 @@ public class DH_DetailInfo : Dlg_Base
         }
 
         Debug.Log("USer EXpt:" + userinfo.m_exp);
+        if (null == clonedPlayer)
+        {
+            GM.core.Stop_NetTimeOverCheck();
+            GetInstance().gameObject.GetComponent<UIPanel>().alpha = 1;
+            yield break;
+        }
         clonedPlayer.gameObject.SetActive(true);
 
         foreach (SkillSlotInfo node in userinfo.m_skills)
