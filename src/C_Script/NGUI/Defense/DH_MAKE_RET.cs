@@ -79,7 +79,7 @@ public class DH_MAKE_RET : Dlg_Base
         {
             equip = ItemMgr.GetItem(_NetItem.m_itemRefID).Clone() as Item_Equip;
             
-            if (equip != null && equip.equipClass != (ED.PlayerClass)NetworkMgr.stubGS2C.myCharacterInfo.JobID)
+            if (equip != null && equip.equipClass != ED.PlayerClass.All && equip.equipClass != (ED.PlayerClass)NetworkMgr.stubGS2C.myCharacterInfo.JobID)
             {
                 // 입을 수 없는 직업의 장비일 경우
                 if (equip.equipClass != ED.PlayerClass.All)
