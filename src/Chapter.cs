@@ -30,6 +30,8 @@ public class Chapter
 		chapterClone.bossNameIndex		= this.bossNameIndex;
 		chapterClone.explainIndex		= this.explainIndex;
 		chapterClone.iconName			= this.iconName;
+		chapterClone.chapterType		= this.chapterType;
+		chapterClone.isOpened			= this.isOpened;
 
 		return chapterClone;
 	}
