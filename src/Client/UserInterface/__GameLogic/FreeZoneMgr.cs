@@ -113,6 +113,9 @@ public class FreeZoneMgr : MonoBehaviour
 				}
 				else
 				{
+					roomUserList[_senderID].m_isHostile = _isHostile;
+					hostileActorList[roomActorList[_senderID]] = _isHostile;
+
 					msg.Remove(0, msg.Length);
 					msg.AppendFormat("[#00FF00][{0}]님이 더 이상 당신을 적대시 하지 않습니다.", roomUserList[_senderID].m_nickname);
 				}
