@@ -109,7 +109,7 @@ public class GTrigger : MonoBehaviour
         {
             if (elem != null && elem.isActive == false)
             {
-                elem.Activate();
+                elem.Activate(this);
             }
         }
     }
