@@ -61,10 +61,10 @@ public class Encryptor
                 {
                     using (CryptoStream cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
                     {
-                        using (StreamReader reader = new StreamReader(cryptoStream))
+                        using (MemoryStream output = new MemoryStream())
                         {
-                            string readString = reader.ReadToEnd();
-                            return Encoding.UTF8.GetBytes(readString);
+                            cryptoStream.CopyTo(output);
+                            return output.ToArray();
                         }
                     }
                 }
