@@ -15,6 +15,7 @@ public class Msg_Notice : MonoBehaviour {
     float endX;
     float currentX;
     float resetTime;
+    float scaledSpeed;
 
     bool isActive = false;
 
@@ -26,7 +27,7 @@ public class Msg_Notice : MonoBehaviour {
         
         startX = Screen.width / 2;
 
-        scrollSpeed = scrollSpeed * (Screen.width / 1280.0f);
+        scaledSpeed = scrollSpeed * (Screen.width / 1280.0f);
         startTime = Time.time;
         endX = -(startX + lb_Msg.printedSize.x);
         resetTime = Time.time;
@@ -51,7 +52,7 @@ public class Msg_Notice : MonoBehaviour {
                 this.gameObject.SetActive(false);
             }
         }
-        currentX = startX- ((Time.time - resetTime) * scrollSpeed);
+        currentX = startX- ((Time.time - resetTime) * scaledSpeed);
         _tmpVec.x = currentX;
         lb_Msg.gameObject.transform.localPosition = _tmpVec;
         lb_Msg.MarkAsChanged();
