@@ -2146,11 +2146,11 @@ public class XmlParser
 			}
 			else if (child.Name.ToLower().Equals ("en_effect2"))
 			{
-				_item.enEffectNameList [0] = child.InnerText;
+				_item.enEffectNameList [1] = child.InnerText;
 			}
 			else if (child.Name.ToLower().Equals ("en_effect3"))
 			{
-				_item.enEffectNameList [0] = child.InnerText;
+				_item.enEffectNameList [2] = child.InnerText;
 			}
 			else if (child.Name.ToLower().Equals ("option_1"))
 			{
