@@ -387,7 +387,7 @@ public class Skill
 		switch( talent.talentType )
 		{
 		case ED.TalentType.CoolDownReduce :
-			realCoolDown = (int)( coolDown * (1.0f - ( mergedTalents[ED.TalentType.CoolDownReduce].effect_1 * 0.01f ) ) );
+			realCoolDown = coolDown * ( 100 - mergedTalents[ED.TalentType.CoolDownReduce].effect_1 ) / 100f;
 			break;
 
 		case ED.TalentType.ManaReduce :
@@ -408,7 +408,7 @@ public class Skill
 			switch( talents[_index].talentType )
 			{
 			case ED.TalentType.CoolDownReduce :
-				realCoolDown = (int)( coolDown * (1.0f - ( mergedTalents[ED.TalentType.CoolDownReduce].effect_1 * 0.01f ) ) );
+				realCoolDown = coolDown * ( 100 - mergedTalents[ED.TalentType.CoolDownReduce].effect_1 ) / 100f;
 				break;
 			
 			case ED.TalentType.ManaReduce :
