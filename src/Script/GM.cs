@@ -251,7 +251,7 @@ public class GM
 			return Tempshader;
 		}
 
-		return GetShader("Mobile/Diffuse");
+		return _shaderName.Equals("Mobile/Diffuse") ? null : GetShader("Mobile/Diffuse");
 	}
 
 
