@@ -41,9 +41,9 @@ public class FuckCheck : MonoBehaviour
 	public bool CheckProhibitedString(string tempStr)
 	{
 		string szTemp = tempStr;
-		for(int i = 0; i < ProhibitedList.Count - 1; i++)
+		for(int i = 0; i < ProhibitedList.Count; i++)
 		{
-			for(int j = 0; j < szTemp.Length - 1; j++)
+			for(int j = 0; j < szTemp.Length; j++)
 			{
 				if(szTemp.Substring(j, 1).ToLower() == ProhibitedList[i].ProhibitedData.Substring(0, 1).ToLower())
 				{
@@ -68,9 +68,9 @@ public class FuckCheck : MonoBehaviour
 	public bool CheckFuckString(string tempStr)
 	{
 		string szTemp = tempStr;
-		for(int i = 0; i < FuckList.Count - 1; i++)
+		for(int i = 0; i < FuckList.Count; i++)
 		{
-			for(int j = 0; j < szTemp.Length - 1; j++)
+			for(int j = 0; j < szTemp.Length; j++)
 			{
 				if(szTemp.Substring(j, 1).ToLower() == FuckList[i].FuckData.Substring(0, 1).ToLower())
 				{
@@ -95,9 +95,9 @@ public class FuckCheck : MonoBehaviour
 	public string CheckAndFilter(string tempStr)
 	{
 		string szTemp = tempStr;
-		for(int i = 0; i < FuckList.Count - 1; i++)
+		for(int i = 0; i < FuckList.Count; i++)
 		{
-			for(int j = 0; j < szTemp.Length - 1; j++)
+			for(int j = 0; j < szTemp.Length; j++)
 			{
 				if(szTemp.Substring(j, 1).ToLower() == FuckList[i].FuckData.Substring(0, 1).ToLower())
 				{
@@ -215,9 +215,9 @@ public class FuckCheck : MonoBehaviour
 	/// <param name="tempStr">Temp string.</param>
 	public bool Check(string tempStr)
 	{
-		for(int i = 0; i < FuckList.Count - 1; i++)
+		for(int i = 0; i < FuckList.Count; i++)
 		{
-			for(int j = 0; j < tempStr.Length - 1; j++)
+			for(int j = 0; j < tempStr.Length; j++)
 			{
 				if(tempStr.Substring(j, 1) == FuckList[i].FuckData.Substring(0, 1))
 				{
