@@ -579,7 +579,7 @@ public class UH_Stash : Dlg_Base {
 		}
 		else
 		{
-			DH_Item_Trade_Single.GetInstance().Show(ref _tmpLi_InvenItem_List, ED.ItemControlType.Bundle_Sell, ED.InvenType.InvenTory, current_Bundle_Sell_Type); 
+			DH_Item_Trade_Single.GetInstance().Show(ref _tmpLi_InvenItem_List, ED.ItemControlType.Bundle_Sell, ED.InvenType.Stash, current_Bundle_Sell_Type); 
 		}
 	}
 
