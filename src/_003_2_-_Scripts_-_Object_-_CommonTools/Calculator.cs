@@ -523,22 +523,22 @@ public class Calculator
 			FDF = _defender.status.fdf;
 			break;
 		case ElementType.Fire :
-			FDF = (int)_defender.status.fdf * 4 / 5 + (int)_defender.status.flm + Mathf.FloorToInt( resistReduceRatio );
+			FDF = (int)_defender.status.fdf * 4 / 5 + Mathf.FloorToInt( (int)_defender.status.flm * ( 1f - resistReduceRatio ) );
 			break;
 		case ElementType.Ice :
-			FDF = (int)_defender.status.fdf * 4 / 5 + (int)_defender.status.frz + Mathf.FloorToInt( resistReduceRatio );
+			FDF = (int)_defender.status.fdf * 4 / 5 + Mathf.FloorToInt( (int)_defender.status.frz * ( 1f - resistReduceRatio ) );
 			break;
 		case ElementType.Lightning :
-			FDF = (int)_defender.status.fdf * 4 / 5 + (int)_defender.status.lig + Mathf.FloorToInt( resistReduceRatio );
+			FDF = (int)_defender.status.fdf * 4 / 5 + Mathf.FloorToInt( (int)_defender.status.lig * ( 1f - resistReduceRatio ) );
 			break;
 		case ElementType.Venom :
-			FDF = (int)_defender.status.fdf * 4 / 5 + (int)_defender.status.ven + Mathf.FloorToInt( resistReduceRatio );
+			FDF = (int)_defender.status.fdf * 4 / 5 + Mathf.FloorToInt( (int)_defender.status.ven * ( 1f - resistReduceRatio ) );
 			break;
 		case ElementType.Divine :
-			FDF = (int)_defender.status.fdf * 4 / 5 + (int)_defender.status.div + Mathf.FloorToInt( resistReduceRatio );
+			FDF = (int)_defender.status.fdf * 4 / 5 + Mathf.FloorToInt( (int)_defender.status.div * ( 1f - resistReduceRatio ) );
 			break;
 		case ElementType.Dark :
-			FDF = (int)_defender.status.fdf * 4 / 5 + (int)_defender.status.dar + Mathf.FloorToInt( resistReduceRatio );
+			FDF = (int)_defender.status.fdf * 4 / 5 + Mathf.FloorToInt( (int)_defender.status.dar * ( 1f - resistReduceRatio ) );
 			break;
 		}
 	
