@@ -468,7 +468,7 @@ public class IH_Skill_Compare : MonoBehaviour
                 foreach (KeyValuePair<ED.EffectType, int> eff in comp.effects)
                 {
                     InstantBuf ib = BufMgr.GetInstantBuf(eff.Value).Clone() as InstantBuf;
-                    InstantBuf ibTmp = BufMgr.GetInstantBuf(eff.Value).Clone() as InstantBuf;
+                    InstantBuf ibTmp = BufMgr.GetInstantBuf(skill.effects[eff.Key]).Clone() as InstantBuf;
                     foreach (KeyValuePair<ED.EffectType, int> sub in ib.effects)
                     {
                         nodeList[17 + i].SetActive(true);
