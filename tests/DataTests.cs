@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-// Issue 9: the shipped data, from the start: the patch step downloads and unpacks the packs, GameCore.Init
+// The shipped data, from the start: the patch step downloads and unpacks the packs, GameCore.Init
 // decrypts every table with the key the verify server hands out and parses it into its registry.
 [Collection(GameCollection.Name)]
 public class DataTests

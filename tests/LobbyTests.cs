@@ -6,7 +6,7 @@ using Servers;
 using UnityEngine;
 using Xunit;
 
-// Issue 11: the lobby's jobs from the start, through the Player's typed input and the servers stand-in:
+// The lobby's jobs from the start, through the Player's typed input and the servers stand-in:
 // SH_Lobby.Start's replies and the way back, the inventory (break, sell by filter), loot boxes and buff items, mail,
 // shop, coupon, daily reward, sockets and enchant, craft, quests (complete), chat, event rates, PVP (ranking, queue,
 // weekly rewards), the review gift and the solo start up to the battle's connection.

@@ -2,7 +2,7 @@ using Servers;
 using UnityEngine;
 using Xunit;
 
-// Issue 10's jobs from the start, as typed by a user: title, logins, server select, character select
+// The out-of-game jobs from the start, as typed by a user: title, logins, server select, character select
 // (create, delete, restore), into the lobby, the back key.
 [Collection(GameCollection.Name)]
 public class OutgameTests

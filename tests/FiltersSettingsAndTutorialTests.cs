@@ -9,13 +9,13 @@ using UnityEngine;
 using Xunit;
 using Stopwatch = System.Diagnostics.Stopwatch;
 
-// Issue 13: the word filters, the settings files, the tutorial's cards and requests, the Android callbacks, and the
+// The word filters, the settings files, the tutorial's cards and requests, the Android callbacks, and the
 // small loaders and names the screens rest on (icons, sounds, texts, paths).
-public class Issue13Tests : IDisposable
+public class FiltersSettingsAndTutorialTests : IDisposable
 {
 	readonly GameCore core;
 
-	public Issue13Tests()
+	public FiltersSettingsAndTutorialTests()
 	{
 		EngineLoop.Reset();
 		Debug.logEnabled = false;
@@ -575,7 +575,7 @@ public class Issue13Tests : IDisposable
 	[Fact]
 	public void IconAndSoundLoadersReachDoneOrError()
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "issue13-loaders");
+		string dir = Path.Combine(Path.GetTempPath(), "icon-sound-loaders");
 		Directory.CreateDirectory(dir);
 		File.WriteAllText(Path.Combine(dir, "icons.dp"), "prefab IconAtlas");
 		File.WriteAllBytes(Path.Combine(dir, "hit.mp3"), new byte[] { 1, 2, 3 });
