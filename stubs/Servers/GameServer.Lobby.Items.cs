@@ -50,7 +50,7 @@ namespace Servers
 		{
 			if (it == null || it.itemType < ED.ItemType.Weapon || it.itemType > ED.ItemType.Potion_EX)
 				return ED.EquipSlot.None;
-			return (ED.EquipSlot)(int)it.itemType;
+			return (ED.EquipSlot)it.itemType;
 		}
 
 		// A new item of the table's kind: equipment one a piece (level 1, two sockets but on avatars),
@@ -467,7 +467,7 @@ namespace Servers
 			Buf buf = it != null && it.bufIndex != 0 ? BufMgr.GetBuf(it.bufIndex) : null;
 			if (c == null || it == null || it.bufIndex == 0)
 			{
-				proxy.UseLobbyItem_Ack(remote, Reliable, 1, c != null ? InfoOf(c) : new CharaterInfo(string.Empty, 0, 0, 0), i ?? new InvenItem());
+				proxy.UseLobbyItem_Ack(remote, Reliable, 1, c != null ? CharacterInfo(c) : new CharaterInfo(string.Empty, 0, 0, 0), i ?? new InvenItem());
 				return true;
 			}
 			// one buff of a category at a time: the new one replaces the old
@@ -488,7 +488,7 @@ namespace Servers
 			c.buffs[i.m_itemRefID] = DateTime.Now.AddSeconds(seconds).ToBinary();
 			UseOne(c.inventory, i);
 			Log("UseLobbyItem_Req item " + itemID + " -> buff for " + seconds + " s");
-			proxy.UseLobbyItem_Ack(remote, Reliable, 0, InfoOf(c), i);
+			proxy.UseLobbyItem_Ack(remote, Reliable, 0, CharacterInfo(c), i);
 			return true;
 		}
 
@@ -787,7 +787,7 @@ namespace Servers
 			Merchandise m = ShopMgr.GetMerchandise(shopID);
 			if (c == null || m == null)
 			{
-				proxy.BuyShopItem_Ack(remote, Reliable, (byte)ShopError.ItemCountError, 0, c != null ? InfoOf(c) : new CharaterInfo(string.Empty, 0, 0, 0), got);
+				proxy.BuyShopItem_Ack(remote, Reliable, (byte)ShopError.ItemCountError, 0, c != null ? CharacterInfo(c) : new CharaterInfo(string.Empty, 0, 0, 0), got);
 				return true;
 			}
 			int n = Math.Max(1, (int)count);
@@ -821,7 +821,7 @@ namespace Servers
 				QuestEvent(c, QuestKind_Buy, shopID, n);
 			}
 			Log("BuyShopItem_Req shop " + shopID + " x" + n + (useCash ? " (K)" : " (gold)") + " -> " + result);
-			proxy.BuyShopItem_Ack(remote, Reliable, (byte)result, (byte)m.merchandiseType, InfoOf(c), got);
+			proxy.BuyShopItem_Ack(remote, Reliable, (byte)result, (byte)m.merchandiseType, CharacterInfo(c), got);
 			return true;
 		}
 

@@ -1,6 +1,6 @@
 // Stand-in for the game's servers (not rebuilt): the lobby's requests between players — chat (channel,
 // party, whisper), channels, another player's details, parties (create, quick join, list, join, ready,
-// owner change, kick, quit, settings), battle starts (solo, party, epic: the battle is made on S1's
+// owner change, kick, quit, settings), battle starts (solo, party, epic: the battle is made on the
 // DediServer and its address handed out), the PVP ranking and matching queue.
 using System;
 using System.Collections.Generic;
@@ -547,8 +547,8 @@ namespace Servers
 		{
 			ushort best = 0;
 			foreach (Map m in AllMaps())
-				if (m.mapType == ED.DungeonType.Epic && (best == 0 || (int)m.levelMin <= level))
-					best = (ushort)(int)m.mapIndex;
+				if (m.mapType == ED.DungeonType.Epic && (best == 0 || m.levelMin <= level))
+					best = (ushort)m.mapIndex;
 			return best;
 		}
 
@@ -558,7 +558,7 @@ namespace Servers
 		{
 			List<int> chapters = new List<int> { 0 };
 			foreach (Chapter ch in MapMgr.GetChapterList() ?? new Chapter[0])
-				chapters.Add((int)ch.chapterIndex);
+				chapters.Add(ch.chapterIndex);
 			foreach (int chapter in chapters)
 			{
 				SortedDictionary<int, List<Map>> maps = MapMgr.GetMapListByChapter(chapter);
@@ -667,9 +667,9 @@ namespace Servers
 			foreach (Map m in AllMaps())
 				if (m.mapType == ED.DungeonType.PVP)
 				{
-					PVPMap pm = MapMgr.GetPVPMap((int)m.mapIndex);
+					PVPMap pm = MapMgr.GetPVPMap(m.mapIndex);
 					if (pm == null || pm.userCount == 0 || pm.userCount == (mode == (byte)NetEnum.PVPMatchingMode._2v2 ? 4 : 2))
-						return (ushort)(int)m.mapIndex;
+						return (ushort)m.mapIndex;
 				}
 			return 0;
 		}

@@ -117,12 +117,6 @@ namespace Servers
 			return Tables.Level(c.exp);
 		}
 
-		// The CharaterInfo the lobby replies carry (S1's CharacterInfo).
-		CharaterInfo InfoOf(Character c)
-		{
-			return CharacterInfo(c);
-		}
-
 		// A character the lobby reply is for: the selected one, with its starter set given.
 		Character LobbyCharacter(HostID remote)
 		{
@@ -142,7 +136,7 @@ namespace Servers
 				proxy.CharInfo_Ack(remote, Reliable, 1, new CharaterInfo(string.Empty, 0, 0, 0));
 				return true;
 			}
-			proxy.CharInfo_Ack(remote, Reliable, 0, InfoOf(c));
+			proxy.CharInfo_Ack(remote, Reliable, 0, CharacterInfo(c));
 			return true;
 		}
 
@@ -623,7 +617,7 @@ namespace Servers
 				}
 			}
 			Log("MainQuestComplate_Req '" + c.nickName + "' quest " + questID + " -> " + result);
-			proxy.MainQuestComplate_Ack(remote, Reliable, (byte)result, questID, InfoOf(c), items, QuestList(c), noti);
+			proxy.MainQuestComplate_Ack(remote, Reliable, (byte)result, questID, CharacterInfo(c), items, QuestList(c), noti);
 			return true;
 		}
 

@@ -38,7 +38,7 @@ namespace Servers
 			RegisterTutorial();
 		}
 
-		// Lobby handlers (helper S2's GameServer.Lobby*.cs): assign the stub's delegates there.
+		// Lobby handlers (GameServer.Lobby*.cs): assign the stub's delegates there.
 		partial void RegisterLobby();
 
 		// Tutorial handlers (GameServer.Tutorial.cs).
@@ -46,7 +46,7 @@ namespace Servers
 
 		// Called when a session ends (connection lost, or ReleaseUser back to select): lobby code drops
 		// the player from parties, channels, etc.
-		partial void OnSessionLeaveLobby(Session session);
+		partial void OnSessionLeaveLobby(Session s);
 
 		public bool Start(int port)
 		{

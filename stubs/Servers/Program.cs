@@ -119,7 +119,7 @@ namespace Servers
 				return null;
 			}
 			Console.WriteLine("Servers ready: VS " + Program.VerifyPort + ", GTS " + Program.GatewayPort + ", AS+GS " + Program.GamePort
-				+ ", Dedi " + Program.DediPort + ", CDN http://127.0.0.1:" + Program.CdnPort + "/ (" + cdnDir + ")");
+				+ ", Dedi " + Program.DediPort + ", CDN http://" + Program.Address + ":" + Program.CdnPort + "/ (" + cdnDir + ")");
 			h.m_frameMoves = new Action[] { h.verify.FrameMove, h.gateway.FrameMove, h.game.FrameMove, h.dedi.FrameMove };
 			return h;
 		}

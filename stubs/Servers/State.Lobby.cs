@@ -1,5 +1,5 @@
-// Stand-in for the game's servers (not rebuilt): the state the lobby handlers keep beside S1's
-// (State.cs): quests, clear lists, daily reward, PVP ranking and queue, parties' settings, channels,
+// Stand-in for the game's servers (not rebuilt): the state the lobby handlers keep beside the
+// base state (State.cs): quests, clear lists, daily reward, PVP ranking and queue, parties' settings, channels,
 // coupons and the game event rates.
 using System;
 using System.Collections.Generic;

@@ -122,7 +122,7 @@ namespace Servers
 		public string uuid;
 
 		public int kpoint;						// K-points (the cash currency), shared by the account's characters
-		public byte slotCount = (byte)GlobalDefine.MAX_SLOT_COUNT;
+		public byte slotCount = GlobalDefine.MAX_SLOT_COUNT;
 		public byte lastSlot;					// last selected slot
 		public readonly Character[] slots = new Character[GlobalDefine.MAX_SLOT_COUNT];
 

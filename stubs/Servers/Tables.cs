@@ -172,7 +172,7 @@ namespace Servers
 				SkillSlotInfo info = new SkillSlotInfo();
 				info.m_skillSlot = (byte)s.skillSlot;
 				info.m_skillType = (byte)s.skillType;
-				info.m_skillLevel = (byte)(int)s.skillIndex;
+				info.m_skillLevel = (byte)s.skillIndex;
 				info.m_equipSlot = 0xFF;
 				if ((s.skillType == ED.SkillType.Active || s.skillType == ED.SkillType.Buff) && quick < 6)
 					info.m_equipSlot = quick++;

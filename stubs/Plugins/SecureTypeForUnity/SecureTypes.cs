@@ -34,13 +34,13 @@ namespace SecureTypeForUnity
 			_masked = value ^ _key;
 		}
 
-		int Value { get { return (int)(_masked ^ _key); } }
+		int Value { get { return _masked ^ _key; } }
 
 		public static implicit operator int(SecureInt s) { return s.Value; }
 		public static implicit operator SecureInt(int v) { return new SecureInt(v); }
 
-		public static SecureInt operator ++(SecureInt s) { return new SecureInt((int)(s.Value + 1)); }
-		public static SecureInt operator --(SecureInt s) { return new SecureInt((int)(s.Value - 1)); }
+		public static SecureInt operator ++(SecureInt s) { return new SecureInt(s.Value + 1); }
+		public static SecureInt operator --(SecureInt s) { return new SecureInt(s.Value - 1); }
 
 		public bool Equals(SecureInt other) { return Value == other.Value; }
 		public override bool Equals(object obj) { return obj is SecureInt && Equals((SecureInt)obj); }
