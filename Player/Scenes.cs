@@ -198,15 +198,15 @@ static class SceneList
 		{ "UH_Inven.li_Grade_Star", 6 }, { "UH_Stash.li_Grade_Star", 6 },          // a star for each grade up to the item's (ED.ItemGrade 0..5)
 		{ "UH_Inven.Li_OptionInfo", 10 }, { "UH_Stash.Li_OptionInfo", 10 },        // the detail's lines: main stat, 5 sub options, enchant, period...
 		{ "UH_Inven.Li_SocketInfo", 3 }, { "UH_Stash.Li_SocketInfo", 3 }, { "DH_Item_Socket.socketList", 3 },   // an item's sockets
-		{ "UH_Inven.Li_BTN_Function", 7 },
-		{ "UH_Post.li_PresentData", 3 },
+		{ "UH_Inven.Li_BTN_Function", 7 },                                       // the detail's buttons by fixed index 0..6
+		{ "UH_Post.li_PresentData", 3 },                                         // a mail's gold, K-points and item
 		{ "IH_Skill_Info.OptionList", 12 }, { "IH_Skill_Info.talentList", 5 },   // a skill's info lines; its talent slots
-		{ "UH_Quest.li_Reword_Item", 6 },
-		{ "DH_Skill_Learn.currentOptionList", 8 }, { "DH_Skill_Learn.nextOptionList", 8 },   // a skill's lines now and at the next level                                        // a quest's rewards: gold, K, TP, exp, items
+		{ "UH_Quest.li_Reword_Item", 6 },                                        // a quest's rewards: gold, K, TP, exp, items
+		{ "DH_Skill_Learn.currentOptionList", 8 }, { "DH_Skill_Learn.nextOptionList", 8 },   // a skill's lines now and at the next level
 		{ "UH_Skill._activeSkillList", 4 }, { "UH_Skill._passiveSkillList", 2 },   // a class's active skill slots (1-4), passive (6-7)
 		{ "UH_Shop.li_grList", 5 },                                              // a list per Merchandise.Type 1..5
 		{ "UH_Make.li_grList", 10 },                                             // a list per UH_Make.MakeKind (Weapon..Etc)
-		{ "UH_Make.li_NeedItem", 3 }, { "UH_Make.li_DetailInfo", 10 },           // a recipe's 3 materials; its detail lines                                         // a mail's gold, K-points and item                                       // the detail's buttons by fixed index 0..6
+		{ "UH_Make.li_NeedItem", 3 }, { "UH_Make.li_DetailInfo", 10 },           // a recipe's 3 materials; its detail lines
 		{ "DH_MAKE_RET.li_ItemDtailInfo", 12 }, { "DH_MAKE_RET.li_Socket", 3 },  // the made item's lines: name, grade, kind, 2 limits (or a potion's 3), a gap, up to 5 options, a gap; its sockets
 		{ "DH_Point_Block.block_List", 3 },                                      // BlockType: Focus, Screen_Detector, Whole_Block
 		{ "CT_MiniMap.minimapPlayerIconList", 3 },                               // an icon for each of up to 3 party members
@@ -438,12 +438,12 @@ static class SceneList
 		questRow.thisToggle = questRow.GetComponent<UIToggle>();
 		// the quest rows, the mails, the inventory's and the stash's item rows: each list's toggles one group (a tap selects
 		// one; an item row's change runs its handler, which hides its mark when it turns off)
-		questRow.thisToggle.group = ++s_tabGroups;
-		lobby.dlg_Post.GetComponent<UH_Post>().go_Mail.GetComponent<LIH_PS_Mail>().toggleTarget.group = ++s_tabGroups;
+		questRow.thisToggle.group = ++s_toggleGroups;
+		lobby.dlg_Post.GetComponent<UH_Post>().go_Mail.GetComponent<LIH_PS_Mail>().toggleTarget.group = ++s_toggleGroups;
 		foreach (GameObject container in new[] { lobby.dlg_Inventory.GetComponent<UH_Inven>().itemContainer, lobby.dlg_Stash.GetComponent<UH_Stash>().itemContainer })
 		{
 			LI_InvenItem item = container.GetComponent<LI_InvenItem>();
-			Toggle(item.toggleTarget, ++s_tabGroups, item, "Handler_OnToggle");
+			Toggle(item.toggleTarget, ++s_toggleGroups, item, "Handler_OnToggle");
 		}
 		// the skill rows are toggles of their list's group (LIH_SK_*.Awake takes its UIToggle, UH_Skill finds the one on)
 		UH_Skill skill = lobby.dlg_Skill.GetComponent<UH_Skill>();
@@ -455,7 +455,7 @@ static class SceneList
 		// sort_InitInfo/sort_Again), its change showing the chapter's maps; a map row a widget the list centres on, with a
 		// collider (LIH_MP_Map.colThis) and its normal and hard buttons, toggles of one group
 		DH_Mode_Single single = lobby.dlg_Mode_Single.GetComponent<DH_Mode_Single>();
-		int chapters = ++s_tabGroups, maps = ++s_tabGroups;
+		int chapters = ++s_toggleGroups, maps = ++s_toggleGroups;
 		foreach (LIH_MP_Chapter ch in single.chapterList)
 		{
 			ch.gameObject.AddComponent<UIWidget>();
@@ -477,10 +477,10 @@ static class SceneList
 		}
 		// a recipe row's toggle, one of a group, selects it (UH_Make.DefaultItemSelect turns it on)
 		LI_Make_Item recipe = make.go_Make_Item.GetComponent<LI_Make_Item>();
-		Toggle(recipe.toggleTarget, ++s_tabGroups, recipe, "Toggle");
+		Toggle(recipe.toggleTarget, ++s_toggleGroups, recipe, "Toggle");
 		// so does a product row's (UH_Shop.DefaultItemSelect turns its tg_toggleTarget on)
 		LI_ShopItem product = shop.go_ItemContainer.GetComponent<LI_ShopItem>();
-		Toggle(product.tg_toggleTarget, ++s_tabGroups, product, "Toggle");
+		Toggle(product.tg_toggleTarget, ++s_toggleGroups, product, "Toggle");
 		DH_MAKE_RET made = lobby.dlg_Make_Ret.GetComponent<DH_MAKE_RET>();
 		made.li_Socket[0].transform.parent.parent = made.go_root_Socket.transform;   // the made item's sockets show in its socket panel
 		// a product's detail lines show in the panel of its kind (a costume's or another's)
@@ -498,7 +498,7 @@ static class SceneList
 		Toggle(setting.tg_Sound, 0, setting, "Handler_OnToggle_Sound");
 		Toggle(setting.tg_HalfFrame, 0, setting, "Handler_OnToggle_HalfFrame");
 		Button(setting.tg_Push, 0, setting, "Handler_OnClick_PushSet");
-		int quality = ++s_tabGroups;
+		int quality = ++s_toggleGroups;
 		for (int i = 0; i < setting.qualityList.Count; i++)
 			Toggle(setting.qualityList[i], quality, setting, "Handler_OnToggle_Quality_" + (i + 1));
 		// a party room's slot: the member's face, labels and marks stand in its go_UserIn (SetEmpty hides it)
@@ -536,11 +536,11 @@ static class SceneList
 		grid.transform.parent = page.transform.GetChild(0);
 	}
 
-	static int s_tabGroups = 100;   // each bar's toggles are one group
+	static int s_toggleGroups = 100;   // the last toggle group handed out: a bar's, a list's rows, each one group
 
 	static void AddSortTabs(GameObject dialog, List<UIToggle> list, ED.InvenType inven, params ED.ItemSortType[] kinds)
 	{
-		int group = ++s_tabGroups;
+		int group = ++s_toggleGroups;
 		GameObject bar = global::Prefabs.Make("Tabs", go =>
 		{
 			foreach (ED.ItemSortType kind in kinds)
