@@ -6,14 +6,14 @@
 //   ProudNetPlayer      - AI.cs, Transition_ChaseEnd.cs
 //   ProjectSRPG.Servers - HitReactor.cs
 //   NetData             - PVPLoader.cs
-//   GlobalDef           - SH_ServerSelect.cs, SH_ServerNotice.cs (LServerEvent is global: SH_AppEntry uses it without the import)
+//   GlobalDef           - LI_Server.cs, DH_ServerNotice.cs (LServerEvent is global: SH_AppEntry uses it without the import)
 //   DEFINE              - LH_Loading_FullScreen.cs
 //   GameDefines         - UH_Setting.cs
-//   UI, UILib           - DH_PVP_Week_Reward.cs, DH_Mode_Single.cs, Dlg_Item_Socket.cs, Dlg_Item_Enchant.cs (UI only)
+//   UI, UILib           - DH_PVP_Week_Reward.cs, DH_Mode_Single.cs, DH_Item_Socket.cs, DH_Item_Enchant.cs (UI only)
 //   MemberList          - LI_Socket_Item.cs, LI_ShopItem.cs (InvenItem is NetCommon's, ShopMgr global: used without the import elsewhere)
 //   NetMessengerTypes   - BT_Division.cs, BT_Item.cs, LIH_PVP_Result.cs, LIH_DR_Detail.cs, LIH_DR_Simple.cs
 //   GM_Action           - DH_Simple_YN.cs
-//   Item_Constant       - Dlg_Item_Socket.cs
+//   Item_Constant       - DH_Item_Socket.cs
 //   TableBase           - DH_Use_Result.cs
 //   ClientCommon        - IH_Skill_Compare.cs
 namespace PathologicalGames { internal static class _Namespace {} }
