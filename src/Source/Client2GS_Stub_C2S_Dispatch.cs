@@ -1,7 +1,7 @@
 using System;
 using Nettention.Proud;
 
-// Generated in the form of the other ProudNet stubs (ClientDedi/ClientDedi_S2C/Stub.cs), from the Proxy pieces
+// Generated in the form of the other ProudNet stubs (Client2Dedi_S2C/Stub.cs), from the Proxy pieces
 // of the same protocol: each RMI is read in the order and with the marshaler that its Proxy writes.
 // Client2GS_C2S.Stub: RmiName constants in Client/ClientProtocols.cs, delegates in Samples/Online/C2GS/Client.cs,
 // delegate fields in Client2GS_Stub_C2S.cs; this part dispatches a received message to them.
