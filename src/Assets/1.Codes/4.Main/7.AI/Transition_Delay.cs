@@ -4,8 +4,6 @@ public class Transition_Delay : Transition
 {
 	public float minDelay = 0f;
 	public float maxDelay = 0f;
-	private float _tmpFlt;
-	private float _delayEnterTime = float.NaN;
 
 	public override State UpdateTransition( Actor _owner )
 	{
@@ -15,12 +13,7 @@ public class Transition_Delay : Transition
 
 		if( _owner.netUnit.isHost )
 		{
-			if( _delayEnterTime != _owner.ai.stateEnterTime )
-			{
-				_delayEnterTime = _owner.ai.stateEnterTime;
-				_tmpFlt = Random.Range( minDelay, maxDelay );
-			}
-			if( _tmpFlt <= Time.time - _owner.ai.stateEnterTime )
+			if( RollDelayOnce( _owner, minDelay, maxDelay ) <= Time.time - _owner.ai.stateEnterTime )
 			{
 				return nextState;
 			}

@@ -27,7 +27,6 @@ public class Transition_DistanceCheck : Transition
                 }
 				else
 					_tmpFlt1 = distance + _tmpActor.navAgent.radius + _owner.navAgent.radius;
-				
 
 				_tmpVec1 = _tmpActor.gameObject.transform.position - _owner.gameObject.transform.position;
 

@@ -13,8 +13,6 @@ public class Transition_Rand_Delay : Transition
 	public float delayMin = 0f;
     public float delayMax = 0f;
     private int maxRate;
-	private float _tmpFlt1;
-	private float _rolledEnterTime = float.NaN;
 	public List<StateKind> stateList = new List<StateKind>();
 
 	//	시작시 rand 비율을 위해 최대값을 최초에 치환
@@ -36,12 +34,7 @@ public class Transition_Rand_Delay : Transition
 	{
 		if( _owner.netUnit.isHost )
 		{
-			if( _rolledEnterTime != _owner.ai.stateEnterTime )
-			{
-				_tmpFlt1 = UnityEngine.Random.Range( this.delayMin, this.delayMax );
-				_rolledEnterTime = _owner.ai.stateEnterTime;
-			}
-			if( _tmpFlt1 <= Time.time - _owner.ai.stateEnterTime )
+			if( RollDelayOnce( _owner, this.delayMin, this.delayMax ) <= Time.time - _owner.ai.stateEnterTime )
 			{
 				int choiceValue = Random.Range( 0, maxRate - 1);
 				StateKind rt = this.stateList.FindLast( x => x.rate <= choiceValue );
