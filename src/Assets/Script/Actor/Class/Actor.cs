@@ -535,6 +535,16 @@ public class Actor : MonoBehaviour
 		}
 	}
 
+	// 원래 머터리얼로 되돌림.
+	protected void restoreShaderMaterials()
+	{
+		foreach (var pairMat in _shaderEffectInfo.backupMatList)
+		{
+			if (pairMat.Value != null)
+				pairMat.Key.material = pairMat.Value;
+		}
+	}
+
 	protected void processShaderEffect()
 	{
 		if (_shaderEffectInfo.active)
@@ -545,11 +555,7 @@ public class Actor : MonoBehaviour
 				_shaderEffectInfo.elapsedTime = _shaderEffectInfo.duration;
 				_shaderEffectInfo.active = false;
 
-				foreach (var pairMat in _shaderEffectInfo.backupMatList)
-				{
-					if (pairMat.Value != null)
-						pairMat.Key.material = pairMat.Value;
-				}
+				restoreShaderMaterials();
 			}
 			else
 			{
@@ -895,13 +901,7 @@ public class Actor : MonoBehaviour
 			case RenderQuality.High:		// 도트 그림자
 			case RenderQuality.Medium:		// 도트 그림자
 			if (_shaderEffectInfo.active)
-			{
-				foreach (var pairMat in _shaderEffectInfo.backupMatList)
-				{
-					if (pairMat.Value != null)
-						pairMat.Key.material = pairMat.Value;
-				}
-			}
+				restoreShaderMaterials();
 			_shaderEffectInfo.active = true;
 			_shaderEffectInfo.duration = _duration;
 			_shaderEffectInfo.shader = _shader;
