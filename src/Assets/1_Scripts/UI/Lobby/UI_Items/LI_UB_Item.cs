@@ -60,13 +60,12 @@ public class LI_UB_Item : MonoBehaviour
             return;
         }
 
-        _tmpItem = ItemMgr.GetItem(_item.m_itemRefID);
+        _tmpItem = ItemMgr.CloneItem(ItemMgr.GetItem(_item.m_itemRefID));
         if (_tmpItem == null)
         {
             Debug.Log("Item Not Find");
             return;
         }
-        _tmpItem = _tmpItem.Clone();
         UIDefines.msg.Remove(0, UIDefines.msg.Length);
         UIDefines.msg.AppendFormat(UIDefines.format_CN,
             UIDefines.GetGradeColor(_item.m_grade),
@@ -95,13 +94,12 @@ public class LI_UB_Item : MonoBehaviour
             return;
         }
 
-        _tmpItem = ItemMgr.GetItem(_item.m_itemRefID);
+        _tmpItem = ItemMgr.CloneItem(ItemMgr.GetItem(_item.m_itemRefID));
         if (_tmpItem == null)
         {
             Debug.Log("Item Not Find");
             return;
         }
-        _tmpItem = _tmpItem.Clone();
         UIDefines.msg.Remove(0, UIDefines.msg.Length);
         UIDefines.msg.AppendFormat(UIDefines.format_CN,
             UIDefines.GetGradeColor(_item.m_grade),
