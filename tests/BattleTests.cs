@@ -401,4 +401,19 @@ public class BattleTests
 			Assert.Null(servers.host.state.FindSessionByName(name).battle);
 		}
 	}
+
+	// A free-zone map whose descriptor fails to load leads back to the lobby, its input free again.
+	[Fact]
+	public void FreeZoneMapThatFailsToLoadLeadsBackToLobby()
+	{
+		using (GameSession g = new GameSession(servers))
+		{
+			ToLobbyVeteran(g);
+			SH_Lobby lobby = SH_Lobby.GetInstance();
+			MapMgr.GetMapByMapIndex(3001).resource = string.Empty;	// the tables load again at the next launch
+			NetworkMgr.proxyC2GS.GameStart_Req(HostID.HostID_Server, RmiContext.ReliableSend, 3001, false);
+			g.UntilLog("Connection_Req");
+			g.Until(() => SH_Lobby.GetInstance() != lobby && SH_Lobby.GetInstance() != null && !InputMgr.blockInput, "back in the lobby", 1500);
+		}
+	}
 }

@@ -688,6 +688,8 @@ public class FreeZoneMgr : MonoBehaviour
 		if (T2DLoader.CheckState() == LoadingState.Error)
 		{
 			T2DLoader.Clear();
+			StopAllCoroutines();
+			GM.core.mapLoader.BattleExit();
 
 			yield break;
 		}
@@ -698,6 +700,8 @@ public class FreeZoneMgr : MonoBehaviour
 			if (XmlParser.ParseMapT2D(xml, out MapMgr.mapData.mapDPFileName, out MapMgr.mapData.minimapDPFileName, out MapMgr.mapData.triggerDPFileName, out bgmFileName) == false)
 			{
 				T2DLoader.Clear();
+				StopAllCoroutines();
+				GM.core.mapLoader.BattleExit();
 				
 				yield break;
 			}
@@ -719,6 +723,8 @@ public class FreeZoneMgr : MonoBehaviour
 		if (DPLoader.CheckState() == LoadingState.Error)
 		{
 			DPLoader.Clear();
+			StopAllCoroutines();
+			GM.core.mapLoader.BattleExit();
 
 			yield break;
 		}
@@ -757,6 +763,8 @@ public class FreeZoneMgr : MonoBehaviour
 		if (DPLoader.CheckState() == LoadingState.Error)
 		{
 			DPLoader.Clear();
+			StopAllCoroutines();
+			GM.core.mapLoader.BattleExit();
 
 			yield break;
 		}
@@ -778,6 +786,8 @@ public class FreeZoneMgr : MonoBehaviour
 		if (DPLoader.CheckState() == LoadingState.Error)
 		{
 			DPLoader.Clear();
+			StopAllCoroutines();
+			GM.core.mapLoader.BattleExit();
 
 			yield break;
 		}
