@@ -80,12 +80,16 @@ public class Calculator
 				_status.dex		= 0;
 				_status.itl		= 0;
 				_status.vit		= 0;
+				_status.acc		= 100;
+				_status.mvs		= 100;
 				break;
 			case PlayerClass.DarkForce :
 				_status.str		= 0;
 				_status.dex		= 0;
 				_status.itl		= 0;
 				_status.vit		= 0;
+				_status.acc		= 100;
+				_status.mvs		= 100;
 				break;
 			case PlayerClass.DarkHunter :
 				tmp_PlayerClass_Base_Str = 5;
