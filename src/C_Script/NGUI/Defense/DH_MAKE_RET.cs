@@ -62,6 +62,7 @@ public class DH_MAKE_RET : Dlg_Base
         targetItem = ItemMgr.GetItem(_NetItem.m_itemRefID);
 
         nodeIndex = 0;
+        _itemState = ItemStateType.None;
         
 		GetInstance().gameObject.SetActive(true);
 
