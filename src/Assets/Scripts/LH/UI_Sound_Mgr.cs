@@ -162,7 +162,7 @@ public class UI_Sound_Mgr : MonoBehaviour
     /// <summary>
     /// 사운드 볼륨 조절
     /// </summary>
-	public void Set_Sound_Volume(int _volume)
+	public void Set_Sound_Volume(float _volume)
     {
         if (as_AudioSource != null)
         {
