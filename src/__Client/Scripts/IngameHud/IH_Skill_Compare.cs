@@ -248,7 +248,7 @@ public class IH_Skill_Compare : MonoBehaviour
 
                 case ED.HitType.Dot:
                     nodeList[7].SetActive(true);
-                    nodeList[8].SetActive(true);
+                    nodeList[10].SetActive(true);
                     UIDefines.msg2.Remove(0, UIDefines.msg2.Length);
                     UIDefines.msg2.AppendFormat(TextMgr.GetText(UIDefines.TextID.Hit_Dot), (1 / (float)skill.hitDelay).ToString("N1"));
                     UIDefines.msg.Remove(0, UIDefines.msg.Length);
@@ -277,26 +277,26 @@ public class IH_Skill_Compare : MonoBehaviour
 
                     UIDefines.msg.Remove(0, UIDefines.msg.Length);
                     UIDefines.msg.AppendFormat(TextMgr.GetText(UIDefines.TextID.AffectTime), skill.duration);
-                    baseInfoList[8].text = UIDefines.msg.ToString();
+                    baseInfoList[10].text = UIDefines.msg.ToString();
                     _tmpFloat = comp.duration - skill.duration;
                     if (_tmpFloat > 0)
                     {
                         UIDefines.msg.Remove(0, UIDefines.msg.Length);
                         UIDefines.msg.AppendFormat(UIDefines.format_PMN, UIDefines.char_Plus, _tmpFloat.ToString("N1"));
-                        baseInfoCompList[8].text = UIDefines.msg.ToString();
-                        baseInfoArrowList[8].spriteName = UIDefines.atlas_ItemCompare_ArrowUp;
+                        baseInfoCompList[10].text = UIDefines.msg.ToString();
+                        baseInfoArrowList[10].spriteName = UIDefines.atlas_ItemCompare_ArrowUp;
                     }
                     else if (_tmpFloat < 0)
                     {
                         UIDefines.msg.Remove(0, UIDefines.msg.Length);
                         UIDefines.msg.AppendFormat(UIDefines.format_PMN, UIDefines.char_Minus, (-_tmpFloat).ToString("N1"));
-                        baseInfoCompList[8].text = UIDefines.msg.ToString();
-                        baseInfoArrowList[8].spriteName = UIDefines.atlas_ItemCompare_ArrowDown;
+                        baseInfoCompList[10].text = UIDefines.msg.ToString();
+                        baseInfoArrowList[10].spriteName = UIDefines.atlas_ItemCompare_ArrowDown;
                     }
                     else
                     {
-                        baseInfoCompList[8].text = string.Empty;
-                        baseInfoArrowList[8].spriteName = string.Empty;
+                        baseInfoCompList[10].text = string.Empty;
+                        baseInfoArrowList[10].spriteName = string.Empty;
                     }
                     break;
             }
